@@ -1,0 +1,112 @@
+namespace ImapCommands
+{
+	using System;
+	using System.IO;
+
+	internal class Base64Stream : ContentEncodingStream
+	{
+		private int lineCount;
+
+		private byte[] bBuffer = new byte[57];
+
+		private char[] cBuffer = new char[78];
+
+		private MemoryStream leftOvers = new MemoryStream(78);
+
+		public Base64Stream(Briderix.Mail.Resource part, Stream innerStream)
+			: base(part, innerStream)
+		{
+		}
+
+		public override void Write(byte[] buffer, int offset, int count)
+		{
+			int num = offset + count;
+			for (int i = offset; i < num; i++)
+			{
+				if (buffer[i] < 42)
+				{
+					if (this.lineCount > 0 && this.lineCount % 4 == 0)
+					{
+						this.DecodeChunk();
+					}
+				}
+				else
+				{
+					if (this.lineCount == 0x4c)
+					{
+						this.DecodeChunk();
+					}
+					this.cBuffer[this.lineCount++] = (char)buffer[i];
+				}
+			}
+		}
+
+		public override int Read(byte[] buffer, int offset, int count)
+		{
+			int num = 0;
+			if (this.leftOvers.Length > this.leftOvers.Position)
+			{
+				int num2 = this.leftOvers.Read(buffer, offset, count);
+				offset += num2;
+				count -= num2;
+				num += num2;
+			}
+			while (count > 0)
+			{
+				if ((this.innerStream is FileStream) && !this.innerStream.CanRead)
+                    return num;
+
+				int num4 = this.innerStream.Read(this.bBuffer, 0, this.bBuffer.Length);
+				if (num4 == 0)
+                    return num;
+
+				int charCount = Convert.ToBase64CharArray(this.bBuffer, 0, num4, this.cBuffer, 0);
+				this.cBuffer[charCount++] = '\r';
+				this.cBuffer[charCount++] = '\n';
+				this.leftOvers.SetLength(0L);
+				for (int i = 0; i < charCount; i++)
+				{
+					if (count > 0)
+					{
+						buffer[offset] = (byte)this.cBuffer[i];
+						offset++;
+						count--;
+						num++;
+					}
+					else
+					{
+						this.leftOvers.WriteByte((byte)this.cBuffer[i]);
+					}
+				}
+				this.leftOvers.Position = 0L;
+			}
+			return num;
+		}
+
+		private void DecodeChunk()
+		{
+			try
+			{
+				byte[] bytes = Convert.FromBase64CharArray(this.cBuffer, 0, this.lineCount);
+				this.innerStream.Write(bytes, 0, bytes.Length);
+			}
+			catch (Exception ex)
+			{
+				this._part.decodingErrors.Add(ex);
+			}
+			finally
+			{
+				this.lineCount = 0;
+			}
+		}
+
+		public override void Flush()
+		{
+			if (this.lineCount > 0)
+			{
+				this.DecodeChunk();
+			}
+			base.Flush();
+		}
+	}
+}

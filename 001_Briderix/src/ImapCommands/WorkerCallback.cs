@@ -1,0 +1,4 @@
+namespace ImapCommands
+{
+    internal delegate void WorkerCallback(DnsResolver slave, object state);
+}
