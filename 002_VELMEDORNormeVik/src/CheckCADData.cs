@@ -4,7 +4,7 @@ using System.Data;
 using System.Collections.Generic;
 
 using VELMEDOR.DINServerObject;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 
 namespace VELMEDOR.NormeVik
 {

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using VELMEDOR.DINServerObject;
 
 namespace VELMEDOR.NormeVik

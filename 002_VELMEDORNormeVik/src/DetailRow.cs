@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using VELMEDOR.NormeVik;
-using static DI.NCFrameWork.NCLogger;
+using static VELMEDOR.NCFrameWork.NCLogger;
 
 namespace VELMEDOR.NormeVik
 {

@@ -16,8 +16,8 @@ namespace VELMEDOR.NormeVik
     {
         private const string SCRETKEY = "YOUR_KEY";
 
-        private static DI.NCFrameWork.NCLogger _logger = DI.NCFrameWork.NCLogger.GetInstance();
-        private static DI.NCFrameWork.NCPublicFunction _pFunc = new DI.NCFrameWork.NCPublicFunction();
+        private static VELMEDOR.NCFrameWork.NCLogger _logger = VELMEDOR.NCFrameWork.NCLogger.GetInstance();
+        private static VELMEDOR.NCFrameWork.NCPublicFunction _pFunc = new VELMEDOR.NCFrameWork.NCPublicFunction();
 
         // 暗号化メソッド
         /// <summary>

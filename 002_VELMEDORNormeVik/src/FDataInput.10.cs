@@ -7,7 +7,7 @@ using System.Text;
 using System.IO;
 using Ionic.Zip;
 using VELMEDOR.DINServerObject;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 
 using DI.GlobalSetting;
 using DI.GlobalUtility;

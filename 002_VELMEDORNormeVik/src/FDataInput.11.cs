@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Collections;
 using System.Collections.Generic;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using System.Text;
 using System.Data;
 using System.Linq;

@@ -314,7 +314,7 @@ namespace VELMEDOR.NormeVik
                                 // Entry names are decoded as Shift_JIS. UseUnicodeAsNecessary lets
                                 // entries flagged as UTF-8 be read as UTF-8 instead.
                                 using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(fileDialog.FileName,
-                                    System.Text.Encoding.GetEncoding("Shift_JIS")))
+                                    new Ionic.Zip.ReadOptions { Encoding = System.Text.Encoding.GetEncoding("Shift_JIS") }))
                                 {
                                     // 内部のファイルのファイル名がUTF-8かどうか
                                     zip.UseUnicodeAsNecessary = true;

@@ -1,7 +1,7 @@
 namespace VELMEDOR.NormeVik
 {
     using VELMEDOR.DINServerObject;
-    using DI.NCFrameWork;
+    using VELMEDOR.NCFrameWork;
     using System;
     using System.Collections;
     using System.Data;

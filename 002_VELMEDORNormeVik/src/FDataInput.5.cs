@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using VELMEDOR.DINServerObject;
 using DI.DINSKObject;
 using DI.DINFrame;

@@ -7,7 +7,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Ionic.Zip;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 
 using C1.Win.C1FlexGrid;
 using C1.C1Excel;

@@ -1,5 +1,5 @@
 using C1.Win.C1FlexGrid;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using DINServerObject.Utility;
 using System;
 using System.Collections.Generic;

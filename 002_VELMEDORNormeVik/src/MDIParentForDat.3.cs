@@ -1,6 +1,6 @@
 using System.IO.Compression;
 using System.Windows.Forms;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using Ionic.Zip;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;

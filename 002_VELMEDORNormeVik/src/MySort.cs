@@ -1,4 +1,4 @@
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using static DI.NCFrameWork.NCLogger;
+using static VELMEDOR.NCFrameWork.NCLogger;
 
 namespace VELMEDOR.NormeVik
 {

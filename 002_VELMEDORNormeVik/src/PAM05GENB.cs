@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
 using VELMEDOR.DINServerObject;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 
 namespace VELMEDOR.NormeVik {
     /// <summary>
@@ -411,7 +411,7 @@ namespace VELMEDOR.NormeVik {
                             {
                                 // 現場情報INIファイルから値を取得
                                 AM05GENBDC dc = new AM05GENBDC();
-                                DI.NCFrameWork.NCIniFile ini = new NCIniFile(iniTempFileName);
+                                VELMEDOR.NCFrameWork.NCIniFile ini = new NCIniFile(iniTempFileName);
                                 dc.AM05002 = ini.IniReadValue("GENBA", "GENBACD", "");
                                 // '[' and ']' are replaced with '{' and '}' in the 棟 used for the
                                 // existence check and the change comparison. Registration rejects

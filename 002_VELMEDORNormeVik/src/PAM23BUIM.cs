@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using VELMEDOR.DINServerObject;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 
 namespace VELMEDOR.NormeVik
 {

@@ -5,7 +5,7 @@ using System.Data;
 using System.Collections;
 using C1.Win.C1FlexGrid;
 
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using BSFrameWork = DI.DrawKit.BSFrameWork;
 
 namespace VELMEDOR.NormeVik

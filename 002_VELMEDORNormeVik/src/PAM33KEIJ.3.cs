@@ -7,7 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using VELMEDOR.DINServerObject;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.CodeDom.Compiler;

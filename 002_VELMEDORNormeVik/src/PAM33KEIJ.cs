@@ -417,7 +417,7 @@ namespace VELMEDOR.NormeVik
         {
             try
             {
-                ErrMsg = new DI.NCFrameWork.ErrorMessage("CM00614");
+                ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM00614");
                 this.lblInfoMsg.Text = ErrMsg.ErrorMsg;
 
                 SetControlDefaultList();
@@ -720,7 +720,7 @@ namespace VELMEDOR.NormeVik
                 else
                 {
                     // エラー一覧 CM00623
-                    ErrMsg = new DI.NCFrameWork.ErrorMessage("CM00623");
+                    ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM00623");
                     MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     clbHinsyu.Focus();
                 }
@@ -799,12 +799,12 @@ namespace VELMEDOR.NormeVik
                             if (_am33DC.IsNew)
                             {
                                 // 追加正常終了
-                                ErrMsg = new DI.NCFrameWork.ErrorMessage("CM00602");
+                                ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM00602");
                             }
                             else
                             {
                                 // 更新正常終了
-                                ErrMsg = new DI.NCFrameWork.ErrorMessage("CM00604");
+                                ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM00604");
                             }
 
                             MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -821,12 +821,12 @@ namespace VELMEDOR.NormeVik
                             if (_am33DC.IsNew)
                             {
                                 // 追加異常終了
-                                ErrMsg = new DI.NCFrameWork.ErrorMessage("CM00603");
+                                ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM00603");
                             }
                             else
                             {
                                 // 更新異常終了
-                                ErrMsg = new DI.NCFrameWork.ErrorMessage("CM00605");
+                                ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM00605");
                             }
 
                             MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -846,7 +846,7 @@ namespace VELMEDOR.NormeVik
                     }
                     else
                     {
-                        ErrMsg = new DI.NCFrameWork.ErrorMessage("CM00633");
+                        ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM00633");
                         MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         if (this.txtKeiJyouCD.Enabled)
                         {

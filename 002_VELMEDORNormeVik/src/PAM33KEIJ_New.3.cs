@@ -11,7 +11,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Microsoft.CSharp;
 using VELMEDOR.DINServerObject;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using VELMEDOR.NormeVik;
 
 namespace VELMEDOR.NormeVik

@@ -13,7 +13,7 @@ using C1.Win.C1FlexGrid.Util;
 
 using GrapeCity.ActiveReports.Viewer.Win;
 
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using VELMEDOR.DINServerObject;
 using System.Text.Json;
 using System.Security.Cryptography;

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Text;
 using C1.Win.C1FlexGrid;
 using VELMEDOR.DINServerObject;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 
 namespace VELMEDOR.NormeVik {
     /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using VELMEDOR.DINServerObject;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using System.Text.RegularExpressions;
 
 namespace VELMEDOR.NormeVik

@@ -6,7 +6,7 @@ using System.Drawing;
 using Path = System.IO.Path;
 using C1.Win.C1FlexGrid;
 using DI.DBAccess;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using C1.C1Excel;
 
 namespace VELMEDOR.NormeVik

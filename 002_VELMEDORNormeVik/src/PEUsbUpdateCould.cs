@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 
 namespace VELMEDOR.NormeVik
 {
@@ -130,12 +130,12 @@ namespace VELMEDOR.NormeVik
                             // is still valid, because the comparison is strict.
                             if (_eUsb.EndDate < _eUsb.LastUseDate || _eUsb.EndDate < DateTime.Today)
                             {
-                                this.ErrMsg = new DI.NCFrameWork.ErrorMessage("CM99952");
+                                this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM99952");
                                 this.lblWarnning.Text = this.ErrMsg.ErrorMsg;
                             }
                             else if (_eUsb.EndDate < DateTime.Today.AddMonths(1))
                             {
-                                this.ErrMsg = new DI.NCFrameWork.ErrorMessage("CM99951");
+                                this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM99951");
                                 this.lblWarnning.Text = this.ErrMsg.ErrorMsg;
                             }
                         }
@@ -185,12 +185,12 @@ namespace VELMEDOR.NormeVik
                             //画面設定
                             if (_eUsb.EndDatePic < _eUsb.LastUseDatePic || _eUsb.EndDatePic < DateTime.Today)
                             {
-                                this.ErrMsg = new DI.NCFrameWork.ErrorMessage("CM99952");
+                                this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM99952");
                                 this.lblWarnning2.Text = this.ErrMsg.ErrorMsg;
                             }
                             else if (_eUsb.EndDatePic < DateTime.Today.AddMonths(1))
                             {
-                                this.ErrMsg = new DI.NCFrameWork.ErrorMessage("CM99951");
+                                this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM99951");
                                 this.lblWarnning2.Text = this.ErrMsg.ErrorMsg;
                             }
                             lblTitle.Visible = true;
@@ -217,7 +217,7 @@ namespace VELMEDOR.NormeVik
                     {
                         // On failure the error text comes from _eUsb.ErrorCode, so CheckEUsb is
                         // expected to return an instance even when it reports failure.
-                        this.ErrMsg = new DI.NCFrameWork.ErrorMessage(_eUsb.ErrorCode);
+                        this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage(_eUsb.ErrorCode);
                         MessageBox.Show(this.ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                         this.pnlEUsb.Enabled = false;
                         this.Close();
@@ -233,12 +233,12 @@ namespace VELMEDOR.NormeVik
                         // same rule as the option periods: ended, or ending within one month.
                         if (_eUsb.EndUseDate < _eUsb.LastUseDate || _eUsb.EndUseDate < DateTime.Today)
                         {
-                            this.ErrMsg = new DI.NCFrameWork.ErrorMessage("CM99952");
+                            this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM99952");
                             this.lblWarnning3.Text = this.ErrMsg.ErrorMsg;
                         }
                         else if (_eUsb.EndUseDate < DateTime.Today.AddMonths(1))
                         {
-                            this.ErrMsg = new DI.NCFrameWork.ErrorMessage("CM99951");
+                            this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM99951");
                             this.lblWarnning3.Text = this.ErrMsg.ErrorMsg;
                         }
 
@@ -250,12 +250,12 @@ namespace VELMEDOR.NormeVik
                             this.txtEndDate.Text = _eUsb.EndDate.ToString("yyyy年MM月dd日");
                             if (_eUsb.EndDate < _eUsb.LastUseDate || _eUsb.EndDate < DateTime.Today)
                             {
-                                this.ErrMsg = new DI.NCFrameWork.ErrorMessage("CM99952");
+                                this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM99952");
                                 this.lblWarnning.Text = this.ErrMsg.ErrorMsg;
                             }
                             else if (_eUsb.EndDate < DateTime.Today.AddMonths(1))
                             {
-                                this.ErrMsg = new DI.NCFrameWork.ErrorMessage("CM99951");
+                                this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM99951");
                                 this.lblWarnning.Text = this.ErrMsg.ErrorMsg;
                             }
                         }
@@ -296,12 +296,12 @@ namespace VELMEDOR.NormeVik
                             //画面設定
                             if (_eUsb.EndDatePic < _eUsb.LastUseDatePic || _eUsb.EndDatePic < DateTime.Today)
                             {
-                                this.ErrMsg = new DI.NCFrameWork.ErrorMessage("CM99952");
+                                this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM99952");
                                 this.lblWarnning2.Text = this.ErrMsg.ErrorMsg;
                             }
                             else if (_eUsb.EndDatePic < DateTime.Today.AddMonths(1))
                             {
-                                this.ErrMsg = new DI.NCFrameWork.ErrorMessage("CM99951");
+                                this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM99951");
                                 this.lblWarnning2.Text = this.ErrMsg.ErrorMsg;
                             }
                             lblTitle.Visible = true;
@@ -352,7 +352,7 @@ namespace VELMEDOR.NormeVik
             {
                 Log.WriteExceptionLog(ex);
 
-                this.ErrMsg = new DI.NCFrameWork.ErrorMessage("CM99930");
+                this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM99930");
                 MessageBox.Show(this.ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 this.Close();
             }

@@ -51,7 +51,7 @@ namespace VELMEDOR.NormeVik
         private Hashtable _htAM37KOPTMst;
         public bool bflag;
         private System.Collections.ArrayList _lstCADData = new System.Collections.ArrayList();
-        private DI.NCFrameWork.CalculateExpression _kisnCalc = new DI.NCFrameWork.CalculateExpression();
+        private VELMEDOR.NCFrameWork.CalculateExpression _kisnCalc = new VELMEDOR.NCFrameWork.CalculateExpression();
         private int _ncheck;
         private int _nMaxRowCnt = 9999;
         private IContainer components;
@@ -153,7 +153,7 @@ namespace VELMEDOR.NormeVik
                     if (stEUsb.EndDate < DateTime.Today.AddMonths(1))
                     {
                         TimeSpan timeSpan = stEUsb.EndDate - stEUsb.LastUseDate;
-                        this.ErrMsg = new DI.NCFrameWork.ErrorMessage("CM99938", new string[1] { (timeSpan.Days + 1).ToString() });
+                        this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM99938", new string[1] { (timeSpan.Days + 1).ToString() });
                         this.lblWarnning.Text = this.ErrMsg.ErrorMsg;
                     }
                 }
@@ -210,7 +210,7 @@ namespace VELMEDOR.NormeVik
                 {
                     this.grpData7.Enabled = false;
                     this.btnRead.Enabled = false;
-                    this.ErrMsg = new DI.NCFrameWork.ErrorMessage("CM00106");
+                    this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM00106");
                     int num = (int)MessageBox.Show(this.ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 this.PrepareCADData();
@@ -409,9 +409,9 @@ namespace VELMEDOR.NormeVik
                 this.rbFRIP.Enabled = false;
             if (num <= 1)
                 return;
-            DI.NCFrameWork.ErrorMessage errorMessage = new DI.NCFrameWork.ErrorMessage("CM00278");
+            VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00278");
             this.lblCM00278.Text = errorMessage.ErrorMsg;
-            errorMessage = new DI.NCFrameWork.ErrorMessage("CM00279");
+            errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00279");
             this.lblCM00279.Text = errorMessage.ErrorMsg;
         }
 
@@ -498,9 +498,9 @@ namespace VELMEDOR.NormeVik
                 this.rbFRIP.Enabled = false;
             if (num <= 1)
                 return;
-            DI.NCFrameWork.ErrorMessage errorMessage = new DI.NCFrameWork.ErrorMessage("CM00278");
+            VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00278");
             this.lblCM00278.Text = errorMessage.ErrorMsg;
-            errorMessage = new DI.NCFrameWork.ErrorMessage("CM00279");
+            errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00279");
             this.lblCM00279.Text = errorMessage.ErrorMsg;
         }
 
@@ -587,9 +587,9 @@ namespace VELMEDOR.NormeVik
                 this.rbFRIP.Enabled = false;
             if (num <= 1)
                 return;
-            DI.NCFrameWork.ErrorMessage errorMessage = new DI.NCFrameWork.ErrorMessage("CM00278");
+            VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00278");
             this.lblCM00278.Text = errorMessage.ErrorMsg;
-            errorMessage = new DI.NCFrameWork.ErrorMessage("CM00279");
+            errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00279");
             this.lblCM00279.Text = errorMessage.ErrorMsg;
         }
 
@@ -670,7 +670,7 @@ namespace VELMEDOR.NormeVik
                 this.rbZairai.Enabled = false;
             else if (this._nDCount > this._nMaxRowCnt)
             {
-                DI.NCFrameWork.ErrorMessage errorMessage = new DI.NCFrameWork.ErrorMessage("CM00251");
+                VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00251");
                 int num1 = (int)MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.DialogResult = DialogResult.No;
                 return;
@@ -686,7 +686,7 @@ namespace VELMEDOR.NormeVik
                 this.rbNezi.Enabled = false;
             else if (this._nNCount > this._nMaxRowCnt)
             {
-                DI.NCFrameWork.ErrorMessage errorMessage = new DI.NCFrameWork.ErrorMessage("CM00251");
+                VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00251");
                 int num2 = (int)MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.DialogResult = DialogResult.No;
                 return;
@@ -703,7 +703,7 @@ namespace VELMEDOR.NormeVik
                 this.rbKokyodo.Enabled = false;
             else if (this._nSCount > this._nMaxRowCnt)
             {
-                DI.NCFrameWork.ErrorMessage errorMessage = new DI.NCFrameWork.ErrorMessage("CM00251");
+                VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00251");
                 int num3 = (int)MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.DialogResult = DialogResult.No;
                 return;
@@ -731,7 +731,7 @@ namespace VELMEDOR.NormeVik
             {
                 this.grpData7.Enabled = false;
                 this.btnRead.Enabled = false;
-                DI.NCFrameWork.ErrorMessage errorMessage = new DI.NCFrameWork.ErrorMessage("CM00051");
+                VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00051");
                 int num4 = (int)MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             if ((this._ncheck & 1) > 0)
@@ -740,9 +740,9 @@ namespace VELMEDOR.NormeVik
                 this.chkCommentSyori.Checked = true;
             if (num <= 1)
                 return;
-            DI.NCFrameWork.ErrorMessage errorMessage1 = new DI.NCFrameWork.ErrorMessage("CM00278");
+            VELMEDOR.NCFrameWork.ErrorMessage errorMessage1 = new VELMEDOR.NCFrameWork.ErrorMessage("CM00278");
             this.lblCM00278.Text = errorMessage1.ErrorMsg;
-            errorMessage1 = new DI.NCFrameWork.ErrorMessage("CM00279");
+            errorMessage1 = new VELMEDOR.NCFrameWork.ErrorMessage("CM00279");
             this.lblCM00279.Text = errorMessage1.ErrorMsg;
         }
 
@@ -1476,7 +1476,7 @@ namespace VELMEDOR.NormeVik
                         str = this._strKIND_D;
                     else if (strHinsyuCD == "S" || strHinsyuCD == "SS")
                         str = this._strKIND_S;
-                    num1 = (int)new DI.NCFrameWork.CalculateExpression().evaluate(strExpress);
+                    num1 = (int)new VELMEDOR.NCFrameWork.CalculateExpression().evaluate(strExpress);
                     if (this._htYotyouMst != null)
                     {
                         string key1 = string.Format("{0}-{1}-{2}", (object)KeijyouCD, (object)KeiCD, (object)str);
@@ -1499,7 +1499,7 @@ namespace VELMEDOR.NormeVik
             {
                 // An expression that cannot be evaluated shows a message and yields 0, which the
                 // caller then treats as an out-of-range cut length.
-                DI.NCFrameWork.ErrorMessage errorMessage = new DI.NCFrameWork.ErrorMessage("CM00176");
+                VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00176");
                 int num3 = (int)MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 BaseForm.Log.WriteExceptionLog(ex);
             }

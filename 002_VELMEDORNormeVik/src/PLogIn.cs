@@ -6,7 +6,7 @@ using System.Net;
 using System.Text;
 using System.IO;
 using System.Xml;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using DI.GarroNix;
 using System.Data;
 

@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using VELMEDOR.DINServerObject;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 
 namespace VELMEDOR.NormeVik
 {
@@ -589,7 +589,7 @@ namespace VELMEDOR.NormeVik
                             FileInfo finfo = new FileInfo(ofDlg.FileName);
                             WorkDir = finfo.DirectoryName;
 
-                            using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(ofDlg.FileName, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                            using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(ofDlg.FileName, new Ionic.Zip.ReadOptions { Encoding = System.Text.Encoding.GetEncoding("Shift_JIS") }))
                             {
                                 int intflg = 0;
                                 zip.UseUnicodeAsNecessary = true;
@@ -892,7 +892,7 @@ namespace VELMEDOR.NormeVik
                                 case 33:
                                 case 331:
                                 case 332:
-                                    using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(ofDlg.FileName, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                                    using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(ofDlg.FileName, new Ionic.Zip.ReadOptions { Encoding = System.Text.Encoding.GetEncoding("Shift_JIS") }))
                                     {
                                         int intflg = 0;
                                         zip.UseUnicodeAsNecessary = true;

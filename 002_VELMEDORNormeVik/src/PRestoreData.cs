@@ -398,7 +398,7 @@ namespace VELMEDOR.NormeVik
                     try
                     {
                         // Entry names are read as Shift_JIS.
-                        using (ZipFile zip = ZipFile.Read(strFileName, Encoding.GetEncoding("Shift_JIS")))
+                        using (ZipFile zip = ZipFile.Read(strFileName, new ReadOptions { Encoding = Encoding.GetEncoding("Shift_JIS") }))
                         {
                             zip.UseUnicodeAsNecessary = true;
                             zip.ExtractAll(strTempPath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);

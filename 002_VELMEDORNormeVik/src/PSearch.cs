@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 
 using C1.Win.C1FlexGrid;
 

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 
 using C1.Win.C1FlexGrid;
 

@@ -223,7 +223,7 @@ namespace VELMEDOR.NormeVik
                 }
                 else
                 {
-                    ErrMsg =new DI.NCFrameWork.ErrorMessage("CM00408");
+                    ErrMsg =new VELMEDOR.NCFrameWork.ErrorMessage("CM00408");
                     MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }

@@ -5,7 +5,7 @@ using C1.Win.C1FlexGrid;
 using System.Data;
 using System.Windows.Forms;
 
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using System.Collections;
 using System.Drawing;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using System.Text.RegularExpressions;
 using Microsoft.VisualBasic;
 

@@ -4,7 +4,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Data;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 
 namespace VELMEDOR.NormeVik
 {

@@ -1,5 +1,5 @@
 using System;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 namespace VELMEDOR.NormeVik
 {
     /// <summary>

@@ -10,7 +10,7 @@ using GrapeCity.ActiveReports.SectionReportModel;
 using System.IO;
 using System.Windows.Forms;
 
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 using System.Data;
 using System.Runtime;
 
@@ -48,7 +48,7 @@ namespace VELMEDOR.NormeVik
         /// Height of the details placed on the current page. It is reset in pageFooter_Format.
         /// </summary>
         private float SectionHeightTotal;
-        private DI.NCFrameWork.NCPublicFunction _pFunc = new DI.NCFrameWork.NCPublicFunction();
+        private VELMEDOR.NCFrameWork.NCPublicFunction _pFunc = new VELMEDOR.NCFrameWork.NCPublicFunction();
 
         private string _strFontName = "";
         private int _nFontSize = 9;

@@ -1,7 +1,7 @@
 using System;
 using System.Data.OleDb;
 using System.Text;
-using DI.NCFrameWork;
+using VELMEDOR.NCFrameWork;
 
 namespace VELMEDOR.DINServerObject
 {
