@@ -53,10 +53,10 @@ namespace ImapCommands
 			}
 			while (count > 0)
 			{
-				if ((this.innerStream is FileStream) && !this.innerStream.CanRead)
+				if ((this.InnerStream is FileStream) && !this.InnerStream.CanRead)
                     return num;
 
-				int num4 = this.innerStream.Read(this.bBuffer, 0, this.bBuffer.Length);
+				int num4 = this.InnerStream.Read(this.bBuffer, 0, this.bBuffer.Length);
 				if (num4 == 0)
                     return num;
 
@@ -88,7 +88,7 @@ namespace ImapCommands
 			try
 			{
 				byte[] bytes = Convert.FromBase64CharArray(this.cBuffer, 0, this.lineCount);
-				this.innerStream.Write(bytes, 0, bytes.Length);
+				this.InnerStream.Write(bytes, 0, bytes.Length);
 			}
 			catch (Exception ex)
 			{

@@ -15,7 +15,7 @@ namespace ImapCommands {
 
     internal class DnsResolver {
 
-        private readonly DnsSettings Settings;
+        private readonly SocketOptions Settings;
         public readonly Socket Socket;
 
         /// Initializes the socket
@@ -23,7 +23,7 @@ namespace ImapCommands {
         /// <param name="localEndPoint">The local end point to use</param>
 
         [SecuritySafeCritical]
-        public DnsResolver( DnsSettings parent, IPEndPoint localEndPoint ) {
+        public DnsResolver( SocketOptions parent, IPEndPoint localEndPoint ) {
             try { new SocketPermission( PermissionState.Unrestricted ).Assert(); } catch { }
 
             Settings = parent;

@@ -4,6 +4,8 @@ using System.Net.Mail;
 using System.Text;
 
 using Briderix.Mail;
+using ContentType = System.Net.Mime.ContentType;
+using ContentDisposition = System.Net.Mime.ContentDisposition;
 
 namespace ImapCommands
 {

@@ -6,7 +6,7 @@ using System.Security.Permissions;
 using Briderix.Mail;
 
 namespace ImapCommands {
-    internal class ImapAuthenticator : SaslAuthenticator {
+    internal class ImapAuthenticator : AuthHelper {
 
         private ImapAuthenticator() {
         }
@@ -61,7 +61,7 @@ namespace ImapCommands {
                 // Only read the tagged response if it hasn't already been read
 
                 if( command.Response.Tag != command.Tag ) {
-                    command.Client.DebugResponse( command.Response, false );
+                    command.Client.ProcessResponse( command.Response, false );
                     command.Response = new ImapResponse( command.Client.Connection.ReadToDelimiter( ImapConstants.CrLfBytes ).ToString(), command.Client );
                 }
 
@@ -70,7 +70,7 @@ namespace ImapCommands {
                 if( command.Response.Status == ImapStatus.Bad || command.Response.Status == ImapStatus.No )
                     throw new ProtocolException( string.Format( strings.AuthenticationFailed, command.Response ) );
 
-                command.Client.DebugResponse( command.Response, false );
+                command.Client.ProcessResponse( command.Response, false );
 
                 return command.Response;
             } catch( DataException e ) {
@@ -158,7 +158,7 @@ namespace ImapCommands {
 
             // Answer challenge with response
 
-            command.Client.Connection.Write( DoCramMd5( command.Response.Explanation, command.Client.Session.Username, command.Client.Session.Password ) + "\r\n" );
+            command.Client.Connection.Write( ComputeHmacMd5Response( command.Response.Explanation, command.Client.Session.Username, command.Client.Session.Password ) + "\r\n" );
         }
 
         /// Do a LOGIN sasl authentication procedure
@@ -258,22 +258,22 @@ namespace ImapCommands {
                     spn = "IMAP/" + command.Client.Session.RemoteEndPoint.HostNameOrAddress;
                 }
 
-                string base64 = DoGssapiAuthenticationRequest( gssPackage, command.Client.Session.Domain, command.Client.Session.Username, command.Client.Session.Password, spn, out credentials, out context );
-                command.Client.Write( base64 + "\r\n" );
+                string base64 = CreateClientToken( gssPackage, command.Client.Session.Domain, command.Client.Session.Username, command.Client.Session.Password, spn, out credentials, out context );
+                command.Client.WriteCommand( base64 + "\r\n" );
 
                 command.Response = new ImapResponse( command.Client.Connection.ReadToDelimiter( ImapConstants.CrLfBytes ).ToString(), command.Client );
 
                 while( ( command.Response.ResponseType == ImapResponseType.Continuation ) ) {
-                    string responseString = DoGssapiAuthenticationResponse( command.Response.Explanation, ref credentials, ref context );
+                    string responseString = ContinueClientToken( command.Response.Explanation, ref credentials, ref context );
 
-                    command.Client.Write( responseString + "\r\n" );
+                    command.Client.WriteCommand( responseString + "\r\n" );
 
                     command.Response = new ImapResponse( command.Client.Connection.ReadToDelimiter( ImapConstants.CrLfBytes ).ToString(), command.Client );
 
                     if( ( responseString.Length == 0 ) && command.Response.Status != ImapStatus.No ) {
-                        responseString = DoGssapiAuthenticationOK( command.Response.Explanation, ref context );
+                        responseString = NegotiateSecurityLayer( command.Response.Explanation, ref context );
 
-                        command.Client.Write( responseString + "\r\n" );
+                        command.Client.WriteCommand( responseString + "\r\n" );
 
                         command.Response = new ImapResponse( command.Client.Connection.ReadToDelimiter( ImapConstants.CrLfBytes ).ToString(), command.Client );
                     }
@@ -296,7 +296,7 @@ namespace ImapCommands {
 
             string result = command.Tag + " AUTHENTICATE PLAIN\r\n";
 
-            command.Client.Write( result );
+            command.Client.WriteCommand( result );
 
             // Get back response
 
@@ -310,7 +310,7 @@ namespace ImapCommands {
 
             // Base64 encode plain authentication response
 
-            command.Client.Connection.Write( DoPlain( command.Client.Session.AuthorizationIdentity, command.Client.Session.Username, command.Client.Session.Password ) + "\r\n" );
+            command.Client.Connection.Write( BuildPlainCredentials( command.Client.Session.AuthorizationIdentity, command.Client.Session.Username, command.Client.Session.Password ) + "\r\n" );
 
             command.Response = new ImapResponse( command.Client.Connection.ReadToDelimiter( ImapConstants.CrLfBytes ).ToString(), command.Client );
         }

@@ -1081,7 +1081,7 @@ namespace ImapCommands
 		{
 			if (this.Response.Status == Briderix.Mail.ImapStatus.Ok)
 			{
-				if (this.mailbox.parent != null)
+				if (this.mailbox.m_parent != null)
 				{
 					// Compares the part of each name before its last delimiter. When those differ,
 					// the mailbox has moved under another parent, so it is detached from the old
@@ -1108,8 +1108,8 @@ namespace ImapCommands
 					}
 					if (text != text2)
 					{
-						this.mailbox.parent.Mailboxes.RemoveFromList(this.mailbox);
-						this.mailbox.parent = null;
+						this.mailbox.m_parent.Mailboxes.RemoveFromList(this.mailbox);
+						this.mailbox.m_parent = null;
 					}
 				}
 				this.mailbox.fullName = this.newName;
@@ -1298,7 +1298,7 @@ namespace ImapCommands
 		{
 			// The server's continuation request means it is ready for the literal: the buffered
 			// bytes go out raw, followed by CRLF to end the command.
-			if (data.ResponseType == Briderix.Mail.ImapResponseType.Literal)
+			if (data.ResponseType == Briderix.Mail.ImapResponseType.Continuation)
 			{
 				this.Client.Connection.Write((this.messageStream as System.IO.MemoryStream).ToArray());
 				this.Client.WriteCommand("\r\n");

@@ -61,7 +61,7 @@ namespace ImapCommands
                 // with the next stream and fills the buffer.
                 int i = m_readStreams[0].Read(buffer, offset + read, count - read);
                 read += i;
-                m_position += i;
+                m_Position += i;
 
                 if (i == 0)
                 {
@@ -121,7 +121,7 @@ namespace ImapCommands
 
             // Counts all bytes received, including those after the closing boundary, which are
             // skipped.
-            m_position += count;
+            m_Position += count;
             while (count > 0)
             {
                 // WriteToLimit stops after the delimiter; CanWrite false signals the delimiter was

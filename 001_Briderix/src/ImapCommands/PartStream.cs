@@ -1,5 +1,6 @@
 using System.IO;
 using Briderix.Mail;
+using ContentType = System.Net.Mime.ContentType;
 namespace ImapCommands
 {
     /// <summary>
@@ -147,7 +148,7 @@ namespace ImapCommands
                 // the end of the headers. The rest of this buffer then goes to the body stream.
                 if (!s.CanWrite)
                 {
-                    HeaderStream data = s.C as HeaderStream;
+                    HeaderStream data = s.InnerStream as HeaderStream;
                     // The CRLF consumed with the terminator is written back so the header parser
                     // sees a complete final line.
                     data.Write(ImapConstants.CrLfBytes, 0, 2);
@@ -201,7 +202,7 @@ namespace ImapCommands
                 if (Stream is LimitedLineWriter)
                 {
                     LimitedLineWriter s = Stream as LimitedLineWriter;
-                    HeaderStream data = s.C as HeaderStream;
+                    HeaderStream data = s.InnerStream as HeaderStream;
                     part = data.Headers.CreatePart();
                 }
                 else if (Stream == null)

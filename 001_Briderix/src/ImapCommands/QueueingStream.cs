@@ -9,7 +9,7 @@ namespace ImapCommands
     /// the inner stream, and that can capture written data instead of
     /// passing it to the inner stream.
     /// </summary>
-    internal class QueueingStream : StreamFilter
+    internal class QueueingStream : DelegatingStream
     {
         internal bool CaptureWrites;
         internal byte[] CapturedData;

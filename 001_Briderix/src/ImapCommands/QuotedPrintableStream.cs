@@ -49,7 +49,7 @@ namespace ImapCommands
 			{
 				this.outputStream.SetLength(0L);
 
-				int num = this.innerStream.Read(this.buffer, 0, Math.Min(this.buffer.Length, count));
+				int num = this.InnerStream.Read(this.buffer, 0, Math.Min(this.buffer.Length, count));
 				if (num == 0)
 				{
 					if (this.equalsBuffer.Length > 0)

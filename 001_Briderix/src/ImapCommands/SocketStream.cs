@@ -7,7 +7,7 @@ namespace ImapCommands
 	/// <summary>
 	/// Stream bound to a TcpBase that closes the connection on errors.
 	/// </summary>
-	internal class SocketStream : StreamFilter
+	internal class SocketStream : DelegatingStream
 	{
 		/// <summary>
 		/// The socket that owns this stream
@@ -35,7 +35,7 @@ namespace ImapCommands
 			int bytesRead = 0;
 			try {
 				//perform the read
-				bytesRead = this.ci.Read(buffer, offset, count);
+				bytesRead = this.InnerStream.Read(buffer, offset, count);
 
 				//verify we didn't lose connection
 				if (bytesRead == 0) {
@@ -81,7 +81,7 @@ namespace ImapCommands
 		/// </summary>
 		public override void Write(byte[] buffer, int offset, int count) {
 			try {
-				this.ci.Write(buffer, offset, count);
+				this.InnerStream.Write(buffer, offset, count);
 			}
 			catch (Exception) {
 

@@ -88,10 +88,10 @@ namespace ImapCommands
 
 			while (count > 0)
 			{
-				if ((this.innerStream is FileStream) && !this.innerStream.CanRead)
+				if ((this.InnerStream is FileStream) && !this.InnerStream.CanRead)
 					return amountRead;
 
-				int num = this.innerStream.Read(this.binData, 0, this.binData.Length);
+				int num = this.InnerStream.Read(this.binData, 0, this.binData.Length);
 				if (num == 0)
 				{
 					if (!this.writtenFooter)

@@ -541,6 +541,11 @@ namespace Briderix.Mail
         /// Flags, date, size, envelope and message is available.
         /// </summary>
         Full = 93,
+
+        /// <summary>
+        /// Recent flag information is available.
+        /// </summary>
+        Recent = 512,
     }
 
     /// <summary>

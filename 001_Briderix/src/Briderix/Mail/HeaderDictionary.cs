@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using System.Linq;
 using System.Net.Mail;
+using System.Net.Mime;
 using System.Globalization;
 using System.Diagnostics;//For conditional compile
 using System.Collections.Generic;
@@ -76,8 +77,8 @@ namespace Briderix.Mail
 			foreach (HeaderField h in Duplicates) header.Duplicates.Add(h);
 			// The encoding is looked up again by code page instead of sharing the instance.
 			header.Encoding = Encoding.GetEncoding(Encoding.CodePage);
-			if (ContentDisposition != null) header.ContentDisposition = ContentDisposition.Clone() as ContentDisposition;
-			if (ContentType != null) header.ContentType = ContentType.Clone() as ContentType;
+			if (ContentDisposition != null) header.ContentDisposition = new ContentDisposition(ContentDisposition.ToString());
+			if (ContentType != null) header.ContentType = new ContentType(ContentType.ToString());
 			header.Date = Date;
 			return header;
 		}//End Method

@@ -751,11 +751,11 @@ namespace Briderix.Mail
 								}
 								break;
 							case ImapCode.UidValidity:
-								if (selectedMailbox != null) { selectedMailbox.highestModSeq = uint.Parse(response.CodeValue, GetNumberFormatProvider()); }
+								if (selectedMailbox != null) { selectedMailbox.uidValidity = uint.Parse(response.CodeValue, GetNumberFormatProvider()); }
 								extracted = true;
 								break;
 							case ImapCode.UidNext:
-								if (selectedMailbox != null) { selectedMailbox.uidValidity = uint.Parse(response.CodeValue, GetNumberFormatProvider()); }
+								if (selectedMailbox != null) { selectedMailbox.uidNext = uint.Parse(response.CodeValue, GetNumberFormatProvider()); }
 								extracted = true;
 								break;
 							case ImapCode.ReadOnly:

@@ -60,11 +60,11 @@ namespace Briderix.Mail
 		///<summary>Begins a worker thread to perform accociated asynchronous actions without blocking.</summary>
 		///<param name="worker">A method to perform on the thread.</param>
 		///<param name="state">An object that contains the data required by the <paramref name="worker"/> method or null if the operation dosen't require arguments.</param>
-		public void Start(WaitCallback worker, object state) {ThreadPool.QueueUserWorkItem(new WaitCallback(Start), new WorkItem(worker, new object[]{state}));}//End Method
+		public void Start(WaitCallback worker, object state) {ThreadPool.QueueUserWorkItem(new WaitCallback(RunWorkerThread), new MarshalCall(worker, new object[]{state}));}//End Method
 		/// <summary>
-		/// This expects WorkFunction to be a WaitCallback and reads its state from Arguments[0],
+		/// This expects Callback to be a WaitCallback and reads its state from Arguments[0],
 		/// matching how Start packs it.
 		/// </summary>
-		internal override void ExecuteCallback(WorkItem args) {(args.WorkFunction as WaitCallback).Invoke(args.Arguments[0]);}//End Method
+		internal override void HandleWork(MarshalCall args) {(args.Callback as WaitCallback).Invoke(args.Arguments[0]);}//End Method
 	}//End Class
 }//End Namespace

@@ -541,7 +541,7 @@ namespace Briderix.Mail
                 // Only the generic Resource branch receives the Content-ID. Other part kinds drop
                 // it.
                 part = new Resource();
-                part.ContentId = contentId;
+                ((Resource)part).ContentId = contentId;
             }
             if(contentType != null)
             {
@@ -818,7 +818,7 @@ namespace Briderix.Mail
             else
             {
                 // The copy goes to a randomly named file in Attachment.Directory, created if
-                // missing. TemporaryFile marks that file on the attachment.
+                // missing. saveTo marks that file as created by the attachment.
                 FileInfo file = new FileInfo(Path.Combine(Briderix.Mail.Attachment.Directory, Path.GetRandomFileName()));
                 if (!Directory.Exists(Briderix.Mail.Attachment.Directory))
                 {
@@ -830,7 +830,7 @@ namespace Briderix.Mail
                 }
                 Briderix.Mail.Attachment attachment = new Briderix.Mail.Attachment(file.FullName, string.Join(string.Empty, Subject.Split(Path.GetInvalidFileNameChars())) + ".eml");
                 attachment.ContentType = new ContentType("message/rfc822");
-                attachment.TemporaryFile = file.FullName;
+                attachment.saveTo = file.FullName;
                 forward.Parts.Add(attachment);
             }
 
@@ -1748,7 +1748,11 @@ namespace Briderix.Mail
                 {
                     this.ContentType.Parameters.Add("micalg", "md5");
                 }
-                else // Sha or Sha256
+                else if(digestAlgorithm == DigestAlgorithm.Sha256)
+                {
+                    this.ContentType.Parameters.Add("micalg", "sha256");
+                }
+                else // Sha1
                 {
                     this.ContentType.Parameters.Add("micalg", "sha1");
                 }

@@ -27,6 +27,7 @@ namespace Briderix.Mail
 		internal bool hasUidSupport;
 		internal bool autoRefresh = true;
 		internal uint uidValidity;
+		internal uint uidNext;
 		internal ulong highestModSeq;
 
 		/// <summary>

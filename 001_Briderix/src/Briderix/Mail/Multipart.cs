@@ -4,6 +4,7 @@ using System.Text;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
+using System.Net.Mime;
 
 using ImapCommands;
 

@@ -75,7 +75,7 @@ namespace Briderix.Mail
         }
         protected virtual void OnProgress(PopProgressEventArgs e)
         {
-            Publish<PopProgressEventArgs>(this.progress, e, false);
+            RaiseEvent(this.progress, e, false);
         }
         #endregion
 
@@ -125,7 +125,7 @@ namespace Briderix.Mail
         #region Closings
         public void Close()
         {
-            if (Connection.State == TcpState.Offline)
+            if (Connection.State == ConnectionState.Closed)
                 return;
             lock (SyncRoot)
             {
@@ -199,7 +199,7 @@ namespace Briderix.Mail
                             // If the destination fails, the rest of the response is sent to a
                             // throwaway buffer, which keeps the connection in sync for the next
                             // command.
-                            q.C = new MemoryStream();
+                            q.InnerStream = new MemoryStream();
                         }
 
                         if (q.CanWrite)
@@ -207,7 +207,7 @@ namespace Briderix.Mail
                     }
                     // The CRLF consumed with the terminator is written back so the last line ends
                     // properly.
-                    q.C.Write(new byte[] { 0x0D, 0x0A }, 0, 2);
+                    q.InnerStream.Write(new byte[] { 0x0D, 0x0A }, 0, 2);
                     q.Flush();
                     OnProgress(new PopProgressEventArgs(message, destination.Length, Math.Max(destination.Length, message.Size), true));
                 }

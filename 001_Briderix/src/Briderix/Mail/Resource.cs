@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Net.Mime;
 using System.Xml.Serialization;
 using ImapCommands;
 

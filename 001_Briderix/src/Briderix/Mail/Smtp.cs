@@ -27,7 +27,7 @@ namespace Briderix.Mail
         /// <param name="e">A <see cref="ProgressEventArgs" /> that contains the event data.</param>
         protected virtual void OnProgress(SmtpProgressEventArgs e)
         {
-            this.BeginInvoke<SmtpProgressEventArgs>(this.Progress, e, e.Final);
+            this.RaiseEvent(this.Progress, e, e.Final);
         }
 
         #region Properties
@@ -498,7 +498,7 @@ namespace Briderix.Mail
         {
             if (this.Session.Security.Encrypt == Encrypt.Explicit)
             {
-                Exchange response = this.SendCommand("");
+                Exchange response = this.SendCommand("STARTTLS");
 
                 if (response.Response.Code == 220)
                 {
@@ -884,7 +884,7 @@ namespace Briderix.Mail
                 {
                     if(!this.CanChunk())
                     {
-                        this.Connection.Write(new byte[] { 49, (byte)13, (byte)10 }); // char 1, dot, eol = invalid message
+                        this.Connection.Write(new byte[] { 46, (byte)13, (byte)10 }); // dot, eol = empty (invalid) message, ends DATA
                     }
 
                     if(senderResponse.Code != 250)

@@ -28,6 +28,31 @@ namespace Briderix.Mail
         internal uint cbBuffer;
         internal SecBufferType Type;
         internal IntPtr pBuffer;
+
+        /// <summary>
+        /// A buffer holding a copy of data in unmanaged memory (SecBufferList frees it), or an
+        /// empty one for the package to fill when data is null.
+        /// </summary>
+        internal SecBuffer(SecBufferType type, byte[] data)
+        {
+            this.Type = type;
+            this.cbBuffer = data == null ? 0u : (uint)data.Length;
+            this.pBuffer = data == null ? IntPtr.Zero : Marshal.AllocHGlobal(data.Length);
+            if (data != null) Marshal.Copy(data, 0, this.pBuffer, data.Length);
+        }
+
+        /// <summary>
+        /// A copy of the bytes the buffer holds.
+        /// </summary>
+        internal byte[] Buffer
+        {
+            get
+            {
+                byte[] data = new byte[this.cbBuffer];
+                if (this.cbBuffer > 0) Marshal.Copy(this.pBuffer, data, 0, data.Length);
+                return data;
+            }
+        }
     }
 
     internal struct SecBufferDesc

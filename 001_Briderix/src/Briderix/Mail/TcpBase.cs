@@ -99,8 +99,8 @@ namespace Briderix.Mail {
 		/// <param name="e">Event arguments</param>
 		protected virtual void OnData(DataEventArgs e) {
 			// Data events are raised with true as the last argument while StateChanged and Log
-			// pass false, so the two paths are dispatched differently by B.
-			this.B(this.Data, e, true);
+			// pass false, so the two paths are dispatched differently by RaiseEvent.
+			this.RaiseEvent(this.Data, e, true);
 		}
 		/// <summary>
 		/// Raised when Marshal(Data, string, object) is used.
@@ -114,7 +114,7 @@ namespace Briderix.Mail {
 		/// </summary>
 		/// <param name="e">Event arguments</param>
 		protected virtual void OnStateChanged(EventArgs e) {
-			this.B(this.StateChanged, e, false);
+			this.RaiseEvent(this.StateChanged, e, false);
 		}
 		/// <summary>
 		/// Raised when the value of the State property changes.
@@ -140,7 +140,7 @@ namespace Briderix.Mail {
 				Array.Copy(e.Data.Buffer, e.Data.Offset, b, 0, e.Data.Count);
 
 				//raise the event
-				this.B(this.Log, new DataEventArgs(new Data(b, 0, e.Data.Count, e.Data.Encoding, e.Data.Delimiter, e.Data.Direction), null, null), false);
+				this.RaiseEvent(this.Log, new DataEventArgs(new Data(b, 0, e.Data.Count, e.Data.Encoding, e.Data.Delimiter, e.Data.Direction), null, null), false);
 			}
 		}
 		/// <summary>
@@ -196,7 +196,7 @@ namespace Briderix.Mail {
 			);
 
 			//replace the stream
-			this.socketStream.ci = this.SslStream;
+			this.socketStream.InnerStream = this.SslStream;
 
 			//raise the state changed event
 			this.RaiseStateChanged(State);
@@ -247,7 +247,7 @@ namespace Briderix.Mail {
 			);
 
 			//replace the stream
-			this.socketStream.ci = this.SslStream;
+			this.socketStream.InnerStream = this.SslStream;
 
 			//raise the state changed event
 			this.RaiseStateChanged(State);
@@ -322,7 +322,7 @@ namespace Briderix.Mail {
 			SslStream = null;
 
 			//replace the stream
-			this.socketStream.ci = this.inputStream;
+			this.socketStream.InnerStream = this.inputStream;
 
 			//raise the state changed event
 			this.RaiseStateChanged(State);
