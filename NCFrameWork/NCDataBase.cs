@@ -125,7 +125,7 @@ namespace VELMEDOR.NCFrameWork
                 if (c == '?' && !inQuote)
                 {
                     count++;
-                    sb.Append("@p").Append(count);
+                    sb.Append("@p").Append(count).Append(' ');
                 }
                 else
                 {

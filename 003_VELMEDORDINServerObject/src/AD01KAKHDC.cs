@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Data.OleDb;
 using VELMEDOR.NCFrameWork;
 
@@ -349,7 +350,7 @@ namespace VELMEDOR.DINServerObject
 		// Method
 		//**********************************************
 
-		public override bool UpdateTable(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool UpdateTable(DbConnection connection, DbTransaction transaction)
 		//前端(AD)選單還是可能做更動, 所以該程式還是有用到
 		{ 
 			bool blnRes = true;
@@ -501,7 +502,7 @@ namespace VELMEDOR.DINServerObject
 		/// <param name="connection"></param>
 		/// <param name="transaction"></param>
 		/// <returns></returns>
-		public bool UpdateAD02KAKM(int ad02001, OleDbConnection connection, OleDbTransaction transaction)
+		public bool UpdateAD02KAKM(int ad02001, DbConnection connection, DbTransaction transaction)
 		{ 
 			// The result starts as false, so it only becomes true once at least one insert
 			// succeeds. A count of zero returns false, but UpdateTable only calls this when the
@@ -685,7 +686,7 @@ namespace VELMEDOR.DINServerObject
 
 
 
-		public override bool IsExists(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool IsExists(DbConnection connection, DbTransaction transaction)
 		{ 
 			System.Text.StringBuilder cmdSql = new System.Text.StringBuilder();
 			NCArrayList arrPara = new NCArrayList();
@@ -726,7 +727,7 @@ namespace VELMEDOR.DINServerObject
 		}
 
 		//前端(AD)選單還是可能做更動, 所以該程式還是有用到
-		public override bool DeleteTable(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool DeleteTable(DbConnection connection, DbTransaction transaction)
 		{ 
 			bool blnRes = false;
 

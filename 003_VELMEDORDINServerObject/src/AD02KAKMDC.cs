@@ -462,7 +462,7 @@ namespace VELMEDOR.DINServerObject
         /// <summary>
         ///Update Table
         /// </summary>
-        public override bool UpdateTable(System.Data.OleDb.OleDbConnection connection, System.Data.OleDb.OleDbTransaction transaction)
+        public override bool UpdateTable(System.Data.Common.DbConnection connection, System.Data.Common.DbTransaction transaction)
         {
             #region SQL
             bool blnResult = true;
@@ -477,10 +477,10 @@ namespace VELMEDOR.DINServerObject
                 if (!this.IsExists(connection, transaction))
                 {
                     sbSql.Append("INSERT INTO AD02KAKM (");
-                    sbSql.Append("AD02001, AD02002, AD02003, AD02004, AD05005, ");
-                    sbSql.Append("AD05006, AD05007, AD02008, AD02009, AD02010, AD02011, ");
-                    sbSql.Append("AD02012, AD02013, AD02014, AD02015, AD02016, AD02017, AD02018, AD01019, AD01020, ");
-                    sbSql.Append("AD01021, AD01022, AD01023, AD01024, AD01025, AD01026, AD01027, AD01028, AD01029, AD01030, AD01031, AD01032) Values (");
+                    sbSql.Append("AD02001, AD02002, AD02003, AD02004, AD02005, ");
+                    sbSql.Append("AD02006, AD02007, AD02008, AD02009, AD02010, AD02011, ");
+                    sbSql.Append("AD02012, AD02013, AD02014, AD02015, AD02016, AD02017, AD02018, AD02019, AD02020, ");
+                    sbSql.Append("AD02021, AD02022, AD02023, AD02024, AD02025, AD02026, AD02027, AD02028, AD02029, AD02030, AD02031, AD02032) Values (");
                     sbSql.Append("?, ?, ?, ?, ?, ");
                     sbSql.Append("?, ?, ?, ?, ?, ?, ");
                     sbSql.Append("?, ?, ?, ?, ?, ?, ?, ?, ?, ");
@@ -614,6 +614,8 @@ namespace VELMEDOR.DINServerObject
             }
             #endregion
 
+            blnResult = DataBase.ExecSql(sbSql.ToString(), aryParam, connection, transaction);
+
             // The base call is marked as writing the log entry for this save.
             base.UpdateTable(connection, transaction);   //Log
 
@@ -623,7 +625,7 @@ namespace VELMEDOR.DINServerObject
         /// <summary>
         ///判斷資料是否存在DB
         /// </summary>
-        public override bool IsExists(System.Data.OleDb.OleDbConnection connection, System.Data.OleDb.OleDbTransaction transaction)
+        public override bool IsExists(System.Data.Common.DbConnection connection, System.Data.Common.DbTransaction transaction)
         {
             #region SQL
             StringBuilder sbSql = new StringBuilder();
@@ -653,7 +655,7 @@ namespace VELMEDOR.DINServerObject
         /// <summary>
         ///刪除DB資料
         /// </summary>
-        public override bool DeleteTable(System.Data.OleDb.OleDbConnection connection, System.Data.OleDb.OleDbTransaction transaction)
+        public override bool DeleteTable(System.Data.Common.DbConnection connection, System.Data.Common.DbTransaction transaction)
         {
             #region SQL
             bool blnResult = false;
@@ -667,6 +669,8 @@ namespace VELMEDOR.DINServerObject
             para = new NCPara("AD02001", System.Data.OleDb.OleDbType.Numeric, 0, _AD02001);
             aryParam.Add(para);
             #endregion
+
+            blnResult = DataBase.ExecSql(sbSql.ToString(), aryParam, connection, transaction);
 
             // The base call is marked as writing the log entry for the delete.
             base.DeleteTable(connection, transaction); //LogDelete

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Data.OleDb;
 using System.Text;
 using VELMEDOR.NCFrameWork;
@@ -13,6 +14,13 @@ namespace VELMEDOR.DINServerObject
     [Serializable()]
     public class AM05GENBDC : CMObjectDC
     {
+        #region 定数
+        /// <summary>列名(検索結果の DataSet で使う)</summary>
+        public const string COL_AM05007 = "AM05007";
+        public const string COL_AM05008 = "AM05008";
+        public const string COL_AM05013 = "AM05013";
+        #endregion
+
         #region  Declare
         private static NCPublicFunction m_pFunc = new NCPublicFunction(); // ファンクション
 
@@ -195,7 +203,7 @@ namespace VELMEDOR.DINServerObject
         /// <summary>
         /// TABLE更新
         /// </summary>
-        public override bool UpdateTable(OleDbConnection connection, OleDbTransaction transaction)
+        public override bool UpdateTable(DbConnection connection, DbTransaction transaction)
         {
             // OUT（処理成否）
             bool isSucceed = true;
@@ -338,7 +346,7 @@ namespace VELMEDOR.DINServerObject
         /// TABLE存在検査
         /// </summary>
         /// <return>TRUE:存在する, FALSE:存在しない</return>
-        public override bool IsExists(OleDbConnection connection, OleDbTransaction transaction)
+        public override bool IsExists(DbConnection connection, DbTransaction transaction)
         {
             StringBuilder sqlSb = new StringBuilder();
             NCArrayList arParams = new NCArrayList();
@@ -404,7 +412,7 @@ namespace VELMEDOR.DINServerObject
         /// 最大コードを取得する
         /// </summary>
         /// <returns>新しいコード</returns>
-        public int MaxCode(OleDbConnection connection, OleDbTransaction transaction)
+        public int MaxCode(DbConnection connection, DbTransaction transaction)
         {
             StringBuilder sqlSb = new StringBuilder();
             NCArrayList arParams = new NCArrayList();
@@ -434,7 +442,7 @@ namespace VELMEDOR.DINServerObject
         /// <summary>
         /// [Private Method] 現場「拒否グループ」リスト更新処理
         /// </summary>
-        private bool UpdateGKYOData(OleDbConnection connection, OleDbTransaction transaction)
+        private bool UpdateGKYOData(DbConnection connection, DbTransaction transaction)
         {
             // Replaces every refused-group row for this site: all existing rows are deleted, then
             // one row is inserted per entry in _listGKyoData. An empty list leaves the site with
@@ -524,7 +532,7 @@ namespace VELMEDOR.DINServerObject
         /// <summary>
         /// [Private Method] 現場別取引先情報リスト更新処理
         /// </summary>
-        private bool UpdateGBTTData(OleDbConnection connection, OleDbTransaction transaction)
+        private bool UpdateGBTTData(DbConnection connection, DbTransaction transaction)
         {
             // Same delete-then-reinsert pattern as UpdateGKYOData, applied to the trading-partner
             // rows.
@@ -605,7 +613,7 @@ namespace VELMEDOR.DINServerObject
         /// TABLE削除
         /// </summary>
         /// <return>TRUE:成功, FALSE:失敗</return>
-        public override bool DeleteTable(OleDbConnection connection, OleDbTransaction transaction)
+        public override bool DeleteTable(DbConnection connection, DbTransaction transaction)
         {
             // OUT（処理成否）
             bool isSucceed = false;
@@ -660,7 +668,7 @@ namespace VELMEDOR.DINServerObject
         /// 自分の削除可否を検査　入庫内訳が存在するか検査
         /// </summary>
         /// <return>TRUE:成功, FALSE:失敗</return>
-        public override bool IsCanDelete(OleDbConnection connection, OleDbTransaction transaction)
+        public override bool IsCanDelete(DbConnection connection, DbTransaction transaction)
         {
             // Despite its name, this flag is true when the site can be deleted, meaning no
             // AR01NYUH row refers to it through AR01003.
@@ -694,7 +702,7 @@ namespace VELMEDOR.DINServerObject
         /// <summary>
         /// 現場コード作成処理
         /// </summary>
-        public string GetNewGenbaCode(string strZenekonCD, string strTokuiCD, OleDbConnection connection, OleDbTransaction transaction)
+        public string GetNewGenbaCode(string strZenekonCD, string strTokuiCD, DbConnection connection, DbTransaction transaction)
         {
             string strCode = "";
             StringBuilder listSql = new StringBuilder();
@@ -729,7 +737,7 @@ namespace VELMEDOR.DINServerObject
         /// <summary>
         /// TABLE更新
         /// </summary>
-        public bool UpdateTable2(OleDbConnection connection, OleDbTransaction transaction, out int nAM05001)
+        public bool UpdateTable2(DbConnection connection, DbTransaction transaction, out int nAM05001)
         {
             StringBuilder sqlSb = new StringBuilder();
             NCArrayList arParams = new NCArrayList();
@@ -856,7 +864,7 @@ namespace VELMEDOR.DINServerObject
         /// <summary>
         /// [Private Method] 現場「拒否グループ」リスト更新処理
         /// </summary>
-        private bool UpdateGKYOData2(OleDbConnection connection, OleDbTransaction transaction, bool bfalg)
+        private bool UpdateGKYOData2(DbConnection connection, DbTransaction transaction, bool bfalg)
         {
             // Per entry: on a new site, or when the group row is not found, it is inserted;
             // otherwise only AM43005 is updated. Nothing is deleted.
@@ -956,7 +964,7 @@ namespace VELMEDOR.DINServerObject
         /// is empty, plus the same name and search key. On a match it sets _AM05001 and returns
         /// true.
         /// </summary>
-        public bool IsExists2(OleDbConnection connection, OleDbTransaction transaction)
+        public bool IsExists2(DbConnection connection, DbTransaction transaction)
         {
             StringBuilder sqlSb = new StringBuilder();
             NCArrayList arParams = new NCArrayList();

@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Data.OleDb;
 using System.Text;
 
@@ -13,6 +14,14 @@ namespace VELMEDOR.DINServerObject
     [Serializable]
     public class AM10GBTTDC : CMObjectDC
 	{
+        #region 定数
+        /// <summary>テーブル名・列名(検索結果の DataSet で使う)</summary>
+        public const string TABLE_NAME = "AM10GBTT";
+        public const string COL_AM10002 = "AM10002";
+        public const string COL_AM10003 = "AM10003";
+        public const string COL_AM10004 = "AM10004";
+        #endregion
+
 
         private String _AM10001;
         public string AM10001
@@ -46,7 +55,7 @@ namespace VELMEDOR.DINServerObject
         /// <param name="connection"></param>
         /// <param name="transaction"></param>
         /// <returns></returns>
-        public override bool UpdateTable(OleDbConnection connection, OleDbTransaction transaction)
+        public override bool UpdateTable(DbConnection connection, DbTransaction transaction)
         {
             //SQL文
             StringBuilder sbSql = new StringBuilder();
@@ -93,7 +102,7 @@ namespace VELMEDOR.DINServerObject
         /// <param name="connection">ConnectionInfo</param>
         /// <param name="transaction">TransactionInfo</param>
         /// <returns></returns>
-        public override bool IsExists(OleDbConnection connection, OleDbTransaction transaction)
+        public override bool IsExists(DbConnection connection, DbTransaction transaction)
         {
             StringBuilder sbSql = new StringBuilder();
             NCArrayList alpara = new NCArrayList();

@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Data.OleDb;
 using System.Text;
 
@@ -53,7 +54,7 @@ namespace VELMEDOR.DINServerObject
         /// <param name="connection"></param>
         /// <param name="transaction"></param>
         /// <returns></returns>
-        public override bool UpdateTable(OleDbConnection connection, OleDbTransaction transaction)
+        public override bool UpdateTable(DbConnection connection, DbTransaction transaction)
         {
             //SQL文
             StringBuilder sbSql = new StringBuilder();
@@ -113,7 +114,7 @@ namespace VELMEDOR.DINServerObject
         /// <param name="connection"></param>
         /// <param name="transaction"></param>
         /// <returns></returns>
-        public override bool DeleteTable(OleDbConnection connection, OleDbTransaction transaction)
+        public override bool DeleteTable(DbConnection connection, DbTransaction transaction)
         {
             //SQL文
             StringBuilder sbSql = new StringBuilder();
@@ -144,7 +145,7 @@ namespace VELMEDOR.DINServerObject
         /// <param name="connection">ConnectionInfo</param>
         /// <param name="transaction">TransactionInfo</param>
         /// <returns></returns>
-        public override bool IsExists(OleDbConnection connection,OleDbTransaction transaction)
+        public override bool IsExists(DbConnection connection,DbTransaction transaction)
         {
             StringBuilder sbSql = new StringBuilder();
             NCArrayList alpara = new NCArrayList();

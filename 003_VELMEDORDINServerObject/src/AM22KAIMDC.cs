@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.Common;
 using System.Data.OleDb;
 using System.Text;
 
@@ -55,7 +56,7 @@ namespace VELMEDOR.DINServerObject
 
 		#endregion
 
-        public override bool UpdateTable(OleDbConnection connection, OleDbTransaction transaction)
+        public override bool UpdateTable(DbConnection connection, DbTransaction transaction)
         {
             //SQL文
             StringBuilder sbSql = new StringBuilder();
@@ -114,7 +115,7 @@ namespace VELMEDOR.DINServerObject
             return DataBase.ExecSql(sbSql.ToString(), alpara, connection, transaction);
         }
 
-        public override bool DeleteTable(OleDbConnection connection, OleDbTransaction transaction)
+        public override bool DeleteTable(DbConnection connection, DbTransaction transaction)
         {
             //SQL文
             StringBuilder sbSql = new StringBuilder();
@@ -141,7 +142,7 @@ namespace VELMEDOR.DINServerObject
         /// <param name="connection">ConnectionInfo</param>
         /// <param name="transaction">TransactionInfo</param>
         /// <returns></returns>
-        public override bool IsExists(OleDbConnection connection, OleDbTransaction transaction)
+        public override bool IsExists(DbConnection connection, DbTransaction transaction)
         {
             StringBuilder sbSql = new StringBuilder();
             NCArrayList alpara = new NCArrayList();
@@ -172,7 +173,7 @@ namespace VELMEDOR.DINServerObject
         /// <summary>
         /// 最大コード取得
         /// </summary>
-        public int GetMaxCode(OleDbConnection connection, OleDbTransaction transaction)
+        public int GetMaxCode(DbConnection connection, DbTransaction transaction)
         {
             DataSet ds = new DataSet();
             StringBuilder sbSql = new StringBuilder();

@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Data.OleDb;
 using System.Text;
 
@@ -13,6 +14,13 @@ namespace VELMEDOR.DINServerObject
 	[Serializable()]
 	public class AM30HINSDC : CMObjectDC
 	{
+		#region 定数
+		/// <summary>テーブル名・列名(検索結果の DataSet で使う)</summary>
+		public const string TABLE_NAME = "AM30HINS";
+		public const string COL_AM30001 = "AM30001";
+		public const string COL_AM30002 = "AM30002";
+		#endregion
+
 
 		#region プロパティ
         /// <summary>
@@ -72,7 +80,7 @@ namespace VELMEDOR.DINServerObject
         /// <param name="connection"></param>
         /// <param name="transaction"></param>
         /// <returns></returns>
-        public override bool UpdateTable(OleDbConnection connection,OleDbTransaction transaction)
+        public override bool UpdateTable(DbConnection connection,DbTransaction transaction)
         {
             //SQL文
             StringBuilder sbSql = new StringBuilder();
@@ -143,7 +151,7 @@ namespace VELMEDOR.DINServerObject
             return DataBase.ExecSql(sbSql.ToString(), alpara, connection, transaction);
         }
 
-        public override bool DeleteTable(OleDbConnection connection, OleDbTransaction transaction)
+        public override bool DeleteTable(DbConnection connection, DbTransaction transaction)
         {
             //SQL文
             StringBuilder sbSql = new StringBuilder();
@@ -176,7 +184,7 @@ namespace VELMEDOR.DINServerObject
         /// <param name="connection">ConnectionInfo</param>
         /// <param name="transaction">TransactionInfo</param>
         /// <returns></returns>
-        public override bool IsExists(OleDbConnection connection, OleDbTransaction transaction)
+        public override bool IsExists(DbConnection connection, DbTransaction transaction)
         {
             StringBuilder sbSql = new StringBuilder();
             NCArrayList alpara = new NCArrayList();

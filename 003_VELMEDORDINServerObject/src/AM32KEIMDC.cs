@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Data.OleDb;
 using System.Text;
 using VELMEDOR.NCFrameWork;
@@ -11,6 +12,13 @@ namespace VELMEDOR.DINServerObject
 	[Serializable]
 	public class AM32KEIMDC : CMObjectDC
 	{
+		#region 定数
+		/// <summary>テーブル名・列名(検索結果の DataSet で使う)</summary>
+		public const string TABLE_NAME = "AM32KEIM";
+		public const string COL_AM32001 = "AM32001";
+		public const string COL_AM32002 = "AM32002";
+		#endregion
+
 
 		/// <summary>
 		/// Key column AM32001, bound as Char of length 3 and used as the only key for IsExists,
@@ -66,7 +74,7 @@ namespace VELMEDOR.DINServerObject
 		/// <summary>
 		/// 登録/更新
 		/// </summary>
-		public override bool UpdateTable(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool UpdateTable(DbConnection connection, DbTransaction transaction)
 		{
 			StringBuilder sb = new StringBuilder();
 
@@ -128,7 +136,7 @@ namespace VELMEDOR.DINServerObject
 		/// <summary>
 		/// 削除
 		/// </summary>
-		public override bool DeleteTable(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool DeleteTable(DbConnection connection, DbTransaction transaction)
 		{
 			StringBuilder sb = new StringBuilder();
 
@@ -153,7 +161,7 @@ namespace VELMEDOR.DINServerObject
 		/// <summary>
 		/// 対象レコードが存在しているかどうか
 		/// </summary>
-		public override bool IsExists(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool IsExists(DbConnection connection, DbTransaction transaction)
 		{
 
 			StringBuilder sb = new StringBuilder();

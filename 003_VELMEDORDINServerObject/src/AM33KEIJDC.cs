@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Data.OleDb;
 using System.Text;
 using VELMEDOR.NCFrameWork;
@@ -182,7 +183,7 @@ namespace VELMEDOR.DINServerObject
 		/// <summary>
     /// 登録/更新
 		/// </summary>
-		public override bool UpdateTable( OleDbConnection connection , OleDbTransaction transaction )
+		public override bool UpdateTable( DbConnection connection , DbTransaction transaction )
 		{
 			StringBuilder sb = new StringBuilder();
 
@@ -410,7 +411,7 @@ namespace VELMEDOR.DINServerObject
 		/// <summary>
 		/// 削除
 		/// </summary>
-		public override bool DeleteTable( OleDbConnection connection , OleDbTransaction transaction )
+		public override bool DeleteTable( DbConnection connection , DbTransaction transaction )
 		{
 			bool status = false;
 
@@ -450,7 +451,7 @@ namespace VELMEDOR.DINServerObject
 		/// <summary>
 		/// 指定した項目区分に関連する項目区分項目の削除
 		/// </summary>
-		private bool DeleteTableAM34KYOC( OleDbConnection connection , OleDbTransaction transaction )
+		private bool DeleteTableAM34KYOC( DbConnection connection , DbTransaction transaction )
 		{
 
 			StringBuilder sb = new StringBuilder();
@@ -472,7 +473,7 @@ namespace VELMEDOR.DINServerObject
 		/// <summary>
 		/// 指定した項目区分に関連する項目区分ラベルの削除
 		/// </summary>
-		private bool DeleteTableAM36KLBL( OleDbConnection connection , OleDbTransaction transaction )
+		private bool DeleteTableAM36KLBL( DbConnection connection , DbTransaction transaction )
 		{
 			StringBuilder sb = new StringBuilder();
 
@@ -492,7 +493,7 @@ namespace VELMEDOR.DINServerObject
 		/// <summary>
 		/// 指定した項目区分に関連する項目区分オプションの削除
 		/// </summary>
-		private bool DeleteTableAM37KOPT( OleDbConnection connection , OleDbTransaction transaction )
+		private bool DeleteTableAM37KOPT( DbConnection connection , DbTransaction transaction )
 		{
 
 			StringBuilder sb = new StringBuilder();
@@ -513,7 +514,7 @@ namespace VELMEDOR.DINServerObject
 		/// <summary>
 		/// 項目区分オプションテーブルの更新
 		/// </summary>
-		private bool UpdateTableAM37KOPT(OleDbConnection connection, OleDbTransaction transaction)
+		private bool UpdateTableAM37KOPT(DbConnection connection, DbTransaction transaction)
 		{
 			
 			StringBuilder sb = new StringBuilder();
@@ -578,7 +579,7 @@ namespace VELMEDOR.DINServerObject
 		/// <summary>
 		/// 対象レコードが存在しているかどうか
 		/// </summary>
-		public override bool IsExists( OleDbConnection connection , OleDbTransaction transaction )
+		public override bool IsExists( DbConnection connection , DbTransaction transaction )
 		{
 
 			StringBuilder sb = new StringBuilder();

@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Data.OleDb;
 using VELMEDOR.NCFrameWork;
 
@@ -67,7 +68,7 @@ namespace VELMEDOR.DINServerObject{
 		/// データの変更を実テーブルに反映させます。
 		/// </summary>
 		/// <returns></returns>
-		public override bool UpdateTable(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool UpdateTable(DbConnection connection, DbTransaction transaction)
 		{
 			//Data格納用
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
@@ -145,7 +146,7 @@ namespace VELMEDOR.DINServerObject{
 		/// 対象データを実テーブルより削除します。
 		/// </summary>
 		/// <returns></returns>
-		public override bool DeleteTable(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool DeleteTable(DbConnection connection, DbTransaction transaction)
 		{
 			//Data格納用
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
@@ -170,7 +171,7 @@ namespace VELMEDOR.DINServerObject{
 		/// 存否チェック
 		/// </summary>
 		/// <returns></returns>
-		public override bool IsExists(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool IsExists(DbConnection connection, DbTransaction transaction)
 		{
 			//Data格納用
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();

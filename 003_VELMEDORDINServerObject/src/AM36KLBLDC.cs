@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Data.OleDb;
 using VELMEDOR.NCFrameWork;
 
@@ -54,7 +55,7 @@ namespace VELMEDOR.DINServerObject{
 		/// データの変更を実テーブルに反映させます。
 		/// </summary>
 		/// <returns></returns>
-		public override bool UpdateTable(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool UpdateTable(DbConnection connection, DbTransaction transaction)
 		{
 			bool blnFlag = false;
 			//Data格納用
@@ -125,7 +126,7 @@ namespace VELMEDOR.DINServerObject{
 		#endregion
 
 		#region テーブル削除
-		public override bool DeleteTable(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool DeleteTable(DbConnection connection, DbTransaction transaction)
 		{
 			//Data格納用
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
@@ -174,7 +175,7 @@ namespace VELMEDOR.DINServerObject{
 		/// 対象データを実テーブルより削除します。
 		/// </summary>
 		/// <returns></returns>
-		private bool DeleteTable1(OleDbConnection connection, OleDbTransaction transaction)
+		private bool DeleteTable1(DbConnection connection, DbTransaction transaction)
 		{
 			//Data格納用
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
@@ -198,7 +199,7 @@ namespace VELMEDOR.DINServerObject{
 		/// 存否チェック
 		/// </summary>
 		/// <returns></returns>
-		public override bool IsExists(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool IsExists(DbConnection connection, DbTransaction transaction)
 		{
 			//Data格納用
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();

@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Data.OleDb;
 using VELMEDOR.NCFrameWork;
 
@@ -61,7 +62,7 @@ namespace VELMEDOR.DINServerObject{
 		/// データの変更を実テーブルに反映させます。
 		/// </summary>
 		/// <returns></returns>
-		public override bool UpdateTable(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool UpdateTable(DbConnection connection, DbTransaction transaction)
 		{
 			// blnFlag stays false unless one of the ExecSql calls below runs and succeeds.
 			bool blnFlag = false;
@@ -130,7 +131,7 @@ namespace VELMEDOR.DINServerObject{
 		/// 存否チェック
 		/// </summary>
 		/// <returns></returns>
-		public override bool IsExists(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool IsExists(DbConnection connection, DbTransaction transaction)
 		{
 			//Data格納用
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();

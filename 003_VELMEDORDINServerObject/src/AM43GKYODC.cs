@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Data.OleDb;
 using VELMEDOR.NCFrameWork;
 using System.Text;
@@ -13,6 +14,19 @@ namespace VELMEDOR.DINServerObject
 	[Serializable]
 	public class AM43GKYODC : CMObjectDC
 	{
+		#region 定数
+		/// <summary>テーブル名・列名(検索結果の DataSet で使う。品種名・強度名・径名は結合先の列)</summary>
+		public const string TABLE_NAME = "AM43GKYO";
+		public const string COL_AM30001 = "AM30001";
+		public const string COL_AM30002 = "AM30002";
+		public const string COL_AM31002 = "AM31002";
+		public const string COL_AM32002 = "AM32002";
+		public const string COL_AM43002 = "AM43002";
+		public const string COL_AM43003 = "AM43003";
+		public const string COL_AM43004 = "AM43004";
+		public const string COL_AM43005 = "AM43005";
+		#endregion
+
 		#region メンバ変数
 		//Level1
 		private string _AM43001;
@@ -96,7 +110,7 @@ namespace VELMEDOR.DINServerObject
 		/// 存否チェック
 		/// </summary>
 		/// <returns></returns>
-		public override bool IsExists(OleDbConnection connection, OleDbTransaction transaction)
+		public override bool IsExists(DbConnection connection, DbTransaction transaction)
 		{
 			//Data格納用
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();

@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using Npgsql;
 using VELMEDOR.NCFrameWork;
-using VELMEDOR.CommonLib;
 
 namespace VELMEDOR.DINServerObject
 {
@@ -42,7 +41,7 @@ namespace VELMEDOR.DINServerObject
         /// </summary>
         public static void SetConnectionString(System.String strConnectionString)
         {
-            SetConnectionString(strConnectionString);
+            NCDataConnection.SetConnectionString(strConnectionString);
         }
 
 	    #endregion

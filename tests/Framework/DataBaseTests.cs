@@ -54,7 +54,7 @@ namespace NormeVik.Tests.Framework
             paras.Clear();
             paras.Add(new NCPara("NUM", OleDbType.Numeric, 0, 7));
             paras.Add(new NCPara("CODE", OleDbType.Char, 3, "001"));
-            Assert.Equal(" ", Scalar("SELECT name FROM fw_t WHERE num = ? AND code = ?", paras));
+            Assert.Equal(" ", Scalar("SELECT name FROM fw_t WHERE num = ?AND code = ?", paras));
 
             // 名前付き(:NAME)の Npgsql 形式
             paras.Clear();
