@@ -1181,7 +1181,7 @@ namespace JalvoRia.VBBarCode4
 
             gdc = GetDC(IntPtr.Zero);
             BarCodeBase barCode = CreateBarCode();
-            if (barCode.ErrorNo != ErrorNo.OK)
+            if (barCode.ErrorNo != ErrorNo.NoError)
             {
                 // The screen DC is released on the error path too, so it is not held when no image
                 // is made.
@@ -1247,7 +1247,7 @@ namespace JalvoRia.VBBarCode4
             double dpiY = 0;
 
             BarCodeBase barCode = CreateBarCode();
-            if (barCode.ErrorNo != ErrorNo.OK)
+            if (barCode.ErrorNo != ErrorNo.NoError)
             {
                 // Null means the current settings failed to build. The error has already been
                 // reported through SetError.
@@ -1457,7 +1457,7 @@ namespace JalvoRia.VBBarCode4
                 gdc = GetDC(IntPtr.Zero);
                 dpiY = 0;
                 BarCodeBase barCode = CreateBarCode();
-                if (barCode.ErrorNo != ErrorNo.OK)
+                if (barCode.ErrorNo != ErrorNo.NoError)
                 {
                     // The DC is released before returning false, because the catch below does not
                     // release it.
@@ -1644,7 +1644,7 @@ namespace JalvoRia.VBBarCode4
         {
             RectangleF rect;
             BarCodeBase barCode = CreateBarCode();
-            if (barCode.ErrorNo != ErrorNo.OK)
+            if (barCode.ErrorNo != ErrorNo.NoError)
             {
                 // On a build error the print job is cancelled rather than printing a blank page.
                 e.Cancel = true;
@@ -1697,7 +1697,7 @@ namespace JalvoRia.VBBarCode4
                     // the final scale.
                     jan.CalcZoom(barCodeProp.Zoom, true);
                     jan.Value = barCodeProp.Value;
-                    if (jan.ErrorNo != ErrorNo.OK)
+                    if (jan.ErrorNo != ErrorNo.NoError)
                     {
                         SetError(jan.ErrorNo);
                     }
@@ -1708,7 +1708,7 @@ namespace JalvoRia.VBBarCode4
                     UPCA upca = new UPCA(barCodeProp);
                     upca.CalcZoom(barCodeProp.Zoom, true);
                     upca.Value = barCodeProp.Value;
-                    if (upca.ErrorNo != ErrorNo.OK)
+                    if (upca.ErrorNo != ErrorNo.NoError)
                     {
                         SetError(upca.ErrorNo);
                     }
@@ -1719,7 +1719,7 @@ namespace JalvoRia.VBBarCode4
                     UPCE upce = new UPCE(barCodeProp);
                     upce.CalcZoom(barCodeProp.Zoom, true);
                     upce.Value = barCodeProp.Value;
-                    if (upce.ErrorNo != ErrorNo.OK)
+                    if (upce.ErrorNo != ErrorNo.NoError)
                     {
                         SetError(upce.ErrorNo);
                     }
@@ -1753,7 +1753,7 @@ namespace JalvoRia.VBBarCode4
                         itf.IsFree = true;
                     }
                     itf.Value = barCodeProp.Value;
-                    if (itf.ErrorNo != ErrorNo.OK)
+                    if (itf.ErrorNo != ErrorNo.NoError)
                     {
                         SetError(itf.ErrorNo);
                     }
@@ -1763,7 +1763,7 @@ namespace JalvoRia.VBBarCode4
                 case BarCodeType.CodaBar:
                     CodaBar codaBar = new CodaBar(barCodeProp);
                     codaBar.Value = barCodeProp.Value;
-                    if (codaBar.ErrorNo != ErrorNo.OK)
+                    if (codaBar.ErrorNo != ErrorNo.NoError)
                     {
                         SetError(codaBar.ErrorNo);
                     }
@@ -1773,7 +1773,7 @@ namespace JalvoRia.VBBarCode4
                 case BarCodeType.Code39:
                     Code39 c39 = new Code39(barCodeProp);
                     c39.Value = barCodeProp.Value;
-                    if (c39.ErrorNo != ErrorNo.OK)
+                    if (c39.ErrorNo != ErrorNo.NoError)
                     {
                         SetError(c39.ErrorNo);
                     }
@@ -1794,7 +1794,7 @@ namespace JalvoRia.VBBarCode4
                         value = "~FNC1" + value;
                     }
                     c128.Value = value;
-                    if (c128.ErrorNo != ErrorNo.OK)
+                    if (c128.ErrorNo != ErrorNo.NoError)
                     {
                         SetError(c128.ErrorNo);
                     }
@@ -1805,7 +1805,7 @@ namespace JalvoRia.VBBarCode4
                     CustomerBarCode cus = new CustomerBarCode(barCodeProp);
                     cus.CalcZoom(barCodeProp.Zoom, true);
                     cus.Value = barCodeProp.Value;
-                    if (cus.ErrorNo != ErrorNo.OK)
+                    if (cus.ErrorNo != ErrorNo.NoError)
                     {
                         SetError(cus.ErrorNo);
                     }
@@ -1828,7 +1828,7 @@ namespace JalvoRia.VBBarCode4
                         // different symbol, on machines with different code pages.
                         qr.Value = Encoding.Default.GetBytes(barCodeProp.Value);
                     }
-                    if (qr.ErrorNo != ErrorNo.OK)
+                    if (qr.ErrorNo != ErrorNo.NoError)
                     {
                         SetError(qr.ErrorNo);
                     }
@@ -1847,7 +1847,7 @@ namespace JalvoRia.VBBarCode4
                     {
                         pdf.Value = Encoding.Default.GetBytes(barCodeProp.Value);
                     }
-                    if (pdf.ErrorNo != ErrorNo.OK)
+                    if (pdf.ErrorNo != ErrorNo.NoError)
                     {
                         SetError(pdf.ErrorNo);
                     }
@@ -1987,7 +1987,7 @@ namespace JalvoRia.VBBarCode4
             // errorNo is always overwritten, so a later setter that succeeds clears an earlier
             // error. Only errors other than OK raise the Error event.
             this.errorNo = errorNo;
-            if (errorNo != ErrorNo.OK)
+            if (errorNo != ErrorNo.NoError)
             {
                 BarCodeErrorEventArgs args = new BarCodeErrorEventArgs(errorNo);
                 OnError(args);

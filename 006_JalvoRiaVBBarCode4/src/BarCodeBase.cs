@@ -38,7 +38,7 @@ namespace JalvoRia.VBBarCode4
 			
 			if (zoom < 50 || zoom > 200)
 			{
-				errorNo = (isZoom) ? ErrorNo.ErrorZoom : ErrorNo.ErrorBarWidth;
+				errorNo = (isZoom) ? ErrorNo.Zoom : ErrorNo.BarWidth;
 
 				if (zoom < 50)					
 					barCodeProp.Zoom = 50;

@@ -704,9 +704,9 @@ namespace JalvoRia.VBBarCode4 {
 		}
 
 		private void SetError() {
-			// Only a non-NONE ErrorNo raises Error. Returning to NONE raises nothing, so handlers
+			// Only a non-NoError ErrorNo raises Error. Returning to NoError raises nothing, so handlers
 			// cannot tell from events alone that an error has cleared.
-			if(barCode.ErrorNo != ErrorNo.NONE) {
+			if(barCode.ErrorNo != ErrorNo.NoError) {
 				BarCodeErrorEventArgs ee = new BarCodeErrorEventArgs(barCode.ErrorNo);
 				OnError(ee);
 			}

@@ -340,9 +340,9 @@ namespace JalvoRia.VBBarCode4
 			{
 				// エラーフラグをリセットする
 				errorNo = ErrorNo.NoError;
-				// The range check relies on JAN8 and QRCECI being the first and last members of
+				// The range check relies on JAN13 and GS1Fixed being the first and last members of
 				// BarCodeType; adding a member outside that span makes it invalid here.
-				if (value < BarCodeType.JAN8 || BarCodeType.QRCECI < value)
+				if (value < BarCodeType.JAN13 || BarCodeType.GS1Fixed < value)
 				{
 					errorNo = ErrorNo.Type;
 					return;
@@ -362,7 +362,7 @@ namespace JalvoRia.VBBarCode4
 			{
 				// エラーフラグをリセットする
 				errorNo = ErrorNo.NoError;
-				if (value < BarCodeType.JAN8 || BarCodeType.QRCECI < value)
+				if (value < BarCodeType.JAN13 || BarCodeType.GS1Fixed < value)
 				{
 					errorNo = ErrorNo.Type;
 					return;
@@ -382,7 +382,7 @@ namespace JalvoRia.VBBarCode4
 			{
 				// エラーフラグをリセットする
 				errorNo = ErrorNo.NoError;
-				if (value < Unit.Millimeter || Unit.HundredthsOfAnInch < value)
+				if (value < Unit.Pixel || Unit.Point < value)
 				{
 					errorNo = ErrorNo.Unit;
 					return;
@@ -449,7 +449,7 @@ namespace JalvoRia.VBBarCode4
 			{
 				// エラーフラグをリセットする
 				errorNo = ErrorNo.NoError;
-				if (value < Unit.Millimeter || Unit.HundredthsOfAnInch < value)
+				if (value < Unit.Pixel || Unit.Point < value)
 				{
 					errorNo = ErrorNo.Unit;
 					return;
@@ -555,9 +555,7 @@ namespace JalvoRia.VBBarCode4
 				errorNo = ErrorNo.NoError;
 				if (value < Rotate.Rotate0 || Rotate.Rotate270 < value)
 				{
-					// An out-of-range rotation records the Unit error code, not a
-					// rotation-specific one.
-					errorNo = ErrorNo.Unit;
+					errorNo = ErrorNo.Rotate;
 					return;
 				}
 				rotate = value;
@@ -819,7 +817,7 @@ namespace JalvoRia.VBBarCode4
 			{
 				// エラーフラグをリセットする
 				errorNo = ErrorNo.NoError;
-				if (value < CheckPattern.ABCDPattern || value > CheckPattern.BBBSPattern)
+				if (value < CheckPattern.Modulus16 || value > CheckPattern.Runes)
 				{
 					// チェックパターンが範囲外の場合はエラーを設定します
 					errorNo = ErrorNo.CheckPattern;
@@ -840,7 +838,7 @@ namespace JalvoRia.VBBarCode4
 			{
 				// エラーフラグをリセットする
 				errorNo = ErrorNo.NoError;
-				if (value < Codeset.Undefined || value > Codeset.B)
+				if (value < Codeset.Auto || value > Codeset.CodesetC)
 				{
 					// コードセットが範囲外の場合はエラーを設定します
 					errorNo = ErrorNo.CodeSet;
@@ -906,7 +904,7 @@ namespace JalvoRia.VBBarCode4
 			set
 			{
 				errorNo = ErrorNo.NoError;
-				if (value < QRVersion.Auto || value > QRVersion.Version40)
+				if (value < QRVersion.VersionAuto || value > QRVersion.Version40)
 				{
 					errorNo = ErrorNo.QRVersion;
 					return;
@@ -959,7 +957,7 @@ namespace JalvoRia.VBBarCode4
 			set
 			{
 				errorNo = ErrorNo.NoError;
-				if (value < QRMask.Auto || value > QRMask.Mask7)
+				if (value < QRMask.MaskAuto || value > QRMask.Mask111)
 				{
 					errorNo = ErrorNo.QRMask;
 					return;
@@ -978,7 +976,7 @@ namespace JalvoRia.VBBarCode4
 			set
 			{
 				errorNo = ErrorNo.NoError;
-				if (value < QRConnect.Normal || value > QRConnect.Combine)
+				if (value < QRConnect.NotConnect || value > QRConnect.ManualConnect)
 				{
 					errorNo = ErrorNo.QRConnect;
 					return;
@@ -1026,7 +1024,7 @@ namespace JalvoRia.VBBarCode4
 			set
 			{
 				errorNo = ErrorNo.NoError;
-				if (value < PDFModel.Standard || value > PDFModel.Compact)
+				if (value < PDFModel.Default || value > PDFModel.Truncated)
 				{
 					errorNo = ErrorNo.PDFModel;
 					return;

@@ -354,11 +354,11 @@ namespace JalvoRia.VBBarCode4
             if (barCodeProp.CharGap == 0)
             {
                 // With no character gap set, each gap counts as one narrow element.
-                totalSize += internalString.Length - 1;
+                totalSize += sGap;
             }
             else
             {
-                sWidth -= barCodeProp.InternalCharGap * (internalString.Length - 1);
+                sWidth -= barCodeProp.InternalCharGap * sGap;
             }
             if (barCodeProp.Quiet == 0)
             {

@@ -119,9 +119,9 @@ namespace JalvoRia.VBBarCode4
                     while (i < this.length)
                     {
                         char tmp = '0';
-                        if (this.value.Length > j)
+                        if (value.Length > j)
                         {
-                            tmp = this.value[j];
+                            tmp = value[j];
                         }
                         c[i] = tmp;
                         i++;
@@ -264,7 +264,7 @@ namespace JalvoRia.VBBarCode4
             double prefixlen = 1.016;
             if (zoom < 25 || zoom > 120)
             {
-                errorNo = (ErrorNo)(isZoom ? ErrorNo.ZoomRange : ErrorNo.Magnification);
+                errorNo = (ErrorNo)(isZoom ? ErrorNo.Zoom : ErrorNo.BarWidth);
                 if (zoom < 25) barCodeProp.Zoom = 25;
                 if (zoom > 120) barCodeProp.Zoom = 120;
             }

@@ -205,12 +205,13 @@ namespace JalvoRia.VBBarCode4
 				return '0';
 			}
 
+			len = n;
 			n = 0;
 			foreach (char ch in pSource)
 			{
-				// Parity is taken from the raw string length, including non-digits, counted down
-				// from the first digit. Positions with odd remaining count are doubled, with a
-				// result of 10 or more reduced by 9.
+				// Parity is taken from the digit count, counted down from the first digit.
+				// Positions with odd remaining count are doubled, with a result of 10 or more
+				// reduced by 9.
 				if ((len % 2) != 0)
 				{
 					fix = (pSource[n++] - '0') * 2;
@@ -269,9 +270,9 @@ namespace JalvoRia.VBBarCode4
 			{
 				return ('0');
 			}
+			// Parity and the loop count follow the digits only, so non-digits are skipped.
+			len = n;
 			n = 0;
-			// The loop runs once per character of the original string, not once per digit. With
-			// non-digits present, it reaches the terminator and adds -48 per position.
 			foreach (char ch in s)
 			{
 				if ((len % 2) != 0)

@@ -222,8 +222,8 @@ namespace JalvoRia.VBBarCode4
     }
 
     /// <summary>
-    /// Builds an expanded digit buffer from the 7 leading characters and computes a weight-3
-    /// modulus-10 digit over ss[1..7].
+    /// Builds the expanded UPC-A digits (number system and ten digits) from the 7 leading
+    /// characters and computes a weight-3 modulus-10 digit over ss[0..10].
     /// </summary>
     private char SetCheckChar(string sourceString)
     {
@@ -261,7 +261,7 @@ namespace JalvoRia.VBBarCode4
           break;
       }
       ss[11] = '\0';
-      return Tools.Modulus10Weight3(new string(ss, 1, 7));
+      return Tools.Modulus10Weight3(new string(ss, 0, 11));
     }
 
     protected internal override void CalcBarWidth()
