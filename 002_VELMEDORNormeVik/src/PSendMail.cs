@@ -762,11 +762,11 @@ namespace VELMEDOR.NormeVik
           // without "gmail.com" after its first character is treated as Outlook.
           if (PFunc.ObjectToString(this.txtFrom.Text).ToLower().IndexOf("gmail.com") > 0)
           {
-            emailType = NetTransport.EmailType.Google;
+            emailType = NetTransport.EmailType.Gmail;
           }
           else
           {
-            emailType = NetTransport.EmailType.Outlook;
+            emailType = NetTransport.EmailType.Microsoft;
           }
 
 
@@ -801,7 +801,7 @@ namespace VELMEDOR.NormeVik
         {
           VELMEDOR.NetTransport.EmailType emailType;
 
-          emailType = NetTransport.EmailType.Others;
+          emailType = NetTransport.EmailType.Other;
           using (PProgressWnd dldg = new PProgressWnd(new DoWorkDelegate(SendMail), new object[] {this.txtFrom.Text, 
                                                                                                 this._strAccountName, to,
 																																                                        cc,

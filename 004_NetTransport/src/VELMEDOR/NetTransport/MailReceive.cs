@@ -193,7 +193,7 @@ namespace VELMEDOR.NetTransport
             {
                 if (_bUseSSL)
                 {
-                    if (_pop.Session.Security.Encrypt == Briderix.Mail.Encrypt.SSL)
+                    if (_pop.Session.Security.Encrypt == Briderix.Mail.Encrypt.Explicit)
                         return true;
                     else
                         return false;
@@ -206,9 +206,9 @@ namespace VELMEDOR.NetTransport
                 if (_bUseSSL)
                 {
                     if (value)
-                        _pop.Session.Security.Encrypt = Briderix.Mail.Encrypt.SSL;
+                        _pop.Session.Security.Encrypt = Briderix.Mail.Encrypt.Explicit;
                     else
-                        _pop.Session.Security.Encrypt = Briderix.Mail.Encrypt.StartTLS;
+                        _pop.Session.Security.Encrypt = Briderix.Mail.Encrypt.Implicit;
                 }
                 else
                     _pop.Session.Security.Encrypt = Briderix.Mail.Encrypt.None;
@@ -649,7 +649,8 @@ namespace VELMEDOR.NetTransport
             }
             finally
             {
-                _pop.Close();
+                if (_pop != null)
+                    _pop.Close();
             }
             return mailMessages;
         }

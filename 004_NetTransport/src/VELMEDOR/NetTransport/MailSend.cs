@@ -29,7 +29,7 @@ namespace VELMEDOR.NetTransport
         private bool _bShowDetail;					//セキュリティのエラーを表示するかどうか
         private Smtp _smtp;
 
-        private MailMessage _complexParts = new MailMessage();
+        private Briderix.Mail.MailMessage _complexParts = new Briderix.Mail.MailMessage();
 
         private bool _bUseSSL = false;
         private bool _bIgnoreCA = false;
@@ -452,7 +452,7 @@ namespace VELMEDOR.NetTransport
         /// </summary>
         /// <param name="message">メール情報</param>
         /// <returns></returns>
-        public bool Send(MailMessage message)
+        public bool Send(Briderix.Mail.MailMessage message)
         {
             bool bSendMailResult = false;
 
@@ -526,12 +526,12 @@ namespace VELMEDOR.NetTransport
 
                 if (_bUseOAuth == false)
                 {
-                    MailMessage email = CreateMessage(strFrom, strFriendly, strTo, strCC, strSubject, strBody, strAttachs);
+                    Briderix.Mail.MailMessage email = CreateMessage(strFrom, strFriendly, strTo, strCC, strSubject, strBody, strAttachs);
                     bSendMailResult = Send(email);
                 }
                 else
                 {
-                    if (emailType == EmailType.Google)
+                    if (emailType == EmailType.Gmail)
                     {
                         AE.Net.Mail.MailMessage email = CreateGmailMessage(strFrom, strFriendly, strTo, strCC, strSubject, strBody, strAttachs);
                         bSendMailResult = SendGmail(email);
@@ -576,14 +576,14 @@ namespace VELMEDOR.NetTransport
         /// <returns>
         /// MailMessage
         /// </returns>
-        public MailMessage CreateMessage(string strFrom, string strFriendly, string strTo, string strCC, string strSubject, string strBody, string[] strAttachs)
+        public Briderix.Mail.MailMessage CreateMessage(string strFrom, string strFriendly, string strTo, string strCC, string strSubject, string strBody, string[] strAttachs)
         {
             //メール文字コードの設定
             //送信文字コードの設定はメッセージ作成前に行う事
             Part.EncodingMap["default"] = System.Text.Encoding.GetEncoding(_strEncoding);
 
             //メッセージ作成
-            MailMessage message = new MailMessage();
+            Briderix.Mail.MailMessage message = new Briderix.Mail.MailMessage();
             try
             {
                 ((System.Collections.Generic.List<Part>)message.Parts).Clear();
@@ -832,7 +832,7 @@ namespace VELMEDOR.NetTransport
         /// <param name="message"></param>
         /// <param name="decryptingCertificate"></param>
         /// <returns></returns>
-        public MailMessage EncodeMessage(MailMessage message, X509Certificate2Collection decryptingCertificate,bool signCert)
+        public Briderix.Mail.MailMessage EncodeMessage(Briderix.Mail.MailMessage message, X509Certificate2Collection decryptingCertificate,bool signCert)
         {
             if (message != null && message.Length > 0)
             {
@@ -941,7 +941,7 @@ namespace VELMEDOR.NetTransport
             bool bReturn = false;
             try
             {
-                if (emailType == EmailType.Google)
+                if (emailType == EmailType.Gmail)
                 {
                     bReturn = await RunAsync();
                 }

@@ -42,7 +42,8 @@ namespace VELMEDOR.NetTransport
             {
                 _smtp = new SmtpClient();
                 _smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
-                _smtp.UseDefaultCredentials = true;
+                // Mono has no default (Windows) credentials and refuses true; the client then sends none.
+                try { _smtp.UseDefaultCredentials = true; } catch (NotImplementedException) { }
             }
         }
 
@@ -51,7 +52,7 @@ namespace VELMEDOR.NetTransport
             bool bRet = false;
             try
             {
-                MailMessage message = CreateMessage(strFrom, strFriendly, strTo, strCC, strSubject, strBody, strAttachs);
+                System.Net.Mail.MailMessage message = CreateMessage(strFrom, strFriendly, strTo, strCC, strSubject, strBody, strAttachs);
                 bRet = Send(message);
             }
             catch (Exception ex)
@@ -60,7 +61,7 @@ namespace VELMEDOR.NetTransport
             }
             return bRet;
         }
-        public bool Send(MailMessage message)
+        public bool Send(System.Net.Mail.MailMessage message)
         {
             bool bRet = false;
 
@@ -79,8 +80,9 @@ namespace VELMEDOR.NetTransport
                 if (message != null)
                 {
                     // A one-millisecond idle time lets the pooled connection close almost at once
-                    // after the send instead of staying open for reuse.
-                    _smtp.ServicePoint.MaxIdleTime = 1;
+                    // after the send instead of staying open for reuse. Mono's client has no ServicePoint
+                    // and keeps no connection open.
+                    try { _smtp.ServicePoint.MaxIdleTime = 1; } catch (NotImplementedException) { }
                     _smtp.Send(message);
 
                     // 送信日付と送信時間の取得
@@ -136,9 +138,9 @@ namespace VELMEDOR.NetTransport
             return bRet;
         }
 
-        public MailMessage CreateMessage(string strFrom, string strFriendly, string strTo, string strCC, string strSubject, string strBody, string[] strAttachs)
+        public System.Net.Mail.MailMessage CreateMessage(string strFrom, string strFriendly, string strTo, string strCC, string strSubject, string strBody, string[] strAttachs)
         {
-            MailMessage message = new MailMessage();
+            System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage();
 
             try
             {
@@ -263,7 +265,7 @@ namespace VELMEDOR.NetTransport
                 // still replaces them.
                 if (value == true)
                 {
-                    _smtp.UseDefaultCredentials = true;
+                    try { _smtp.UseDefaultCredentials = true; } catch (NotImplementedException) { }
                 }
                 else
                 {
