@@ -401,7 +401,7 @@ namespace VELMEDOR.DINServerObject
         /// <param name="strHonsu">在庫明細テーブル：AD02028</param>
         /// <param name="digitnumber"> ket qua tinh toan xuat cho de nghi xuat thanh pham mgr_4033 </param>
         /// <returns>計算した重量</returns>
-        private decimal CalcJyuuryou(decimal dUnitJyuuryou, string strTotalSize, string strHonsu, int digitnumber, Boolean weightRound)
+        public decimal CalcJyuuryou(decimal dUnitJyuuryou, string strTotalSize, string strHonsu, int digitnumber, Boolean weightRound)
             {
             decimal d = 0.0M;
             int _digitnumber = digitnumber;
