@@ -7,7 +7,7 @@ using System.Text;
 using System.IO;
 using System.Xml;
 using VELMEDOR.NCFrameWork;
-using DI.GarroNix;
+using VELMEDOR.DINServerObject;
 using System.Data;
 
 namespace VELMEDOR.NormeVik
@@ -85,7 +85,7 @@ namespace VELMEDOR.NormeVik
                 //緊急メンテナンス情報
 
                 bool info = false;
-                HttpWebRequest wr = (HttpWebRequest)WebRequest.Create(@"http://notice.example/DataInput_Cloud/Information.txt");
+                HttpWebRequest wr = (HttpWebRequest)WebRequest.Create(PFunc.GetSettingValue(Config.AppSettings.Settings, "NoticeUrl", "http://127.0.0.1/DataInput_Cloud/") + "Information.txt");
                 wr.Credentials = new NetworkCredential("<USER_NAME>", "<PASSWORD>");
                 HttpWebResponse win = null;
                 try
@@ -109,7 +109,7 @@ namespace VELMEDOR.NormeVik
                 catch (WebException)
                 {
                 }
-                wr = (HttpWebRequest)WebRequest.Create(@"http://notice.example/DataInput_Cloud/InformationUrgent.txt");
+                wr = (HttpWebRequest)WebRequest.Create(PFunc.GetSettingValue(Config.AppSettings.Settings, "NoticeUrl", "http://127.0.0.1/DataInput_Cloud/") + "InformationUrgent.txt");
                 wr.Credentials = new NetworkCredential("<USER_NAME>", "<PASSWORD>");
                 win = null;
                 try

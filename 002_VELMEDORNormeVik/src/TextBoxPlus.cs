@@ -1075,7 +1075,7 @@ namespace VELMEDOR.NormeVik
         /// </summary>
         /// <param name="text"></param>
         /// <returns></returns>
-        private int GetByteCount(string text)
+        internal static int GetByteCount(string text)
         {
             // This uses the name "Shift-JIS" while the rest of the class uses "Shift_JIS". Both go
             // through Encoding.GetEncoding.
@@ -1092,7 +1092,7 @@ namespace VELMEDOR.NormeVik
         /// <param name="startByteIndex">切り取り開始位置</param>
         /// <param name="encode">エンコード</param>
         /// <returns></returns>
-        public string ByteSubString(string text, int byteLength, int startByteIndex = 0, Encoding encode = null)
+        public static string ByteSubString(string text, int byteLength, int startByteIndex = 0, Encoding encode = null)
         {
             encode = encode ?? Encoding.GetEncoding("Shift-JIS");
 
