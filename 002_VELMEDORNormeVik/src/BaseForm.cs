@@ -51,6 +51,10 @@ namespace VELMEDOR.NormeVik
         /// <summary>権限確認画面：キーの確認に失敗したら閉じる</summary>
         public static bool ACCESS = false;
 
+        /// <summary>帳票を印刷するプリンタ(モノクロ・カラー)。空なら通常使うプリンタ</summary>
+        public static string NormalPrinter = "";
+        public static string ColorPrinter = "";
+
         /// <summary>画像(ロゴ等)を置くFTPサーバ</summary>
         public static FTPServerInfo FTPServer = new FTPServerInfo();
 
@@ -144,8 +148,14 @@ namespace VELMEDOR.NormeVik
                     {
                         break;
                     }
-                    DoEnter(new KeyEventArgs(keyData));
-                    return true;
+                    // 画面が処理しなかった Enter(グリッドの編集中など)はコントロールに渡す
+                    KeyEventArgs e = new KeyEventArgs(keyData);
+                    DoEnter(e);
+                    if (e.Handled)
+                    {
+                        return true;
+                    }
+                    break;
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
@@ -191,6 +201,7 @@ namespace VELMEDOR.NormeVik
         protected virtual void DoEnter(KeyEventArgs e)
         {
             this.SelectNextControl(this.ActiveControl, !e.Shift, true, true, true);
+            e.Handled = true;
         }
 
         /// <summary>

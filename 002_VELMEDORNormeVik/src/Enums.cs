@@ -119,16 +119,25 @@ namespace VELMEDOR.NormeVik
     }
 
     /// <summary>
-    /// メール送信の種類(加工帳入力)
+    /// 送信した加工帳の種類(AD01KAKH.AD01017 のビット)
     /// </summary>
     public enum MailSendModeEnum
     {
         /// <summary>加工帳</summary>
-        New,
+        New = 1,
         /// <summary>定尺集計</summary>
-        SadamuShakuSum,
+        SadamuShakuSum = 2,
         /// <summary>加工物集計</summary>
-        KakouButuSum
+        KakouButuSum = 4
+    }
+
+    /// <summary>
+    /// 集計中に使えないボタンの組(加工帳入力の SetbtnEnable)
+    /// </summary>
+    public enum outPutFlagEnum
+    {
+        /// <summary>集計</summary>
+        AccountCHK = 1
     }
 
     /// <summary>
@@ -139,5 +148,16 @@ namespace VELMEDOR.NormeVik
         SoftBankQR,
         AuQR,
         DocomoQR
+    }
+
+    /// <summary>
+    /// 形状図の反転指示(AD02KAKM.AD02033 のビット。0:変更なし)
+    /// </summary>
+    public enum EnmHendoShiji
+    {
+        /// <summary>左右反転</summary>
+        LeftRight = 1,
+        /// <summary>上下反転</summary>
+        UpDown = 2
     }
 }

@@ -9,10 +9,6 @@ using Ionic.Zip;
 using VELMEDOR.DINServerObject;
 using VELMEDOR.NCFrameWork;
 
-using DI.GlobalSetting;
-using DI.GlobalUtility;
-using DI.GlobalUtility.Entity;
-using DI.GlobalUtility.Entity.Common.GA;
 
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.Extensibility.Rendering;
@@ -20,8 +16,6 @@ using GrapeCity.ActiveReports.Rendering.IO;
 using GrapeCity.ActiveReports.Export.Excel;
 using GrapeCity.ActiveReports.Export.Pdf;
 
-using DI.ReportPrint;
-using DI.ReportPrintTool;
 
 
 namespace VELMEDOR.NormeVik

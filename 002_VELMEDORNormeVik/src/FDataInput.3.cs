@@ -34,7 +34,7 @@ namespace VELMEDOR.NormeVik
                     if (!this.ValidateDataDetail(ref outCol, ref outColNm))
                     {
                         this.ErrMsg = new ErrorMessage("CM00144");
-                        MessageBox.Show(this.ErrMsg.ErrorMsg, FDataInput.MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(this.ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         // The control name is built from the column name reported above. For
                         // example, outColNm "A" gives "txtKS" + "A" = "txtKSA".
                         string objectName = string.Format("txtKS{0}", outColNm);
@@ -46,7 +46,7 @@ namespace VELMEDOR.NormeVik
                     if (!this.HaiCheckM())
                     {
                         this.ErrMsg = new ErrorMessage("CM00148");
-                        MessageBox.Show(this.ErrMsg.ErrorMsg, FDataInput.MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(this.ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                     // The dialog receives this DataSet. It holds only the sorted copy of the table

@@ -3,9 +3,7 @@ using System.Collections;
 using System.Data;
 using System.IO;
 using System.Security.Principal;
-using DI.CustomControl;
 using VELMEDOR.DINServerObject;
-using static DI.DILib.CmnFunc;
 
 namespace VELMEDOR.NormeVik
 {

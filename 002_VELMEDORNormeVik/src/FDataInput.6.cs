@@ -4,9 +4,7 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 
-using VELMEDOR.DINFunction;
 using VELMEDOR.DINServerObject;
-using VELMEDOR.DINServerObject.Util;
 using VELMEDOR.NCFrameWork;
 using C1.Win.C1FlexGrid;
 

@@ -6,7 +6,6 @@ using System.Data.Sql;
 using System.Drawing;
 using VELMEDOR.DINServerObject;
 using VELMEDOR.NCFrameWork;
-using VELMEDOR.NormeVik.DINServerAccess;
 using System.Text.RegularExpressions;
 
 namespace VELMEDOR.NormeVik

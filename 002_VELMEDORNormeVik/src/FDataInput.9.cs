@@ -8,8 +8,7 @@ using System.ServiceModel;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
-using VBBarCode4.BarCode.General;
-using VELMEDOR.NormeVik.Report;
+using JalvoRia.VBBarCode4;
 using VELMEDOR.DINServerObject;
 using VELMEDOR.NCFrameWork;
 namespace VELMEDOR.NormeVik

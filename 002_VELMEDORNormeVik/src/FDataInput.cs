@@ -11,7 +11,6 @@ using VELMEDOR.NCFrameWork;
 
 using C1.Win.C1FlexGrid;
 using C1.C1Excel;
-using Paint;
 using System.Reflection;
 using Ionic.Zlib;
 using System.Linq;
@@ -124,7 +123,6 @@ namespace VELMEDOR.NormeVik
         #endregion
 
         #region <<コントロール>>
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Button btnOK;
@@ -236,7 +234,7 @@ namespace VELMEDOR.NormeVik
                 try
                 {
                     object bm = new System.Resources.ResourceManager(
-                        "DI.NormeVik.Properties.Resources",
+                        "VELMEDOR.NormeVik.Properties.Resources",
                         this.GetType().Assembly).GetObject("UsbLock");
                     if (bm != null && bm is Bitmap)
                     {

@@ -719,7 +719,7 @@ namespace VELMEDOR.NormeVik
                                 if (lstKakouAD02.Count >= _nMaxRowCnt)
                                 {
                                     ErrMsg = new NCFrameWork.ErrorMessage("CM00162");
-                                    MessageBox.Show(ErrMsg.ErrorMsg, BaseForm.MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                                     _bMError = true;
                                     this.Close();

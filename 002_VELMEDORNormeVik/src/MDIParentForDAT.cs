@@ -9,10 +9,6 @@ using C1.Win.C1FlexGrid;
 using Microsoft.Samples.AppUpdater;
 using VELMEDOR.DINServerObject;
 using VELMEDOR.NCFrameWork;
-using static VELMEDOR.NormeVik.Sharings;
-using static VELMEDOR.DINServerObject.Sharings;
-using static VELMEDOR.Paint.Sharings;
-using static VELMEDOR.Shared.Sharings;
 
 namespace VELMEDOR.NormeVik
 {

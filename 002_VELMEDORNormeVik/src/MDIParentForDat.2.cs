@@ -1,6 +1,5 @@
 using C1.Win.C1FlexGrid;
 using VELMEDOR.NCFrameWork;
-using DINServerObject.Utility;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,7 +4,6 @@ using VELMEDOR.NCFrameWork;
 using Ionic.Zip;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
-using AppUpdater.Class;
 using C1.Win.C1FlexGrid;
 using System.Runtime.Remoting.Contexts;
 using static VELMEDOR.NormeVik.Common;

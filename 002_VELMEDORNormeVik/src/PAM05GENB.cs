@@ -14,7 +14,7 @@ namespace VELMEDOR.NormeVik {
     /// ﾌﾟﾛｸﾞﾗﾑ名　：　現場マスタ
     /// クラス名　　：　PAM05GENB
     /// </summary>
-    public class PAM05GENB : NCFrameWork.BaseForm {
+    public class PAM05GENB : BaseForm {
         #region フィールド部
 
         private string _strGenbaCD = "";

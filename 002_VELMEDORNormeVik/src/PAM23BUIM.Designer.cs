@@ -28,11 +28,11 @@ namespace VELMEDOR.NormeVik
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.txtRyakuName = new DI.TextBoxPlus();
-			this.txtBuiCD = new DI.TextBoxPlus();
+			this.txtRyakuName = new TextBoxPlus();
+			this.txtBuiCD = new TextBoxPlus();
 			this.lblRyakuName = new System.Windows.Forms.Label();
 			this.lblKoukuName = new System.Windows.Forms.Label();
-			this.txtBuiName = new DI.TextBoxPlus();
+			this.txtBuiName = new TextBoxPlus();
 			this.label1 = new System.Windows.Forms.Label();
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.btnCls = new System.Windows.Forms.Button();
@@ -57,7 +57,7 @@ namespace VELMEDOR.NormeVik
 			// 
 			this.txtBuiCD.FillZero = true;
 			this.txtBuiCD.ImeMode = System.Windows.Forms.ImeMode.Disable;
-			this.txtBuiCD.InputType = DI.TextBoxPlus.E_InputType.Integer;
+			this.txtBuiCD.InputType = TextBoxPlus.E_InputType.Integer;
 			this.txtBuiCD.Location = new System.Drawing.Point(127, 11);
 			this.txtBuiCD.MaxLength = 3;
 			this.txtBuiCD.MaxValue = ((long)(999999999));
@@ -96,7 +96,7 @@ namespace VELMEDOR.NormeVik
 			this.txtBuiName.Size = new System.Drawing.Size(135, 19);
 			this.txtBuiName.TabIndex = 40;
 			this.txtBuiName.Text = "xxxxxxxxxxxxxxxxxxxx";
-			this.txtBuiName.ImeCompositedHira += new DI.TextBoxPlus.ImeCompositionEventHandler(this.txtBuiName_ImeCompositedHira);
+			this.txtBuiName.ImeCompositedHira += new TextBoxPlus.ImeCompositionEventHandler(this.txtBuiName_ImeCompositedHira);
 			// 
 			// label1
 			// 
@@ -175,11 +175,11 @@ namespace VELMEDOR.NormeVik
 		}
 
 		#endregion
-		private DI.TextBoxPlus txtRyakuName;
-		private DI.TextBoxPlus txtBuiCD;
+		private TextBoxPlus txtRyakuName;
+		private TextBoxPlus txtBuiCD;
 		private System.Windows.Forms.Label lblRyakuName;
 		private System.Windows.Forms.Label lblKoukuName;
-		private DI.TextBoxPlus txtBuiName;
+		private TextBoxPlus txtBuiName;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.Button btnCls;

@@ -6,7 +6,6 @@ using System.Collections;
 using C1.Win.C1FlexGrid;
 
 using VELMEDOR.NCFrameWork;
-using BSFrameWork = DI.DrawKit.BSFrameWork;
 
 namespace VELMEDOR.NormeVik
 {

@@ -4,13 +4,10 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-using net.ntworks.NET.Transport;
 
 using C1.Win.C1FlexGrid;
 
 using VELMEDOR.DINServerObject;
-using VELMEDOR.DINServerObject.Resources;
-using DI.DINEUsbServerObject;
 using DrawKit;
 
 namespace VELMEDOR.NormeVik

@@ -4,12 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DI.DINObject;
 using VELMEDOR.DINServerObject;
-using NCFramework.ExClass;
 using Ionic.Zip;
 using VELMEDOR.NormeVik.Properties;
-using VELMEDOR.NormeVik.Report;
 
 namespace VELMEDOR.NormeVik
 {

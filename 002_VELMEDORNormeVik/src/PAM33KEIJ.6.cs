@@ -4,9 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DI.CO;
-using DI.Common;
-using DI.IO;
 using C1.Win.C1FlexGrid;
 
 namespace VELMEDOR.NormeVik

@@ -535,7 +535,7 @@ namespace VELMEDOR.NormeVik
         {
             // 残存規格
             AM32KEIMDC dcAM32 = new AM32KEIMDC();
-            DataSet ds = this.ServiceApi.GetAM32KEIMList(dcAM32);
+            DataSet ds = ServiceApi.GetAM32KEIMList(dcAM32);
             // There is one row per spec plus the two fixed rows; with no specs, only the fixed
             // rows remain.
             fgdRemnant.Rows.Count = ds.Tables["AM32KEIM"].Rows.Count + 2;
@@ -875,7 +875,7 @@ namespace VELMEDOR.NormeVik
 
                 // The shape record and its dimension list are passed to the server together in one
                 // call.
-                bolRes = this.ServiceApi.UpdateKeiJyouInfo(dcAM33, arrSunpo);
+                bolRes = ServiceApi.UpdateKeiJyouInfo(dcAM33, arrSunpo);
             }
             catch (Exception ex)
             {

@@ -1,4 +1,3 @@
-using DI.AppLog;
 using VELMEDOR.NormeVik.Properties;
 using DINChouhyouEditer.Models;
 using DrawKit;

@@ -5,10 +5,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using C1.Win.C1FlexGrid;
-using NCFrameWork;
 using GrapeCity.ActiveReports.Viewer;
 using GrapeCity.ActiveReports;
-using DI_DINEUsbServerObject;
 
 namespace VELMEDOR.NormeVik
 {

@@ -14,7 +14,7 @@ namespace VELMEDOR.NormeVik
     /// <summary>
     /// 加工帳コピー
     /// </summary>
-    public partial class PDataCopyDest : VELMEDOR.NCFrameWork.BaseForm
+    public partial class PDataCopyDest : BaseForm
     {
         #region [メンバ変数]
 

@@ -5,7 +5,6 @@ using System.IO;
 using System.Drawing;
 using Path = System.IO.Path;
 using C1.Win.C1FlexGrid;
-using DI.DBAccess;
 using VELMEDOR.NCFrameWork;
 using C1.C1Excel;
 

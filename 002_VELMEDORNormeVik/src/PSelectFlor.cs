@@ -187,7 +187,7 @@ namespace VELMEDOR.NormeVik
             if (dicFlor.Where(p => p.Value.Equals("")).Count() > 0)
             {
                 ErrMsg = new ErrorMessage("CM00601", new string[] { "階名" });
-                MessageBox.Show(ErrMsg.ErrorMsg, VELMEDOR.NormeVik.BaseForm.MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -196,7 +196,7 @@ namespace VELMEDOR.NormeVik
             if (dicFlor.ToList().GroupBy(kvp => (VELMEDOR.NormeVik.BaseForm.ToDBC(kvp.Value.Trim()))).ToList().Count() != dicFlor.Count)
             {
                 ErrMsg = new ErrorMessage("CM91507");
-                MessageBox.Show(ErrMsg.ErrorMsg, VELMEDOR.NormeVik.BaseForm.MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 

@@ -8,7 +8,7 @@ namespace VELMEDOR.NormeVik
 	/// <summary>
 	/// PSumFile の概要の説明です。
 	/// </summary>
-	public class PSumFile : VELMEDOR.NCFrameWork.BaseForm
+	public class PSumFile : BaseForm
 	{
 		private System.ComponentModel.IContainer components;
 		#region 変数宣言

@@ -1414,7 +1414,7 @@ namespace VELMEDOR.NormeVik
 
                     }
                     // Keeps exactly maxPageCount blocks of 30 rows and removes the rest of the
-                    // 150-row template. Example: 35 products give maxPageCount 2, so from row 61
+                    // 150-row template. Example: 8 products give maxPageCount 2, so from row 61
                     // to row 150 is deleted. With no rows at all maxPageCount is 0 and every row
                     // is removed, but the earlier Rows[0] read has already thrown by then.
                     to = 30 * maxPageCount + 1;

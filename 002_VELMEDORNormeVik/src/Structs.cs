@@ -65,6 +65,40 @@ namespace VELMEDOR.NormeVik
     }
 
     /// <summary>
+    /// リストボックスの項目(表示する文字列と値。値が同じなら同じ項目)
+    /// </summary>
+    public class ListItem
+    {
+        public ListItem(string text, string value)
+        {
+            Text = text;
+            Value = value;
+        }
+
+        /// <summary>表示する文字列</summary>
+        public string Text { get; private set; }
+
+        /// <summary>値</summary>
+        public string Value { get; private set; }
+
+        public override bool Equals(object obj)
+        {
+            ListItem item = obj as ListItem;
+            return item != null && item.Value == Value;
+        }
+
+        public override int GetHashCode()
+        {
+            return Value == null ? 0 : Value.GetHashCode();
+        }
+
+        public override string ToString()
+        {
+            return Text;
+        }
+    }
+
+    /// <summary>
     /// 進捗画面(PProgressWnd)で実行する処理
     /// </summary>
     public delegate object DoWorkDelegate(params object[] args);

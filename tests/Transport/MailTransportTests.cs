@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.IO;
 using System.Net;
@@ -90,8 +91,10 @@ namespace NormeVik.Tests.Transport
         [Fact]
         public void MailReceive_StopsAtLicenceCheck_LogsItAndReturnsNoMessages()
         {
-            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", DateTime.Now.ToString("yyyyMMdd") + ".xml");
-            Func<int> refusals = () => File.Exists(log) ? Regex.Matches(File.ReadAllText(log), "LicenseException: [^<]*Briderix.Mail.Pop").Count : 0;
+            // ログの形式(xml / log)は最初にロガーを作ったクラスで決まるので両方を数える
+            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", DateTime.Now.ToString("yyyyMMdd"));
+            Func<int> refusals = () => new[] { log + ".xml", log + ".log" }.Where(File.Exists)
+                .Sum(f => Regex.Matches(File.ReadAllText(f), "LicenseException: [^<\n]*Briderix.Mail.Pop").Count);
             int before = refusals();
             TcpListener server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
