@@ -13,67 +13,27 @@ namespace NormeVik.Tests.Data
     /// DINServerObject (DC クラスと WinServiceAPI) をスキーマを読み込んだ PostgreSQL に対して確認する。
     /// 接続先は NORMEVIK_TEST_DB (接続文字列) で変更できる。テストのデータは "TD" で始まるコード等で作り、前後に消す。
     /// </summary>
-    public class DataTests : IDisposable
+    public class DataTests : DbTestBase
     {
-        private static readonly string CS = string.IsNullOrEmpty(Environment.GetEnvironmentVariable("NORMEVIK_TEST_DB"))
-            ? "Host=127.0.0.1;Port=55432;Database=normevik;Username=normevik;Password=normevik"
-            : Environment.GetEnvironmentVariable("NORMEVIK_TEST_DB");
-        private readonly NCDataConnection _con;
-        private readonly NCDataBase _db = new NCDataBase();
-        private readonly WinServiceAPI _api;
-
-        public DataTests()
-        {
-            NCDataConnection.SetConnectionString(CS);
-            _con = new NCDataConnection();
-            _api = new WinServiceAPI();
-            Cleanup();
-        }
-
-        public void Dispose()
-        {
-            Cleanup();
-            _con.CloseConnection();
-        }
-
-        private void Cleanup()
-        {
-            string[] sqls = {
-                "DELETE FROM AD02KAKM WHERE AD02001 IN (SELECT AD01001 FROM AD01KAKH WHERE AD01005 = 'TD')",
-                "DELETE FROM AD01KAKH WHERE AD01005 = 'TD'",
-                "DELETE FROM AM43GKYO WHERE AM43001 IN (SELECT AM05001 FROM AM05GENB WHERE AM05002 LIKE 'TD%')",
-                "DELETE FROM AM10GBTT WHERE AM10001 IN (SELECT AM05001 FROM AM05GENB WHERE AM05002 LIKE 'TD%')",
-                "DELETE FROM AR01NYUH WHERE AR01001 = 990001",
-                "DELETE FROM AM05GENB WHERE AM05002 LIKE 'TD%'",
-                "DELETE FROM AM22KAIM WHERE AM22002 = 'TD階'",
-                "DELETE FROM AM34KYOC WHERE AM34001 LIKE 'TD%'",
-                "DELETE FROM AM36KLBL WHERE AM36001 LIKE 'TD%'",
-                "DELETE FROM AM37KOPT WHERE AM37001 LIKE 'TD%'",
-                "DELETE FROM AM33KEIJ WHERE AM33001 LIKE 'TD%'",
-                "DELETE FROM AM32KEIM WHERE AM32001 IN ('T10', 'T13')",
-                "DELETE FROM AM30HINS WHERE AM30001 = 'T01'",
-                "DELETE FROM AM04MAKR WHERE AM04001 = 'T01'",
-                "DELETE FROM AM35KAKO WHERE AM35001 = 'TD'",
-                "DELETE FROM AM44TEKI WHERE AM44003 IN (3001, 6001) AND AM44005 IS NULL",
-                "DELETE FROM AM12OPER WHERE AM12002 = 'TD'",
-            };
-            foreach (string sql in sqls)
-            {
-                Assert.True(_db.ExecSql(sql, null, _con.Connection, null), sql);
-            }
-        }
-
-        private object Scalar(string sql, params object[] values)
-        {
-            NCArrayList paras = new NCArrayList();
-            foreach (object v in values)
-            {
-                paras.Add(new NCPara("P", v is string ? OleDbType.VarChar : OleDbType.Numeric, 0, v));
-            }
-            object result = null;
-            Assert.True(_db.ExecSql(sql, paras, ref result, _con.Connection, null), sql);
-            return result;
-        }
+        protected override string[] CleanupSql => new[] {
+            "DELETE FROM AD02KAKM WHERE AD02001 IN (SELECT AD01001 FROM AD01KAKH WHERE AD01005 = 'TD')",
+            "DELETE FROM AD01KAKH WHERE AD01005 = 'TD'",
+            "DELETE FROM AM43GKYO WHERE AM43001 IN (SELECT AM05001 FROM AM05GENB WHERE AM05002 LIKE 'TD%')",
+            "DELETE FROM AM10GBTT WHERE AM10001 IN (SELECT AM05001 FROM AM05GENB WHERE AM05002 LIKE 'TD%')",
+            "DELETE FROM AR01NYUH WHERE AR01001 = 990001",
+            "DELETE FROM AM05GENB WHERE AM05002 LIKE 'TD%'",
+            "DELETE FROM AM22KAIM WHERE AM22002 = 'TD階'",
+            "DELETE FROM AM34KYOC WHERE AM34001 LIKE 'TD%'",
+            "DELETE FROM AM36KLBL WHERE AM36001 LIKE 'TD%'",
+            "DELETE FROM AM37KOPT WHERE AM37001 LIKE 'TD%'",
+            "DELETE FROM AM33KEIJ WHERE AM33001 LIKE 'TD%'",
+            "DELETE FROM AM32KEIM WHERE AM32001 IN ('T10', 'T13')",
+            "DELETE FROM AM30HINS WHERE AM30001 = 'T01'",
+            "DELETE FROM AM04MAKR WHERE AM04001 = 'T01'",
+            "DELETE FROM AM35KAKO WHERE AM35001 = 'TD'",
+            "DELETE FROM AM44TEKI WHERE AM44003 IN (3001, 6001) AND AM44005 IS NULL",
+            "DELETE FROM AM12OPER WHERE AM12002 = 'TD'",
+        };
 
         private int Count(string sql, params object[] values)
         {

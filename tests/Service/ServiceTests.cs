@@ -13,69 +13,29 @@ namespace NormeVik.Tests.Service
     /// 画面が呼ぶ WinServiceAPI のメンバを、スキーマを読み込んだ PostgreSQL に対して確認する。
     /// 接続先は NORMEVIK_TEST_DB (接続文字列) で変更できる。データは "SV"/"S" で始まるコード等で作り、前後に消す。
     /// </summary>
-    public class ServiceTests : IDisposable
+    public class ServiceTests : DbTestBase
     {
-        private static readonly string CS = string.IsNullOrEmpty(Environment.GetEnvironmentVariable("NORMEVIK_TEST_DB"))
-            ? "Host=127.0.0.1;Port=55432;Database=normevik;Username=normevik;Password=normevik"
-            : Environment.GetEnvironmentVariable("NORMEVIK_TEST_DB");
-        private readonly NCDataConnection _con;
-        private readonly NCDataBase _db = new NCDataBase();
-        private readonly WinServiceAPI _api;
-
-        public ServiceTests()
-        {
-            NCDataConnection.SetConnectionString(CS);
-            _con = new NCDataConnection();
-            _api = new WinServiceAPI();
-            Cleanup();
-        }
-
-        public void Dispose()
-        {
-            Cleanup();
-            _con.CloseConnection();
-        }
-
-        private void Cleanup()
-        {
-            string[] sqls = {
-                "DELETE FROM AD02KAKM WHERE AD02001 IN (SELECT AD01001 FROM AD01KAKH WHERE AD01005 = 'SV')",
-                "DELETE FROM AD01KAKH WHERE AD01005 = 'SV'",
-                "DELETE FROM AR01NYUH WHERE AR01001 = 990101",
-                "DELETE FROM AM43GKYO WHERE AM43001 IN (SELECT AM05001 FROM AM05GENB WHERE AM05002 LIKE 'SV%')",
-                "DELETE FROM AM10GBTT WHERE AM10001 IN (SELECT AM05001 FROM AM05GENB WHERE AM05002 LIKE 'SV%')",
-                "DELETE FROM AM05GENB WHERE AM05002 LIKE 'SV%'",
-                "DELETE FROM AM44TEKI WHERE AM44005 IN (SELECT AM12001 FROM AM12OPER WHERE AM12002 = 'SV') OR AM44003 = 12999",
-                "DELETE FROM AM24KAIM WHERE am24003 IN (SELECT AM12001 FROM AM12OPER WHERE AM12002 = 'SV')",
-                "DELETE FROM AM12OPER WHERE AM12002 = 'SV'",
-                "DELETE FROM AM34KYOC WHERE AM34001 = 'SV01'",
-                "DELETE FROM AM36KLBL WHERE AM36001 = 'SV01'",
-                "DELETE FROM AM37KOPT WHERE AM37001 = 'SV01'",
-                "DELETE FROM AM33KEIJ WHERE AM33001 = 'SV01'",
-                "DELETE FROM AM13BIKO WHERE AM13002 = 'SV1'",
-                "DELETE FROM AM22KAIM WHERE AM22001 LIKE 'SV%'",
-                "DELETE FROM AM23BUIM WHERE AM23002 = 'S01'",
-                "DELETE FROM AM30HINS WHERE AM30001 = 'S01'",
-                "DELETE FROM AM31KYOD WHERE AM31001 LIKE 'SV%'",
-                "DELETE FROM AM32KEIM WHERE AM32001 = 'S13'",
-            };
-            foreach (string sql in sqls)
-            {
-                Assert.True(_db.ExecSql(sql, null, _con.Connection, null), sql);
-            }
-        }
-
-        private object Scalar(string sql, params object[] values)
-        {
-            NCArrayList paras = new NCArrayList();
-            foreach (object v in values)
-            {
-                paras.Add(new NCPara("P", v is string ? OleDbType.VarChar : OleDbType.Numeric, 0, v));
-            }
-            object result = null;
-            Assert.True(_db.ExecSql(sql, paras, ref result, _con.Connection, null), sql);
-            return result;
-        }
+        protected override string[] CleanupSql => new[] {
+            "DELETE FROM AD02KAKM WHERE AD02001 IN (SELECT AD01001 FROM AD01KAKH WHERE AD01005 = 'SV')",
+            "DELETE FROM AD01KAKH WHERE AD01005 = 'SV'",
+            "DELETE FROM AR01NYUH WHERE AR01001 = 990101",
+            "DELETE FROM AM43GKYO WHERE AM43001 IN (SELECT AM05001 FROM AM05GENB WHERE AM05002 LIKE 'SV%')",
+            "DELETE FROM AM10GBTT WHERE AM10001 IN (SELECT AM05001 FROM AM05GENB WHERE AM05002 LIKE 'SV%')",
+            "DELETE FROM AM05GENB WHERE AM05002 LIKE 'SV%'",
+            "DELETE FROM AM44TEKI WHERE AM44005 IN (SELECT AM12001 FROM AM12OPER WHERE AM12002 = 'SV') OR AM44003 = 12999",
+            "DELETE FROM AM24KAIM WHERE am24003 IN (SELECT AM12001 FROM AM12OPER WHERE AM12002 = 'SV')",
+            "DELETE FROM AM12OPER WHERE AM12002 = 'SV'",
+            "DELETE FROM AM34KYOC WHERE AM34001 = 'SV01'",
+            "DELETE FROM AM36KLBL WHERE AM36001 = 'SV01'",
+            "DELETE FROM AM37KOPT WHERE AM37001 = 'SV01'",
+            "DELETE FROM AM33KEIJ WHERE AM33001 = 'SV01'",
+            "DELETE FROM AM13BIKO WHERE AM13002 = 'SV1'",
+            "DELETE FROM AM22KAIM WHERE AM22001 LIKE 'SV%'",
+            "DELETE FROM AM23BUIM WHERE AM23002 = 'S01'",
+            "DELETE FROM AM30HINS WHERE AM30001 = 'S01'",
+            "DELETE FROM AM31KYOD WHERE AM31001 LIKE 'SV%'",
+            "DELETE FROM AM32KEIM WHERE AM32001 = 'S13'",
+        };
 
         private static DataRow[] Rows(DataSet ds, string table, string filter = null)
         {
