@@ -11,10 +11,6 @@ using VELMEDOR.NCFrameWork;
 
 
 using GrapeCity.ActiveReports;
-using GrapeCity.ActiveReports.Extensibility.Rendering;
-using GrapeCity.ActiveReports.Rendering.IO;
-using GrapeCity.ActiveReports.Export.Excel;
-using GrapeCity.ActiveReports.Export.Pdf;
 
 
 

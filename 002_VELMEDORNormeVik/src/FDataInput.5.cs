@@ -6,8 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using VELMEDOR.NCFrameWork;
 using VELMEDOR.DINServerObject;
-using GrapeCity.ActiveReports.Processing;
-using GrapeCity.ActiveReports.Section;
 using C1.Win.C1FlexGrid;
 using System.IO;
 using System.Drawing.Imaging;

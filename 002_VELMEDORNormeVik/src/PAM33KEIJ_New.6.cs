@@ -1,9 +1,7 @@
 using VELMEDOR.NormeVik.Properties;
-using DINChouhyouEditer.Models;
 using DrawKit;
 using DrawKitAPI;
 using GrapeCity.ActiveReports;
-using PaintTenkai;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;

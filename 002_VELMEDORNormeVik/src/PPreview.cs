@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Threading;
 using GrapeCity.ActiveReports.Document.Section;
-using GrapeCity.ActiveReports.Extensibility;
 using System.Runtime.Remoting.Messaging;
 
 namespace VELMEDOR.NormeVik
