@@ -15,7 +15,6 @@ using GrapeCity.ActiveReports.Viewer.Win;
 using System.ServiceModel;
 using Ionic.Zip;
 using C1.C1Excel;
-using System.IO.Compression;
 using System.Text.Json;
 using System.Data.SqlTypes;
 using System.Security.Cryptography;

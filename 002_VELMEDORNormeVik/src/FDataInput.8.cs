@@ -577,7 +577,7 @@ namespace VELMEDOR.NormeVik
         /// <summary>
         /// 明細Rowセット
         /// </summary>
-        private void SetDetail(DetailRow processDetail, ref DetailRow row, bool flag)
+        private void SetDetail(DetailRow processDetail, ref DetailRow row, bool flag = true)
         {
             row.RowNo = processDetail.RowNo;
             row.KeijyouImage = processDetail.KeijyouImage;

@@ -631,6 +631,16 @@ namespace VELMEDOR.NormeVik
                 return this._strKakouMethodCD;
             }
         }
+
+        /// <summary>
+        /// 絵符の並び順プロパティ(並べる項目の番号を順に並べた文字列)
+        /// </summary>
+        public string Jun { get; set; } = "";
+
+        /// <summary>
+        /// 絵符の並び順の降順指定プロパティ(Jun の桁ごとに 1:降順)
+        /// </summary>
+        public string Junban { get; set; } = "";
         #endregion
 
         /// <summary>

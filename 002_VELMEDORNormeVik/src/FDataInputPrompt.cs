@@ -566,7 +566,7 @@ namespace VELMEDOR.NormeVik
 
                         // The temp file is copied for every merged sheet, including the first,
                         // before its header is read.
-                        CopyTempFile(ch.AD01001, false);
+                        CopyTempFile(ch.AD01001, false, "");
 
                         // 一条目
                         if (i == 0)

@@ -43,12 +43,13 @@ namespace VELMEDOR.NormeVik
         public MDIParentForDat()
         {
             InitializeComponent();
-            //MDIクライアント領域の子画面の削除を受け取る
+            //MDIクライアント領域の子画面の削除を受け取る。一覧の後ろに置く
             foreach (Control control in this.Controls)
             {
                 if (control is MdiClient)
                 {
                     control.ControlRemoved += new ControlEventHandler(mdiClient_ControlRemoved);
+                    control.SendToBack();
                 }
             }
         }
@@ -196,17 +197,12 @@ namespace VELMEDOR.NormeVik
                 int row = fgdGenbaList.Row;
                 if (row > 0)
                 {
+                    //加工帳一覧画面(現場の情報は画面が読み込む)
                     AM05GENBDC am05DC = new AM05GENBDC();
                     am05DC.AM05001 = PFunc.ObjectToInt(fgdGenbaList.GetData(row, CM_GENBACD));
-                    DataSet ds = ServiceApi.GetAM05GENBDCList(am05DC);
-                    if (am05DC.AM05001 > 0 && ds != null && ds.Tables.Count > 0 && ds.Tables["GETAM05GENBDCLIST"].Rows.Count > 0)
+                    using (PProgressForDat form = new PProgressForDat(am05DC))
                     {
-                        SetDataContainer(am05DC, ds.Tables["GETAM05GENBDCLIST"].Rows[0]);
-                        //加工帳一覧画面
-                        using (PProgressForDat form = new PProgressForDat(am05DC))
-                        {
-                            form.ShowDialog(this);
-                        }
+                        form.ShowDialog(this);
                     }
                 }
                 else

@@ -2,6 +2,24 @@ namespace VELMEDOR.NormeVik
 {
     public partial class PProgressForDat : BaseForm
     {
+        /// <summary>
+        /// 必要なデザイナ変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -839,5 +857,71 @@ namespace VELMEDOR.NormeVik
             this.PerformLayout();
 
         }
+
+        private System.Windows.Forms.ToolTip toolTip;
+        private System.Windows.Forms.ContextMenuStrip mnuExpand;
+        private System.Windows.Forms.ToolStripMenuItem mniMailAll;
+        private System.Windows.Forms.ToolStripMenuItem mniMailSadamu;
+        private System.Windows.Forms.ToolStripMenuItem mniMailKa;
+        private System.Windows.Forms.ToolStripMenuItem mniMailAll2;
+        private System.Windows.Forms.ToolStripMenuItem mniMailSadamu2;
+        private System.Windows.Forms.ToolStripMenuItem mniMailKa2;
+        private System.Windows.Forms.ToolStripMenuItem mniHistroy;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label lblTol;
+        private VELMEDOR.NormeVik.TextBoxPlus txtAR01015Tol;
+        private VELMEDOR.NormeVik.TextBoxPlus txtTol;
+        private System.Windows.Forms.CheckBox chkNotRefresh;
+        private System.Windows.Forms.Button btnSendMail;
+        private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.Label label2;
+        private VELMEDOR.NormeVik.ComboBoxPlus cboKakouMethod;
+        private System.Windows.Forms.Label label1;
+        private VELMEDOR.NormeVik.ComboBoxPlus cboHinsu;
+        private System.Windows.Forms.Button btnAmountDetail;
+        private System.Windows.Forms.Button btnSumFileCreate;
+        private System.Windows.Forms.Button btnMerge;
+        private System.Windows.Forms.Button btnMove;
+        private System.Windows.Forms.Button btnProgressList;
+        private System.Windows.Forms.Button btnKakouDetail;
+        private System.Windows.Forms.Button btnCopy;
+        private System.Windows.Forms.Button btnDelete;
+        private System.Windows.Forms.Button btnEdit;
+        private System.Windows.Forms.Button btnNew;
+        private System.Windows.Forms.Button btnFileOut;
+        private C1.Win.C1FlexGrid.C1FlexGrid fgdDataList;
+        private System.Windows.Forms.Button btnSearch;
+        private System.Windows.Forms.Label lblBui;
+        private System.Windows.Forms.Button btnRedRest;
+        private System.Windows.Forms.Button btnClipboard;
+        private System.Windows.Forms.Button btnFileIn;
+        private System.Windows.Forms.Label lblHannyuubiFrom;
+        private System.Windows.Forms.DateTimePicker dtpHannyuubiTo;
+        private System.Windows.Forms.DateTimePicker dtpHannyuubiFrom;
+        private System.Windows.Forms.CheckBox chkHannyuubi;
+        private VELMEDOR.NormeVik.TextBoxPlus txtKouku;
+        private VELMEDOR.NormeVik.TextBoxPlus txtTou;
+        private System.Windows.Forms.Label lblKai;
+        private System.Windows.Forms.Label lblKouku;
+        private System.Windows.Forms.Label lblTou;
+        private System.Windows.Forms.Label lblNyuryokubiFrom;
+        private System.Windows.Forms.DateTimePicker dtpNyuryokubiTo;
+        private System.Windows.Forms.DateTimePicker dtpNyuryokubiFrom;
+        private System.Windows.Forms.CheckBox chkNyuryokubi;
+        private System.Windows.Forms.Label lblGenba;
+        private VELMEDOR.NormeVik.TextBoxPlus txtGenba;
+        private System.Windows.Forms.Button btnOutP;
+        private System.Windows.Forms.Button btnEFU;
+        private System.Windows.Forms.ComboBox cboKai;
+        private System.Windows.Forms.ComboBox cboBui;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label9;
+        private VELMEDOR.NormeVik.TextBoxPlus txtAD01039Tol;
+        private VELMEDOR.NormeVik.TextBoxPlus txtAD01038Tol;
+        private System.Windows.Forms.Button btnCalcWeight;
     }
 }

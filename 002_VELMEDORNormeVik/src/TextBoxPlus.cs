@@ -247,6 +247,23 @@ namespace VELMEDOR.NormeVik
         }
 
         /// <summary>
+        /// Validatingイベントを起動するかどうか。読取専用の間は値を覚えておき、読取専用を解除したときに反映する。
+        /// </summary>
+        [System.ComponentModel.Description("Validatingイベントを起動するかどうかを設定します。")]
+        public bool CauseNasa
+        {
+            get { return ReadOnly ? _causesValidation : this.CausesValidation; }
+            set
+            {
+                _causesValidation = value;
+                if (ReadOnly == false)
+                {
+                    this.CausesValidation = value;
+                }
+            }
+        }
+
+        /// <summary>
         /// TextBoxの表示文字を取得する。
         /// </summary>
         public override string Text

@@ -737,6 +737,18 @@ namespace VELMEDOR.DINServerObject
             strSQL.Append("WHERE AD01001 = ?");
             return ExecuteInTransaction((connection, transaction) => m_dataBase.ExecSql(strSQL.ToString(), aryPara, connection, transaction));
         }
+
+        /// <summary>
+        /// 送信済みを解除する。AD01017 の区分(ビット)を送信済みの区分から除く(加工帳一覧の送信済解除)
+        /// </summary>
+        public bool ClearSendMailStatus(AD01KAKHDC ad01DC)
+        {
+            NCArrayList aryPara = new NCArrayList();
+            aryPara.Add(new NCPara("AD01017", OleDbType.Integer, 0, ad01DC.AD01017));
+            aryPara.Add(new NCPara("AD01001", OleDbType.Numeric, 0, ad01DC.AD01001));
+            return ExecuteInTransaction((connection, transaction) =>
+                m_dataBase.ExecSql("UPDATE AD01KAKH SET AD01017 = COALESCE(AD01017, 0) & ~ ? WHERE AD01001 = ?", aryPara, connection, transaction));
+        }
         #endregion
 
         #region 使用量

@@ -1,0 +1,255 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using VELMEDOR.DINServerObject;
+using VELMEDOR.NCFrameWork;
+using VELMEDOR.NormeVik;
+using Xunit;
+using static NormeVik.Tests.Program.ProgramTestSupport;
+
+namespace NormeVik.Tests.LedgerList
+{
+    /// <summary>
+    /// 加工帳一覧(PProgressForDat)がみずから行う処理。ログインの後の状態から、テストの現場(略称 'LL一覧テスト…')と
+    /// マスタ(品種 'L01'、径 '913'(単位重量 1.0)・'916'(2.0)、材質 '99345'、階 'L00001'、部位 'L01'、定尺 6000)を作る。
+    /// </summary>
+    public class LedgerListTests : IDisposable
+    {
+        private readonly int _site;
+        private readonly int _site2;
+        private readonly int _no1;
+        private readonly int _no2;
+        private readonly PProgressForDat _form;
+
+        public LedgerListTests()
+        {
+            Start("WeightPrecision", "1", "WeightRound", "1");
+            Cleanup();
+            Sql("INSERT INTO AM30HINS VALUES ('L01', 'L在来', 0, 0, 'D')");
+            Sql("INSERT INTO AM31KYOD VALUES ('99345', 'SDL345', 0, 0)");
+            Sql("INSERT INTO AM32KEIM VALUES ('913', 'D13', 0, 1.0, 1, 0), ('916', 'D16', 0, 2.0, 2, 0)");
+            Sql("INSERT INTO AM22KAIM VALUES ('L00001', 'L1F', 'L1F', 0)");
+            Sql("INSERT INTO AM23BUIM VALUES (1, 'L01', 'L柱', 'L柱')");
+            Sql("INSERT INTO AM44TEKI VALUES (6000, 6000, 1, 'LLT')");
+            _site = Site("LL一覧テスト現場", "genba@example.com");
+            _site2 = Site("LL一覧テスト現場2", null);
+            Sql("INSERT INTO AM43GKYO VALUES (?, 'L01', '913', '99345', 1, NULL), (?, 'L01', '916', '99345', 1, NULL)", _site, _site);
+            _no1 = Register(_site, "C1", 3000, 10);
+            _no2 = Register(_site, "C2", 4500, 4);
+            _form = new PProgressForDat(new AM05GENBDC { AM05001 = _site });
+            _form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            _form.Dispose();
+            Cleanup();
+        }
+
+        private static void Cleanup()
+        {
+            const string sites = "(SELECT AM05001 FROM AM05GENB WHERE AM05003 LIKE 'LL一覧テスト%')";
+            Sql("DELETE FROM AD02KAKM WHERE AD02001 IN (SELECT AD01001 FROM AD01KAKH WHERE AD01002 IN " + sites + ")");
+            Sql("DELETE FROM AD01KAKH WHERE AD01002 IN " + sites);
+            Sql("DELETE FROM AM43GKYO WHERE AM43001 IN " + sites);
+            Sql("DELETE FROM AM05GENB WHERE AM05003 LIKE 'LL一覧テスト%'");
+            Sql("DELETE FROM AM30HINS WHERE AM30001 = 'L01'");
+            Sql("DELETE FROM AM31KYOD WHERE AM31001 = '99345'");
+            Sql("DELETE FROM AM32KEIM WHERE AM32001 IN ('913', '916')");
+            Sql("DELETE FROM AM22KAIM WHERE AM22001 = 'L00001'");
+            Sql("DELETE FROM AM23BUIM WHERE AM23001 = 1 AND AM23002 = 'L01'");
+            Sql("DELETE FROM AM44TEKI WHERE AM44005 = 'LLT'");
+        }
+
+        private static int Site(string name, string mail)
+        {
+            Sql("INSERT INTO AM05GENB (AM05003, AM05004, AM05005, AM05009, AM05014) VALUES (?, 'A棟', '03-1111-2222', ?, '山田')", name, mail);
+            return Convert.ToInt32(Scalar("SELECT AM05001 FROM AM05GENB WHERE AM05003 = ?", name));
+        }
+
+        /// <summary>径 913・916 の2行の加工帳(定尺重量・集計の重量は 0 のまま登録する)</summary>
+        private static int Register(int site, string bui, int length, int count)
+        {
+            AD01KAKHDC ad01 = new AD01KAKHDC { AD01002 = site, AD01003From = 20250601, AD01004 = 930, AD01005 = "A棟", AD01006 = "1工区",
+                AD01007 = "L00001", AD01008 = "L01", AD01009 = bui, AD01012 = "L01", AD01013 = 2, AD01020 = "Z" };
+            ArrayList rows = new ArrayList();
+            foreach (string kei in new[] { "913", "916" })
+            {
+                decimal weight = length / 1000m * count * (kei == "913" ? 1 : 2);
+                ad01.AD01014 += weight;
+                rows.Add(new AD02KAKMDC { AD02004 = "0001", AD02005 = length, AD02020 = "99345", AD02021 = kei, AD02022 = length, AD02023 = count, AD02024 = weight, AD02029 = 6000, AD02030 = count });
+            }
+            int no = 0;
+            Assert.True(BaseForm.ServiceApi.RegisterData(ad01, rows, ref no));
+            return no;
+        }
+
+        private static decimal Dec(string sql, int no)
+        {
+            return new NCPublicFunction().ObjectToDecimal(Scalar(sql.Replace("?", "CAST(? AS integer)"), no.ToString()));
+        }
+
+        private C1FlexGrid Grid
+        {
+            get { return Field<C1FlexGrid>(_form, "fgdDataList"); }
+        }
+
+        private ArrayList Listed()
+        {
+            ArrayList list = new ArrayList();
+            for (int i = 1; i < Grid.Rows.Count; i++)
+            {
+                list.Add(Convert.ToInt32(Grid.GetData(i, "KAKOUNO")));
+            }
+            return list;
+        }
+
+        private void Select(params int[] nos)
+        {
+            for (int i = 1; i < Grid.Rows.Count; i++)
+            {
+                Grid.Rows[i].Selected = Array.IndexOf(nos, Convert.ToInt32(Grid.GetData(i, "KAKOUNO"))) >= 0;
+            }
+        }
+
+        /// <summary>画面の非公開メソッドを呼び、開いたメッセージボックスには answer で答える</summary>
+        private object Run(string method, DialogResult answer, params object[] args)
+        {
+            return Run(_form, method, answer, args);
+        }
+
+        private static object Run(PProgressForDat form, string method, DialogResult answer, params object[] args)
+        {
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.GetType().Name.Contains("MessageBox"))
+                        {
+                            f.DialogResult = answer;
+                            f.Close();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                return typeof(PProgressForDat).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+            }
+        }
+
+        [Fact]
+        public void ListsTheSiteLedgersAndTheirWeights()
+        {
+            Assert.Equal(new ArrayList { _no1, _no2 }, Listed());
+            Assert.Equal(90m, Convert.ToDecimal(Grid.GetData(1, "WEIGHT")));
+            Assert.Equal(54m, Convert.ToDecimal(Grid.GetData(2, "WEIGHT")));
+            Assert.Equal("144.0", Field<TextBox>(_form, "txtTol").Text);
+        }
+
+        [Fact]
+        public void RecalculationWritesRowTotalAndSummaryWeights()
+        {
+            // 径 913 の単位重量を 1.0 から 1.5 に変えて、加工帳 2 だけを計算し直す
+            Sql("UPDATE AM32KEIM SET AM32005 = 1.5 WHERE AM32001 = '913'");
+            Select(_no2);
+            Run("btnCalcWeight_Click", DialogResult.OK, _form, EventArgs.Empty);
+            Assert.Equal(27m, Dec("SELECT AD02024 FROM AD02KAKM WHERE AD02001 = ? AND AD02021 = '913'", _no2));
+            Assert.Equal(63m, Dec("SELECT AD01014 FROM AD01KAKH WHERE AD01001 = ?", _no2));
+            // 定尺 6m×4本×(1.5+2.0) = 84
+            Assert.Equal(84m, Dec("SELECT AD01015 FROM AD01KAKH WHERE AD01001 = ?", _no2));
+            Assert.Equal(63m, Dec("SELECT AD01038 FROM AD01KAKH WHERE AD01001 = ?", _no2));
+            Assert.True(Dec("SELECT AD01039 FROM AD01KAKH WHERE AD01001 = ?", _no2) > 0);
+            Assert.Equal(63m, Convert.ToDecimal(Grid.GetData(2, "WEIGHT")));
+            Assert.Equal(90m, Dec("SELECT AD01014 FROM AD01KAKH WHERE AD01001 = ?", _no1));
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSelectedLedger()
+        {
+            Select(_no2);
+            Run("btnDelete_Click", DialogResult.Yes, _form, EventArgs.Empty);
+            Assert.Equal(new ArrayList { _no1 }, Listed());
+            Assert.Equal(0m, Dec("SELECT COUNT(*) FROM AD02KAKM WHERE AD02001 = ?", _no2));
+            Assert.Equal(1m, Dec("SELECT COUNT(*) FROM AD01KAKH WHERE AD01001 = ?", _no1));
+        }
+
+        [Fact]
+        public void NothingSelectedIsRefused()
+        {
+            Select();
+            Run("btnDelete_Click", DialogResult.Yes, _form, EventArgs.Empty);
+            Assert.Equal(new ErrorMessage("CM00169").ErrorMsg, LastMessage(_form));
+            Assert.Equal(2, Listed().Count);
+            Assert.Equal(1m, Dec("SELECT COUNT(*) FROM AD01KAKH WHERE AD01001 = ?", _no1));
+        }
+
+        [Fact]
+        public void MoveHandsTheLedgerToTheOtherSite()
+        {
+            Run("MoveData", DialogResult.OK, new ArrayList { _no1 }, _site2);
+            Assert.Equal(new ArrayList { _no2 }, Listed());
+            Assert.Equal(_site2, (int)Dec("SELECT AD01002 FROM AD01KAKH WHERE AD01001 = ?", _no1));
+            Assert.Equal(2m, Dec("SELECT COUNT(*) FROM AD02KAKM WHERE AD02001 = ?", _no1));
+        }
+
+        [Fact]
+        public void FileOutAndInMakeANewLedgerOfTheSameRows()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ll-fileout");
+            if (Directory.Exists(dir))
+            {
+                Directory.Delete(dir, true);
+            }
+            Directory.CreateDirectory(dir);
+            Assert.True((bool)Run("FileOut", DialogResult.OK, new ArrayList { _no1 }, dir));
+            string[] files = Directory.GetFiles(dir, "*.dcf");
+            Assert.Single(files);
+
+            ArrayList added = (ArrayList)Run("FileIn", DialogResult.Yes, new object[] { files });
+            Assert.Single(added);
+            int no = (int)added[0];
+            Assert.Contains((object)no, Listed().ToArray());
+            Assert.Equal(2m, Dec("SELECT COUNT(*) FROM AD02KAKM WHERE AD02001 = ? AND AD02022 = 3000 AND AD02023 = 10", no));
+            Assert.Equal(90m, Dec("SELECT AD01014 FROM AD01KAKH WHERE AD01001 = ?", no));
+            Assert.Equal("C1", Scalar("SELECT AD01009 FROM AD01KAKH WHERE AD01001 = CAST(? AS integer)", no.ToString()).ToString());
+
+            // 他の現場のファイルは取り込まない
+            using (PProgressForDat other = new PProgressForDat(new AM05GENBDC { AM05001 = _site2 }))
+            {
+                other.Show();
+                Application.DoEvents();
+                Assert.Empty((ArrayList)Run(other, "FileIn", DialogResult.OK, new object[] { files }));
+                Assert.Equal(new ErrorMessage("CM00255").ErrorMsg, LastMessage(other));
+            }
+        }
+
+        [Fact]
+        public void SendMailOfASentLedgerAsksAndStops()
+        {
+            Sql("UPDATE AD01KAKH SET AD01017 = 1 WHERE AD01001 = ?", _no1);
+            Select(_no1);
+            Run("btnSendMail_Click", DialogResult.No, _form, EventArgs.Empty);
+            Assert.Equal(new ErrorMessage("CM00199").ErrorMsg, LastMessage(_form));
+            Assert.Equal(1m, Dec("SELECT AD01017 FROM AD01KAKH WHERE AD01001 = ?", _no1));
+        }
+
+        [Fact]
+        public void MailStatusItemsSetAndClearTheSentKinds()
+        {
+            Select(_no1);
+            Run("mniMail_Click", DialogResult.OK, Field<ToolStripMenuItem>(_form, "mniMailAll2"), EventArgs.Empty);
+            Run("mniMail_Click", DialogResult.OK, Field<ToolStripMenuItem>(_form, "mniMailKa2"), EventArgs.Empty);
+            Assert.Equal(5m, Dec("SELECT AD01017 FROM AD01KAKH WHERE AD01001 = ?", _no1));
+            Run("mniMail_Click", DialogResult.OK, Field<ToolStripMenuItem>(_form, "mniMailAll"), EventArgs.Empty);
+            Assert.Equal(4m, Dec("SELECT AD01017 FROM AD01KAKH WHERE AD01001 = ?", _no1));
+            Assert.Equal("", Grid.GetData(1, "AD01017_1") as string ?? "");
+            Assert.Equal("●", Grid.GetData(1, "AD01017_3"));
+        }
+    }
+}
