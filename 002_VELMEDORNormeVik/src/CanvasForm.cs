@@ -102,14 +102,20 @@ namespace DrawKit
         private void SetTextFont(Font font)
         {
             this.cvsCanvas.TextFont = font;
-            this.tsbFont.Text = string.Format("{0} {1}pt", font.Name, font.SizeInPoints);
+            this.tsbFont.Text = string.Format("{0} {1}pt", FontName(font), font.SizeInPoints);
+        }
+
+        /// <summary>指定したフォント名(その字体がなく代わりの字体で描くときも、指定した名前)</summary>
+        private static string FontName(Font font)
+        {
+            return string.IsNullOrEmpty(font.OriginalFontName) ? font.Name : font.OriginalFontName;
         }
 
         /// <summary>今のフォントと揃えを設定に書く</summary>
         private void StoreFontStyles()
         {
             Font font = this.cvsCanvas.TextFont;
-            _fontStyles[KEY_FONTFAMILY] = font.Name;
+            _fontStyles[KEY_FONTFAMILY] = FontName(font);
             _fontStyles[KEY_TEXTSIZE] = font.SizeInPoints.ToString();
             _fontStyles[KEY_BOLD] = font.Bold.ToString().ToLower();
             _fontStyles[KEY_ITALIC] = font.Italic.ToString().ToLower();

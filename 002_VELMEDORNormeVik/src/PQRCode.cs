@@ -58,8 +58,27 @@ namespace VELMEDOR.NormeVik
                 case OutputKbnEnum.AuQR:
                     return "MAILTO:" + strMailTo + "\r\nSUBJECT:" + strSubject + "\r\nBODY:" + strBody;
                 default:
-                    return "mailto:" + strMailTo + "?subject=" + Uri.EscapeDataString(strSubject) + "&body=" + Uri.EscapeDataString(strBody);
+                    return "mailto:" + strMailTo + "?subject=" + EscapeUri(strSubject) + "&body=" + EscapeUri(strBody);
             }
+        }
+
+        /// <summary>URI の値: 英数字と - . _ ~ 以外は UTF-8 の %XX にする(長さの制限なし)</summary>
+        private static string EscapeUri(string strValue)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (byte b in Encoding.UTF8.GetBytes(strValue ?? ""))
+            {
+                char c = (char)b;
+                if ((c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || (c >= '0' && c <= '9') || c == '-' || c == '.' || c == '_' || c == '~')
+                {
+                    sb.Append(c);
+                }
+                else
+                {
+                    sb.Append('%').Append(b.ToString("X2"));
+                }
+            }
+            return sb.ToString();
         }
 
         /// <summary>MATMSG の値の \ ; : , を \ で逃がす</summary>

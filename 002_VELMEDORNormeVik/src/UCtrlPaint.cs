@@ -18,6 +18,8 @@ namespace VELMEDOR.Paint
         public UCtrlPaint()
         {
             InitializeComponent();
+            // 別図の白紙は、表示欄と同じ縦横比で2倍の細かさにする
+            this.cvsPaint.CanvasSize = new System.Drawing.Size(this.cvsPaint.Width * 2, this.cvsPaint.Height * 2);
             SelectTool(this.tsbPen, DrawTool.Pen);
         }
 
