@@ -177,7 +177,7 @@ namespace VELMEDOR.NormeVik
         }
 
         /// <summary>
-        /// F2～F12 はボタンのキャプションのボタンを押す
+        /// F2～F12 は、キャプションにそのキーのあるボタンを押す
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {

@@ -14,7 +14,7 @@ namespace NormeVik.Tests.LedgerList
 {
     /// <summary>
     /// 加工帳一覧(PProgressForDat)がみずから行う処理。ログインの後の状態から、テストの現場(略称 'LL一覧テスト…')と
-    /// マスタ(品種 'L01'、径 '913'(単位重量 1.0)・'916'(2.0)、材質 '99345'、階 'L00001'、部位 'L01'、定尺 6000)を作る。
+    /// マスタ(品種 '991'、径 '047'(単位重量 1.0)・'057'(2.0)、材質 '00395'、階 'L00001'、部位 'L01'、定尺 6000)を作る。
     /// </summary>
     public class LedgerListTests : IDisposable
     {
@@ -28,15 +28,18 @@ namespace NormeVik.Tests.LedgerList
         {
             Start("WeightPrecision", "1", "WeightRound", "1");
             Cleanup();
-            Sql("INSERT INTO AM30HINS VALUES ('L01', 'L在来', 0, 0, 'D')");
-            Sql("INSERT INTO AM31KYOD VALUES ('99345', 'SDL345', 0, 0)");
-            Sql("INSERT INTO AM32KEIM VALUES ('913', 'D13', 0, 1.0, 1, 0), ('916', 'D16', 0, 2.0, 2, 0)");
+            Sql("INSERT INTO AM30HINS VALUES ('991', 'L在来', 0, 0, 'D')");
+            Sql("INSERT INTO AM31KYOD VALUES ('00395', 'SD395', 0, 0)");
+            Sql("INSERT INTO AM32KEIM VALUES ('047', 'D47', 0, 1.0, 1, 0), ('057', 'D57', 0, 2.0, 2, 0)");
             Sql("INSERT INTO AM22KAIM VALUES ('L00001', 'L1F', 'L1F', 0)");
             Sql("INSERT INTO AM23BUIM VALUES (1, 'L01', 'L柱', 'L柱')");
             Sql("INSERT INTO AM44TEKI VALUES (6000, 6000, 1, 'LLT')");
+            Sql("INSERT INTO AM33KEIJ (AM33001, AM33002, AM33003, AM33004, AM33005, AM33006, AM33007, AM33008, AM33009, AM33010, AM33011, AM33012, AM33013) "
+                + "VALUES ('L001', 'S', 'L直', 1, 'Z', '991', 0, 0, 0, 0, '①', 'L001.jpg', 1)");
+            Sql("INSERT INTO AM35KAKO SELECT 'L1', 'L在来', 'Z' WHERE NOT EXISTS (SELECT 1 FROM AM35KAKO WHERE AM35003 = 'Z')");
             _site = Site("LL一覧テスト現場", "genba@example.com");
             _site2 = Site("LL一覧テスト現場2", null);
-            Sql("INSERT INTO AM43GKYO VALUES (?, 'L01', '913', '99345', 1, NULL), (?, 'L01', '916', '99345', 1, NULL)", _site, _site);
+            Sql("INSERT INTO AM43GKYO VALUES (?, '991', '047', '00395', 1, NULL), (?, '991', '057', '00395', 1, NULL)", _site, _site);
             _no1 = Register(_site, "C1", 3000, 10);
             _no2 = Register(_site, "C2", 4500, 4);
             _form = new PProgressForDat(new AM05GENBDC { AM05001 = _site });
@@ -57,31 +60,33 @@ namespace NormeVik.Tests.LedgerList
             Sql("DELETE FROM AD01KAKH WHERE AD01002 IN " + sites);
             Sql("DELETE FROM AM43GKYO WHERE AM43001 IN " + sites);
             Sql("DELETE FROM AM05GENB WHERE AM05003 LIKE 'LL一覧テスト%'");
-            Sql("DELETE FROM AM30HINS WHERE AM30001 = 'L01'");
-            Sql("DELETE FROM AM31KYOD WHERE AM31001 = '99345'");
-            Sql("DELETE FROM AM32KEIM WHERE AM32001 IN ('913', '916')");
+            Sql("DELETE FROM AM30HINS WHERE AM30001 = '991'");
+            Sql("DELETE FROM AM31KYOD WHERE AM31001 = '00395'");
+            Sql("DELETE FROM AM32KEIM WHERE AM32001 IN ('047', '057')");
             Sql("DELETE FROM AM22KAIM WHERE AM22001 = 'L00001'");
             Sql("DELETE FROM AM23BUIM WHERE AM23001 = 1 AND AM23002 = 'L01'");
             Sql("DELETE FROM AM44TEKI WHERE AM44005 = 'LLT'");
+            Sql("DELETE FROM AM33KEIJ WHERE AM33001 = 'L001'");
+            Sql("DELETE FROM AM35KAKO WHERE AM35001 = 'L1'");
         }
 
         private static int Site(string name, string mail)
         {
-            Sql("INSERT INTO AM05GENB (AM05003, AM05004, AM05005, AM05009, AM05014) VALUES (?, 'A棟', '03-1111-2222', ?, '山田')", name, mail);
+            Sql("INSERT INTO AM05GENB (AM05003, AM05004, AM05005, AM05007, AM05008, AM05009, AM05014) VALUES (?, 'A棟', '03-1111-2222', '山田', '090', ?, '山田')", name, mail);
             return Convert.ToInt32(Scalar("SELECT AM05001 FROM AM05GENB WHERE AM05003 = ?", name));
         }
 
-        /// <summary>径 913・916 の2行の加工帳(定尺重量・集計の重量は 0 のまま登録する)</summary>
+        /// <summary>径 047・057 の2行の加工帳(定尺重量・集計の重量は 0 のまま登録する)</summary>
         private static int Register(int site, string bui, int length, int count)
         {
             AD01KAKHDC ad01 = new AD01KAKHDC { AD01002 = site, AD01003From = 20250601, AD01004 = 930, AD01005 = "A棟", AD01006 = "1工区",
-                AD01007 = "L00001", AD01008 = "L01", AD01009 = bui, AD01012 = "L01", AD01013 = 2, AD01020 = "Z" };
+                AD01007 = "L00001", AD01008 = "L01", AD01009 = bui, AD01010 = "山田", AD01011 = "090", AD01012 = "991", AD01013 = 2, AD01020 = "Z" };
             ArrayList rows = new ArrayList();
-            foreach (string kei in new[] { "913", "916" })
+            foreach (string kei in new[] { "047", "057" })
             {
-                decimal weight = length / 1000m * count * (kei == "913" ? 1 : 2);
+                decimal weight = length / 1000m * count * (kei == "047" ? 1 : 2);
                 ad01.AD01014 += weight;
-                rows.Add(new AD02KAKMDC { AD02004 = "0001", AD02005 = length, AD02020 = "99345", AD02021 = kei, AD02022 = length, AD02023 = count, AD02024 = weight, AD02029 = 6000, AD02030 = count });
+                rows.Add(new AD02KAKMDC { AD02004 = "L001", AD02005 = length, AD02020 = "00395", AD02021 = kei, AD02022 = length, AD02023 = count, AD02024 = weight, AD02029 = 6000, AD02030 = count });
             }
             int no = 0;
             Assert.True(BaseForm.ServiceApi.RegisterData(ad01, rows, ref no));
@@ -143,6 +148,88 @@ namespace NormeVik.Tests.LedgerList
             }
         }
 
+        /// <summary>
+        /// 加工帳入力を開くボタンを押し、開いた加工帳入力で搬入日(と空なら階・部位)を入れて入力完了を押してから閉じる。
+        /// メッセージには答える(はい・いいえ・キャンセルは「いいえ」、他は「はい」)
+        /// </summary>
+        private void SaveInDataInput(string handler)
+        {
+            int step = 0;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.GetType().Name.Contains("MessageBox"))
+                        {
+                            int buttons = 0;
+                            foreach (Control c in f.Controls)
+                            {
+                                buttons += c is Button ? 1 : 0;
+                            }
+                            f.BeginInvoke(new Action(() => { f.DialogResult = buttons == 3 ? DialogResult.No : DialogResult.Yes; f.Close(); }));
+                            step += step == 1 ? 1 : 0;
+                            return;
+                        }
+                    }
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        FDataInput input = f as FDataInput;
+                        if (input != null && input.Visible && step == 0)
+                        {
+                            step = 1;
+                            Field<CheckBox>(input, "chkHannyuuBi").Checked = true;
+                            Field<DateTimePicker>(input, "dtpHannyuuBi").Value = DateTime.Today.AddDays(5);
+                            Field<TextBox>(input, "txtToki").Text = "10";
+                            Field<TextBox>(input, "txtBun").Text = "00";
+                            // 複合加工帳では階・部位を選ぶ
+                            foreach (string[] pick in new[] { new[] { "cboKai", "L1F" }, new[] { "cboBuiDai", "L柱" } })
+                            {
+                                ComboBox combo = Field<ComboBox>(input, pick[0]);
+                                for (int i = 0; i < combo.Items.Count && combo.SelectedIndex < 0; i++)
+                                {
+                                    combo.SelectedIndex = combo.Items[i].ToString().Contains(pick[1]) ? i : -1;
+                                }
+                            }
+                            input.BeginInvoke(new Action(() => typeof(FDataInput).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(input, new object[] { input, EventArgs.Empty })));
+                        }
+                        else if (input != null && input.Visible && step >= 2)
+                        {
+                            input.BeginInvoke(new Action(() => input.DialogResult = DialogResult.Cancel));
+                        }
+                    }
+                };
+                timer.Start();
+                typeof(PProgressForDat).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, new object[] { _form, EventArgs.Empty });
+            }
+        }
+
+        [Fact]
+        public void CopySavesANewLedgerAndListsIt()
+        {
+            Select(_no2);
+            SaveInDataInput("btnCopy_Click");
+            ArrayList listed = Listed();
+            Assert.Equal(3, listed.Count);
+            int no = (int)listed[2];
+            Assert.True(no > _no2);
+            Assert.Equal(2m, Dec("SELECT COUNT(*) FROM AD02KAKM WHERE AD02001 = ? AND AD02022 = 4500 AND AD02023 = 4", no));
+            Assert.Equal(1m, Dec("SELECT COUNT(*) FROM AD01KAKH WHERE AD01001 = ?", _no2));
+        }
+
+        [Fact]
+        public void MergeSavesOneLedgerOfBothAndDropsTheSources()
+        {
+            Select(_no1, _no2);
+            SaveInDataInput("btnMerge_Click");
+            ArrayList listed = Listed();
+            Assert.Single(listed);
+            int no = (int)listed[0];
+            Assert.Equal(4m, Dec("SELECT COUNT(*) FROM AD02KAKM WHERE AD02001 = ?", no));
+            Assert.Equal(0m, Dec("SELECT COUNT(*) FROM AD01KAKH WHERE AD01001 IN (?, " + _no2 + ")", _no1));
+        }
+
         [Fact]
         public void ListsTheSiteLedgersAndTheirWeights()
         {
@@ -155,11 +242,11 @@ namespace NormeVik.Tests.LedgerList
         [Fact]
         public void RecalculationWritesRowTotalAndSummaryWeights()
         {
-            // 径 913 の単位重量を 1.0 から 1.5 に変えて、加工帳 2 だけを計算し直す
-            Sql("UPDATE AM32KEIM SET AM32005 = 1.5 WHERE AM32001 = '913'");
+            // 径 047 の単位重量を 1.0 から 1.5 に変えて、加工帳 2 だけを計算し直す
+            Sql("UPDATE AM32KEIM SET AM32005 = 1.5 WHERE AM32001 = '047'");
             Select(_no2);
             Run("btnCalcWeight_Click", DialogResult.OK, _form, EventArgs.Empty);
-            Assert.Equal(27m, Dec("SELECT AD02024 FROM AD02KAKM WHERE AD02001 = ? AND AD02021 = '913'", _no2));
+            Assert.Equal(27m, Dec("SELECT AD02024 FROM AD02KAKM WHERE AD02001 = ? AND AD02021 = '047'", _no2));
             Assert.Equal(63m, Dec("SELECT AD01014 FROM AD01KAKH WHERE AD01001 = ?", _no2));
             // 定尺 6m×4本×(1.5+2.0) = 84
             Assert.Equal(84m, Dec("SELECT AD01015 FROM AD01KAKH WHERE AD01001 = ?", _no2));
