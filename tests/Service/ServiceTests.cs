@@ -81,7 +81,7 @@ namespace NormeVik.Tests.Service
         [Fact]
         public void Login_ListsActiveOperators_RecordsLoginAndChangesPassword()
         {
-            AM12OPERDC oper = new AM12OPERDC { IsNew = true, AM12002 = "SV", AM12003 = "abc123", AM12047 = "Sv.Login", AM12045 = 20200101, AM12046 = 20991231, AM12048 = 0 };
+            AM12OPERDC oper = new AM12OPERDC { IsNew = true, AM12002 = "SV", AM12003 = "abc123", AM12047 = "Sv.Login", AM12045 = 20200101, AM12046 = 20201231, AM12048 = 0 };
             Assert.True(_api.UpdateMasterTable(oper));
             Assert.True(_api.UpdateMasterTable(new AM12OPERDC { IsNew = true, AM12002 = "SV", AM12047 = "sv.retired", AM12048 = 1 }));
 
@@ -89,7 +89,7 @@ namespace NormeVik.Tests.Service
             DataSet list = _api.GetAM12OPERList2_2(new AM12OPERDC { AM12004 = 0, AM12048 = 0 });
             DataRow row = Rows(list, "AM12OPER", "AM12047 = 'Sv.Login'").Single();
             Assert.Equal(oper.AM12001, row["AM12001"]);
-            Assert.Equal(20991231, row["AM12046"]);
+            Assert.Equal(20201231, row["AM12046"]);
             Assert.Empty(Rows(list, "AM12OPER", "AM12001 = '000' OR AM12047 = 'sv.retired'"));
             // ユーザーIDはログインと同じく大文字・小文字を区別せずに重複を調べる(修正時は自分を除く)
             Assert.True(_api.OPERIsExists(new AM12OPERDC { IsNew = true, AM12047 = "SV.LOGIN" }));
