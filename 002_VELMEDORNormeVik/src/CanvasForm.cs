@@ -44,7 +44,7 @@ namespace DrawKit
             this.cboLineWidth.SelectedIndex = 1;
             this.cboAlignment.SelectedIndex = 0;
             this.cvsCanvas.LoadImage(image);
-            SelectTool(this.tsbPen, DrawTool.Pen);
+            this.cvsCanvas.SelectTool(this.tsbPen, DrawTool.Pen);
         }
         #endregion
 
@@ -126,47 +126,34 @@ namespace DrawKit
         #endregion
 
         #region イベント
-        private void SelectTool(ToolStripButton button, DrawTool tool)
-        {
-            foreach (ToolStripItem item in this.tspTools.Items)
-            {
-                ToolStripButton b = item as ToolStripButton;
-                if (b != null && b.CheckOnClick)
-                {
-                    b.Checked = b == button;
-                }
-            }
-            this.cvsCanvas.Tool = tool;
-        }
-
         private void tsbPen_Click(object sender, EventArgs e)
         {
-            SelectTool(this.tsbPen, DrawTool.Pen);
+            this.cvsCanvas.SelectTool(this.tsbPen, DrawTool.Pen);
         }
 
         private void tsbLine_Click(object sender, EventArgs e)
         {
-            SelectTool(this.tsbLine, DrawTool.Line);
+            this.cvsCanvas.SelectTool(this.tsbLine, DrawTool.Line);
         }
 
         private void tsbRectangle_Click(object sender, EventArgs e)
         {
-            SelectTool(this.tsbRectangle, DrawTool.Rectangle);
+            this.cvsCanvas.SelectTool(this.tsbRectangle, DrawTool.Rectangle);
         }
 
         private void tsbEllipse_Click(object sender, EventArgs e)
         {
-            SelectTool(this.tsbEllipse, DrawTool.Ellipse);
+            this.cvsCanvas.SelectTool(this.tsbEllipse, DrawTool.Ellipse);
         }
 
         private void tsbText_Click(object sender, EventArgs e)
         {
-            SelectTool(this.tsbText, DrawTool.Text);
+            this.cvsCanvas.SelectTool(this.tsbText, DrawTool.Text);
         }
 
         private void tsbEraser_Click(object sender, EventArgs e)
         {
-            SelectTool(this.tsbEraser, DrawTool.Eraser);
+            this.cvsCanvas.SelectTool(this.tsbEraser, DrawTool.Eraser);
         }
 
         private void tsbColor_Click(object sender, EventArgs e)

@@ -20,7 +20,7 @@ namespace VELMEDOR.Paint
             InitializeComponent();
             // 別図の白紙は、表示欄と同じ縦横比で2倍の細かさにする
             this.cvsPaint.CanvasSize = new System.Drawing.Size(this.cvsPaint.Width * 2, this.cvsPaint.Height * 2);
-            SelectTool(this.tsbPen, DrawTool.Pen);
+            this.cvsPaint.SelectTool(this.tsbPen, DrawTool.Pen);
         }
 
         #region プロパティ
@@ -63,42 +63,29 @@ namespace VELMEDOR.Paint
         #endregion
 
         #region イベント
-        private void SelectTool(ToolStripButton button, DrawTool tool)
-        {
-            foreach (ToolStripItem item in this.tspTools.Items)
-            {
-                ToolStripButton b = item as ToolStripButton;
-                if (b != null && b.CheckOnClick)
-                {
-                    b.Checked = b == button;
-                }
-            }
-            this.cvsPaint.Tool = tool;
-        }
-
         private void tsbPen_Click(object sender, EventArgs e)
         {
-            SelectTool(this.tsbPen, DrawTool.Pen);
+            this.cvsPaint.SelectTool(this.tsbPen, DrawTool.Pen);
         }
 
         private void tsbLine_Click(object sender, EventArgs e)
         {
-            SelectTool(this.tsbLine, DrawTool.Line);
+            this.cvsPaint.SelectTool(this.tsbLine, DrawTool.Line);
         }
 
         private void tsbRectangle_Click(object sender, EventArgs e)
         {
-            SelectTool(this.tsbRectangle, DrawTool.Rectangle);
+            this.cvsPaint.SelectTool(this.tsbRectangle, DrawTool.Rectangle);
         }
 
         private void tsbText_Click(object sender, EventArgs e)
         {
-            SelectTool(this.tsbText, DrawTool.Text);
+            this.cvsPaint.SelectTool(this.tsbText, DrawTool.Text);
         }
 
         private void tsbEraser_Click(object sender, EventArgs e)
         {
-            SelectTool(this.tsbEraser, DrawTool.Eraser);
+            this.cvsPaint.SelectTool(this.tsbEraser, DrawTool.Eraser);
         }
 
         private void tsbUndo_Click(object sender, EventArgs e)
