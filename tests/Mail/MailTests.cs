@@ -40,13 +40,13 @@ namespace NormeVik.Tests.Mail
             return m;
         }
 
-        private static void AssertKept(MailMessage m)
+        private static void AssertKept(MailMessage m, string fileName = "kakou.csv")
         {
             Assert.Equal(Subject, m.Subject);
             Assert.Equal("from@example.jp", m.From);
             Assert.Equal(Body, m.Text.TrimEnd('\r', '\n'));
             Attachment a = Assert.Single(m.Attachments);
-            Assert.Equal("kakou.csv", a.FileName);
+            Assert.Equal(fileName, a.FileName);
             Assert.Equal(Csv, a.ContentToArray());
         }
 
@@ -251,6 +251,7 @@ namespace NormeVik.Tests.Mail
             m.Priority = Priority.High;
             m.Date = new DateTime(2026, 6, 1, 9, 30, 0, DateTimeKind.Local);
             m.Html = "<p>加工帳</p>";
+            m.Attachments[0].FileName = "加工帳B.csv";
             MemoryStream wire = new MemoryStream();
             m.Save(wire);
             // parsed byte by byte: headers, boundaries and encodings split across writes
@@ -260,7 +261,7 @@ namespace NormeVik.Tests.Mail
                 foreach (byte b in wire.ToArray()) parse.Write(new[] { b }, 0, 1);
                 parse.Flush();
             }
-            AssertKept(back);
+            AssertKept(back, "加工帳B.csv");
             Assert.Equal("cc@example.jp", back.Cc);
             Assert.Equal(Priority.High, back.Priority);
             Assert.Equal(m.Date, back.Date);

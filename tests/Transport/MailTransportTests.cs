@@ -21,7 +21,7 @@ namespace NormeVik.Tests.Transport
         [Fact]
         public void MailSend2_SendsMessageWithAttachment()
         {
-            string file = Path.Combine(Path.GetTempPath(), "nv-transport-kakou.din");
+            string file = Path.Combine(Path.GetTempPath(), "nv-transport-加工帳B.din");
             File.WriteAllText(file, "D10,1200,5\r\n");
             string data = null;
             using (Peer peer = new Peer("220 peer.test ESMTP\r\n", (p, line) =>
@@ -46,8 +46,9 @@ namespace NormeVik.Tests.Transport
                 Assert.Contains("Subject: =?iso-2022-jp?B?", data);
                 Assert.Contains(Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("D10,1200,5\r\n")), data);
                 Assert.Matches(new Regex("^20\\d{6}$"), sender.AD01032.ToString());
-                Assert.False(string.IsNullOrEmpty(sender.AD01034));
-                Assert.Contains("filename=\"" + sender.AD01034 + "\"", data);
+                // 受信側が読む添付ファイル名と送信ファイル名
+                Assert.Equal("nv-transport-加工帳B.din", MimeKit.MimeMessage.Load(new MemoryStream(Peer.Latin1.GetBytes(data))).Attachments.Single().ContentDisposition.FileName);
+                Assert.Equal("nv-transport-加工帳B.din", sender.AD01034);
             }
         }
 

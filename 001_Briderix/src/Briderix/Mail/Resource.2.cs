@@ -336,7 +336,7 @@ namespace Briderix.Mail
             get
             {
                 if (ContentDisposition != null && !string.IsNullOrEmpty(ContentDisposition.FileName))
-                    return ContentDisposition.FileName;
+                    return HeaderField.DecodeEncodedWords(ContentDisposition.FileName, false);
                 if (ContentType != null && !string.IsNullOrEmpty(ContentType.Name))
                     return ContentType.Name;
                 return string.Empty;

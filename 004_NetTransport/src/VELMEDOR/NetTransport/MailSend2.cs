@@ -165,10 +165,9 @@ namespace VELMEDOR.NetTransport
                             if (System.IO.File.Exists(strFile))
                             {
                                 Attachment atc = new Attachment(strFile);
-                                // Attachment names are set to the bare Base64 text of the
-                                // ISO-2022-JP bytes, without the encoded-word wrapper that
-                                // MyEncode adds to the subject.
-                                atc.Name = MyEncode2(System.IO.Path.GetFileName(strFile), Encoding.GetEncoding("iso-2022-jp"));
+                                // Attachment names are encoded words like the subject; Name
+                                // gives the file name back decoded, and that goes to AD01034.
+                                atc.Name = MyEncode(System.IO.Path.GetFileName(strFile), Encoding.GetEncoding("iso-2022-jp"));
                                 // The first attached file starts the list and later ones are
                                 // joined with commas; names that are empty or point to missing
                                 // files are skipped without any error.
