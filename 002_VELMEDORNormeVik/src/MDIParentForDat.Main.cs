@@ -43,6 +43,8 @@ namespace VELMEDOR.NormeVik
         public MDIParentForDat()
         {
             InitializeComponent();
+            //自動更新：新しいバージョンを置くフォルダ
+            appUpdater.UpdateUrl = PFunc.GetSettingValue(Config.AppSettings.Settings, "UpdateFolder");
             //MDIクライアント領域の子画面の削除を受け取る。一覧の後ろに置く
             foreach (Control control in this.Controls)
             {

@@ -1,8 +1,14 @@
 // Microsoft.Samples.AppUpdater (AppUpdater, UpdateCompleteEventArgs) の代替。
-// 更新サーバーは無いので、新しいバージョンは見つからない: OnUpdateDetected は起きず、
-// DownloadUpdate で取り込むものも無い。
+// 更新サーバーの代わりに、このマシンのフォルダ(UpdateUrl)から更新する。メイン画面が表示されたら(UIスレッドで)、
+// フォルダにあるプログラムのファイル(この部品を作ったアセンブリと同じ名前)のアセンブリバージョンが、起動した
+// プログラム(取り込んだ更新があればそれ)より新しければ OnUpdateDetected を起こす。DownloadUpdate はフォルダの
+// ファイルをプログラムのフォルダへ写し(次の起動から使われる)、OnUpdateComplete で結果を知らせる。
 using System;
 using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 
 namespace Microsoft.Samples.AppUpdater
 {
@@ -13,6 +19,33 @@ namespace Microsoft.Samples.AppUpdater
     /// </summary>
     public class AppUpdater : Component
     {
+        /// <summary>起動したプログラムのファイル</summary>
+        private readonly string _program;
+
+        /// <summary>プログラムのバージョン(起動したもの、または取り込んだ更新)</summary>
+        private static Version _installed;
+
+        /// <summary>見つかった新しいバージョンとそのファイル</summary>
+        private Version _newVersion;
+        private string[] _files;
+
+        /// <summary>
+        /// 作ったアセンブリをプログラムとし、画面の表示の後に更新を探す
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public AppUpdater()
+        {
+            Assembly program = Assembly.GetCallingAssembly();
+            _program = program.Location;
+            _installed = _installed ?? program.GetName().Version;
+            new WindowsFormsSynchronizationContext().Post(state => CheckForUpdate(), null);
+        }
+
+        /// <summary>
+        /// 更新を置くフォルダ(空なら更新を探さない)
+        /// </summary>
+        public string UpdateUrl { get; set; }
+
         /// <summary>
         /// 新しいバージョンが見つかったとき
         /// </summary>
@@ -24,10 +57,62 @@ namespace Microsoft.Samples.AppUpdater
         public event UpdateCompleteEventHandler OnUpdateComplete;
 
         /// <summary>
-        /// 見つかった更新を取り込む。見つかった更新が無いので何もしない。
+        /// フォルダのプログラムがいまのバージョン(_installed)より新しければ OnUpdateDetected を起こす
+        /// </summary>
+        private void CheckForUpdate()
+        {
+            string file = string.IsNullOrEmpty(UpdateUrl) ? null : Path.Combine(UpdateUrl, Path.GetFileName(_program));
+            try
+            {
+                _newVersion = file == null || !File.Exists(file) ? null : AssemblyName.GetAssemblyName(file).Version;
+                if (_newVersion == null || _newVersion <= _installed)
+                {
+                    return;
+                }
+                _files = Directory.GetFiles(UpdateUrl);
+            }
+            catch (Exception)
+            {
+                // 読めないプログラムは更新にしない
+                return;
+            }
+            if (OnUpdateDetected != null)
+            {
+                OnUpdateDetected(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// 見つかった更新を取り込む: ファイルをすべて写してから、プログラムのフォルダのファイルと置き換える
+        /// (実行中のファイルも、名前を付け替えるので書き換えない)
         /// </summary>
         public void DownloadUpdate()
         {
+            UpdateCompleteEventArgs result;
+            try
+            {
+                string folder = Path.GetDirectoryName(_program);
+                foreach (string file in _files)
+                {
+                    File.Copy(file, Path.Combine(folder, Path.GetFileName(file) + ".new"), true);
+                }
+                foreach (string file in _files)
+                {
+                    string target = Path.Combine(folder, Path.GetFileName(file));
+                    File.Delete(target);
+                    File.Move(target + ".new", target);
+                }
+                _installed = _newVersion;
+                result = new UpdateCompleteEventArgs(true, _newVersion, null, null);
+            }
+            catch (Exception ex)
+            {
+                result = new UpdateCompleteEventArgs(false, _newVersion, ex.Message, ex);
+            }
+            if (OnUpdateComplete != null)
+            {
+                OnUpdateComplete(this, result);
+            }
         }
     }
 

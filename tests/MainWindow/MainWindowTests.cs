@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Text;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
@@ -255,6 +256,37 @@ namespace NormeVik.Tests.MainWindow
             Drive(() => Invoke(_main, "btnKakouInPut_Click"), new Queue<string>(new[] { siteless }));
             Assert.Equal(new ErrorMessage("CM00271").ErrorMsg, LastMessage(_main));
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM AM05GENB WHERE AM05005 LIKE ?", "主画面%")));
+        }
+
+        [Fact]
+        public void NewerVersionInTheUpdateFolderIsCopiedInAndRestarts()
+        {
+            // 更新のフォルダに、このプログラムより新しいバージョンのプログラム(中身のないアセンブリ)を置く
+            string folder = Path.Combine(_dir, "update");
+            Directory.CreateDirectory(folder);
+            string program = typeof(MDIParentForDat).Assembly.Location;
+            AssemblyName name = new AssemblyName("VELMEDOR.NormeVik") { Version = new Version(99, 0, 0, 0) };
+            AssemblyBuilder newer = AppDomain.CurrentDomain.DefineDynamicAssembly(name, AssemblyBuilderAccess.Save, folder);
+            newer.DefineDynamicModule(name.Name, Path.GetFileName(program));
+            newer.Save(Path.GetFileName(program));
+            BaseForm.PFunc.SetSettingValue(BaseForm.Config.AppSettings.Settings, "UpdateFolder", folder);
+            File.Copy(program, program + ".bak", true);
+            try
+            {
+                // 更新の説明で「はい」、更新完了(CM99992)で「はい」
+                _main = new MDIParentForDat();
+                Drive(() => { _main.Show(); Application.DoEvents(); }, null, form => Invoke(form, "btnYes_Click"));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(folder, Path.GetFileName(program))), File.ReadAllBytes(program));
+                Assert.Equal(new ErrorMessage(ECODE.CM99992, new[] { "99.0.0.0" }).ErrorMsg, LastMessage(_main));
+                Assert.Equal(2, VELMEDOR.NormeVik.Program.ReturnCode);
+            }
+            finally
+            {
+                // 実行中のプログラムのファイルは書き換えず、元のファイルの名前を戻す
+                File.Delete(program);
+                File.Move(program + ".bak", program);
+                VELMEDOR.NormeVik.Program.ReturnCode = 0;
+            }
         }
     }
 }
