@@ -61,10 +61,14 @@ namespace Microsoft.Samples.AppUpdater
         /// </summary>
         private void CheckForUpdate()
         {
-            string file = string.IsNullOrEmpty(UpdateUrl) ? null : Path.Combine(UpdateUrl, Path.GetFileName(_program));
+            if (string.IsNullOrEmpty(UpdateUrl))
+            {
+                return;
+            }
+            string file = Path.Combine(UpdateUrl, Path.GetFileName(_program));
             try
             {
-                _newVersion = file == null || !File.Exists(file) ? null : AssemblyName.GetAssemblyName(file).Version;
+                _newVersion = File.Exists(file) ? AssemblyName.GetAssemblyName(file).Version : null;
                 if (_newVersion == null || _newVersion <= _installed)
                 {
                     return;
