@@ -288,7 +288,7 @@ CREATE TABLE AM34KYOC (
 CREATE TABLE AM35KAKO (
     AM35001 varchar(2) PRIMARY KEY,
     AM35002 varchar(20),
-    AM35003 varchar(1)
+    AM35003 varchar(2)        -- 加工方法
 );
 
 -- 形状ラベル (AM36001 = '0000' の行がラベルの一覧)

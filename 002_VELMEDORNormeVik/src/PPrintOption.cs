@@ -33,7 +33,7 @@ namespace VELMEDOR.NormeVik
         public AM05GENBDC AM05DC { get; set; }
 
         /// <summary>
-        /// 明細の印刷区分: 重量を印字すると 1、別図を印刷すると 2 を足す(0～3)。-1:キャンセル
+        /// 明細の印刷区分: 重量を印字しないと 1、別図を印刷すると 2 を足す(0～3)。-1:キャンセル
         /// </summary>
         public int Result
         {
@@ -75,7 +75,7 @@ namespace VELMEDOR.NormeVik
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            _nResult = (this.chkJyuuryou.Checked ? 1 : 0) + (this.chkBetuzu.Enabled && this.chkBetuzu.Checked ? 2 : 0);
+            _nResult = (this.chkJyuuryou.Checked ? 0 : 1) + (this.chkBetuzu.Enabled && this.chkBetuzu.Checked ? 2 : 0);
             _nCutResult = this.rdoCutDetail.Checked ? _nResult : -1;
             _nResultLoss = this.chkLoss.Checked ? 1 : 0;
             this.DialogResult = DialogResult.OK;

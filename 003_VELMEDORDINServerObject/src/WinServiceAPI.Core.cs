@@ -100,8 +100,12 @@ namespace VELMEDOR.DINServerObject
             try
             {
                 StringBuilder strSQL = new StringBuilder();
-                strSQL.Append("SELECT A.* ");
-                strSQL.Append("FROM AM33KEIJ A ");
+                // 対象品種の名称(AM330060002・AM330890002・AM330900002)を付ける
+                strSQL.Append("SELECT A.*, H1.AM30002 AS AM330060002, H2.AM30002 AS AM330890002, H3.AM30002 AS AM330900002 ");
+                strSQL.Append("FROM ((AM33KEIJ A ");
+                strSQL.Append("LEFT OUTER JOIN AM30HINS H1 ON A.AM33006 = H1.AM30001) ");
+                strSQL.Append("LEFT OUTER JOIN AM30HINS H2 ON A.AM33089 = H2.AM30001) ");
+                strSQL.Append("LEFT OUTER JOIN AM30HINS H3 ON A.AM33090 = H3.AM30001 ");
                 strSQL.Append("WHERE 1 = 1 ");
                 if (am33DC != null)
                 {

@@ -455,7 +455,8 @@ namespace VELMEDOR.DINServerObject
         }
 
         /// <summary>
-        /// 現場の品種・径・材質(AM43GKYO)を、品種名・材質名・径名を付けて取得する(品種・径・材質の順)
+        /// 現場の品種・径・材質(AM43GKYO)を、品種名・材質名・径名を付けて取得する(品種・径・材質の順)。
+        /// CAD取込は列0(現場CD: 正の数)と列1(材質名)を列番号で読む
         /// </summary>
         /// <returns>dsDATA:DataSet(AM43GKYO)。エラー時は null</returns>
         public DataSet GetAM43GKYO(AM43GKYODC am43DC)
@@ -463,8 +464,8 @@ namespace VELMEDOR.DINServerObject
             NCArrayList aryPara = new NCArrayList();
             string strWhere = GetAM43Where(am43DC, aryPara);
             StringBuilder strSQL = new StringBuilder();
-            strSQL.Append("SELECT B.AM30001, B.AM30002, C.AM31002, D.AM32002, A.AM43002, A.AM43003, A.AM43004, A.AM43005, A.AM43006, ");
-            strSQL.Append("A.AM43001, B.AM30005, C.AM31004, D.AM32010 ");
+            strSQL.Append("SELECT A.AM43001, C.AM31002, B.AM30001, B.AM30002, D.AM32002, A.AM43002, A.AM43003, A.AM43004, A.AM43005, ");
+            strSQL.Append("A.AM43006, B.AM30005, C.AM31004, D.AM32010 ");
             strSQL.Append("FROM ((AM43GKYO A ");
             strSQL.Append("LEFT OUTER JOIN AM30HINS B ON A.AM43002 = B.AM30001) ");
             strSQL.Append("LEFT OUTER JOIN AM31KYOD C ON A.AM43004 = C.AM31001) ");
@@ -685,13 +686,16 @@ namespace VELMEDOR.DINServerObject
         }
 
         /// <summary>
-        /// 現場(AD01002)の加工帳を明細ごと削除する(搬入日 AD01003From～AD01003To の指定があればその範囲)
+        /// 現場(AD01002。0 は全現場)の加工帳を明細ごと削除する(搬入日 AD01003From～AD01003To の指定があればその範囲)
         /// </summary>
         public bool DeleteProgressData(AD01KAKHDC ad01DC)
         {
             NCArrayList aryPara = new NCArrayList();
-            StringBuilder strWhere = new StringBuilder("WHERE AD01002 = ? ");
-            aryPara.Add(new NCPara("AD01002", OleDbType.Numeric, 0, ad01DC.AD01002));
+            StringBuilder strWhere = new StringBuilder("WHERE 1 = 1 ");
+            if (ad01DC.AD01002 > 0)
+            {
+                AddCondition(strWhere, aryPara, "AD01002", OleDbType.Numeric, 0, ad01DC.AD01002);
+            }
             AddRange(strWhere, aryPara, "AD01003", ad01DC.AD01003From, ad01DC.AD01003To);
             return ExecuteInTransaction((connection, transaction) =>
                 m_dataBase.ExecSql("DELETE FROM AD02KAKM WHERE AD02001 IN (SELECT AD01001 FROM AD01KAKH " + strWhere + ")", aryPara, connection, transaction)

@@ -82,6 +82,21 @@ namespace NormeVik.Tests.Dialogs
             }
         }
 
+        [Fact]
+        public void PrintOptionSetsTheHideWeightBitWhenWeightsAreNotPrinted()
+        {
+            // 加工明細書・切断明細書は印刷区分 1・3 で重量を印字しない
+            using (PPrintOption dlg = new PPrintOption())
+            {
+                Handle(dlg, "btnOk_Click");
+                Assert.Equal(new[] { 0, -1 }, new[] { dlg.Result, dlg.CutResult });
+                Field<CheckBox>(dlg, "chkJyuuryou").Checked = false;
+                Field<RadioButton>(dlg, "rdoCutDetail").Checked = true;
+                Handle(dlg, "btnOk_Click");
+                Assert.Equal(new[] { 1, 1 }, new[] { dlg.Result, dlg.CutResult });
+            }
+        }
+
         /// <summary>加工帳のデータファイルの暗号化(プログラムの Encryption)</summary>
         private static object Crypt(string method, params object[] args)
         {

@@ -206,6 +206,17 @@ namespace NormeVik.Tests.Service
         }
 
         [Fact]
+        public void Sites_MaterialsReadByIndexAsTheCadImportDoes()
+        {
+            AddMasters();
+            AM05GENBDC site = AddSite();
+            // CAD取込(CheckCADData・PLoadCADData の GetMaterial): 品種・径の行の列0が正なら列1が材質(二重の品種は2行目)
+            DataRow[] rows = Rows(_api.GetAM43GKYO(new AM43GKYODC { AM43001 = site.AM05001.ToString() }), "AM43GKYO", "AM43002 = 'S01' AND AM43003 = 'S13'");
+            Assert.True(new NCPublicFunction().ObjectToInt(rows[0][0]) > 0);
+            Assert.Equal(new[] { "SD295", "SD345" }, rows.Select(r => r[1]));
+        }
+
+        [Fact]
         public void Ledgers_RegisteredReadListedAndDeletedByDate()
         {
             AddMasters();
@@ -233,6 +244,19 @@ namespace NormeVik.Tests.Service
         }
 
         [Fact]
+        public void Ledgers_DeletedForAllSitesWhenNoSiteIsGiven()
+        {
+            AddMasters();
+            int site = AddSite().AM05001;
+            AddLedger(site, 19010301);
+            AddLedger(site + 1, 19010310);
+            AddLedger(site, 19010110);
+            // データ削除は現場の指定がなければ 0 を送る: 搬入日の範囲の加工帳を全現場から削除する
+            Assert.True(_api.DeleteProgressData(new AD01KAKHDC { AD01002 = 0, AD01003From = 19010201, AD01003To = 19010331 }));
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM AD01KAKH WHERE AD01005 = 'SV'"));
+        }
+
+        [Fact]
         public void MailStatus_SentKindsAccumulate()
         {
             AddMasters();
@@ -254,6 +278,16 @@ namespace NormeVik.Tests.Service
             DataRow row = Rows(_api.GetUseAmountDetailData(ledgers), "USEAMOUNTDETAIL").Single();
             Assert.Equal(new object[] { "S13", "SV295", "D13", "SD295" }, new[] { "AD02021", "AD02020", "AM32002", "AM31002" }.Select(c => row[c]));
             Assert.Equal(new[] { 16m, 8m, 8m, 4m, 0m }, new[] { "JR3500", "HS3500", "JR5500", "HS5500", "JR13000" }.Select(c => Convert.ToDecimal(row[c])));
+        }
+
+        [Fact]
+        public void Shapes_ListedWithTheNamesOfTheirKinds()
+        {
+            AddMasters();
+            Assert.True(_api.UpdateMasterTables(new ArrayList { new AM33KEIJDC { Code = "SV01", Name = "L形", HinsyuCD = "S01", AM33090 = "S01", Coordinates = new KEIJCoordinates[15] } }, 33, false));
+            // マスタ登録の形状一覧は対象品種1～3の名称を読む
+            DataRow shape = Rows(_api.GetAM33KEIJList(null), "AM33KEIJ", "AM33001 = 'SV01'").Single();
+            Assert.Equal(new object[] { "在来", DBNull.Value, "在来" }, new[] { "AM330060002", "AM330890002", "AM330900002" }.Select(c => shape[c]));
         }
 
         [Fact]
