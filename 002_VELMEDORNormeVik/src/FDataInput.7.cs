@@ -608,6 +608,9 @@ namespace VELMEDOR.NormeVik
                 DelTempFile(strTempPath, false);
 
                 this.DialogResult = DialogResult.OK;
+                // The close steps decided to close, so a row left incomplete does not stop it
+                // (Mono validates every child control when a form closes).
+                e.Cancel = false;
             }
             catch (Exception ex)
             {

@@ -231,6 +231,46 @@ namespace NormeVik.Tests.LedgerList
         }
 
         [Fact]
+        public void CloseAfterNoClosesTheEntryScreen()
+        {
+            // 新規入力で工区を入れ、閉じるボタンで閉じて「保存しますか？」に「いいえ」と答える。2秒開いたままなら終わらせる
+            int ticks = 0;
+            bool stayedOpen = false;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.GetType().Name.Contains("MessageBox"))
+                        {
+                            f.BeginInvoke(new Action(() => { f.DialogResult = DialogResult.No; f.Close(); }));
+                            return;
+                        }
+                    }
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        FDataInput input = f as FDataInput;
+                        if (input != null && input.Visible && ticks++ == 0)
+                        {
+                            Field<TextBox>(input, "txtKouku").Text = "1工区";
+                            input.BeginInvoke(new Action(() => typeof(FDataInput).GetMethod("btnClose_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(input, new object[] { input, EventArgs.Empty })));
+                        }
+                        else if (input != null && input.Visible && ticks == 20)
+                        {
+                            stayedOpen = true;
+                            input.BeginInvoke(new Action(() => input.DialogResult = DialogResult.Cancel));
+                        }
+                    }
+                };
+                timer.Start();
+                typeof(PProgressForDat).GetMethod("btnNew_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, new object[] { _form, EventArgs.Empty });
+            }
+            Assert.True(ticks > 0);
+            Assert.False(stayedOpen);
+        }
+
+        [Fact]
         public void ListsTheSiteLedgersAndTheirWeights()
         {
             Assert.Equal(new ArrayList { _no1, _no2 }, Listed());
