@@ -778,7 +778,7 @@ namespace VELMEDOR.NormeVik
 
             if (System.IO.Directory.Exists(strPath))
             {
-                string[] strFiles = System.IO.Directory.GetFiles(strPath, strExt);
+                string[] strFiles = Array.ConvertAll(System.IO.Directory.GetFiles(strPath, strExt), f => strPath + Path.GetFileName(f));
                 ArrayList arrFiles = new ArrayList();
                 arrFiles.AddRange(strFiles);
 
@@ -798,8 +798,9 @@ namespace VELMEDOR.NormeVik
                             strFilePath = string.Format(@"{0}\Bmp\Temp\{1}", new DirectoryInfo(Application.StartupPath).Parent.FullName, strKeijyouCD + ".jpg");
                         }
 
-                        // The expected path is built in the same format GetFiles returns, so an
-                        // exact string match works. Extra jpg files do not cause failure.
+                        // The files are listed as strPath plus the file name (Mono's GetFiles puts
+                        // "/" before the name), the format built here, so an exact string match
+                        // works. Extra jpg files do not cause failure.
                         if (arrFiles.Contains(strFilePath))
                         {
                             arrFiles.Remove(strFilePath);
@@ -884,7 +885,7 @@ namespace VELMEDOR.NormeVik
 
             if (System.IO.Directory.Exists(strPath))
             {
-                string[] strFiles = System.IO.Directory.GetFiles(strPath, strExt);
+                string[] strFiles = Array.ConvertAll(System.IO.Directory.GetFiles(strPath, strExt), f => strPath + Path.GetFileName(f));
                 ArrayList arrFiles = new ArrayList();
                 arrFiles.AddRange(strFiles);
 

@@ -1195,8 +1195,9 @@ namespace VELMEDOR.NormeVik
                     }
                 }
 
-                // The import always reads this one fixed file path.
-                string FullPath = "C:\\Temp\\test.txt";
+                // The import always reads this one fixed file path. Its full path names one file
+                // for every call under Mono's MONO_IOMAP (<working folder>/C:/Temp/test.txt).
+                string FullPath = Path.GetFullPath("C:\\Temp\\test.txt");
                 if (File.Exists(FullPath))
                 {
                     // The stream is opened only to read the length and is closed before the file

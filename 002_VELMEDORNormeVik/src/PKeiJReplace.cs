@@ -300,6 +300,15 @@ namespace VELMEDOR.NormeVik
         }
         #endregion
 
+        /// <summary>
+        /// The dialog closes even while a shape code box is invalid, as the close button does not
+        /// validate (Mono validates every child control when a form closes).
+        /// </summary>
+        private void PKeiJReplace_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = false;
+        }
+
         #region NCTO変換元IDのValidatingの処理
         /// <summary>
         /// NCTO変換元IDのValidatingの処理
@@ -1277,6 +1286,7 @@ namespace VELMEDOR.NormeVik
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "形状変換";
             this.Load += new System.EventHandler(this.PKeiJPreview_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.PKeiJReplace_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.picKeijyouFrom)).EndInit();
             this.gbChageFrom.ResumeLayout(false);
             this.gbChageFrom.PerformLayout();

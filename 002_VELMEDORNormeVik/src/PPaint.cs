@@ -309,10 +309,10 @@ namespace VELMEDOR.NormeVik
 
                 if (Directory.Exists(strFilePath))
                 {
-                    // GetFiles returns full paths built from strFilePath, so the paths built below
-                    // must be written the same way for Contains to match. The comparison is
-                    // case-sensitive, so a file named ".JPG" is treated as unused.
-                    string[] strFile = Directory.GetFiles(strFilePath, "*.jpg");
+                    // The files are listed as strFilePath\name (Mono's GetFiles puts "/" before
+                    // the name), the way the paths below are built, so Contains matches. The
+                    // comparison is case-sensitive, so a file named ".JPG" is treated as unused.
+                    string[] strFile = Array.ConvertAll(Directory.GetFiles(strFilePath, "*.jpg"), f => string.Format("{0}\\{1}", strFilePath, Path.GetFileName(f)));
 
                     // 配列をArrayListに変換
                     ArrayList aFile = new ArrayList();
