@@ -54,7 +54,8 @@ namespace C1.Win.C1FlexGrid
             return StartEditing(_row, _col);
         }
 
-        /// <summary>Moves the cursor to a scrollable cell and opens its editor; false when the cell cannot be edited.</summary>
+        /// <summary>Moves the cursor to a scrollable cell and opens its editor, also when the grid's AllowEditing is
+        /// false; false when the cell cannot be edited.</summary>
         public bool StartEditing(int row, int col)
         {
             if (row < _rows.Fixed || col < _cols.Fixed || row >= _rows.Count || col >= _cols.Count) return false;
@@ -74,7 +75,7 @@ namespace C1.Win.C1FlexGrid
                 if (_editing) return IsEditCell(row, col);
                 if (row != _row || col != _col) return false;
             }
-            return BeginEdit(row, col, '\0');
+            return BeginEdit(row, col, '\0', true);
         }
 
         /// <summary>Whether (row, col) is the cell being edited, or lies in the merged block being edited.</summary>
@@ -84,9 +85,9 @@ namespace C1.Win.C1FlexGrid
             return _editing && m.TopRow == _editRow && m.LeftCol == _editCol;
         }
 
-        bool CanEdit(int row, int col)
+        bool CanEdit(int row, int col, bool forced = false)
         {
-            return _allowEditing && _cols._list[col].AllowEditing && _rows._list[row].AllowEditing
+            return (_allowEditing || forced) && _cols._list[col].AllowEditing && _rows._list[row].AllowEditing
                 && _rows._list[row].Visible && _cols._list[col].Visible;
         }
 
@@ -95,13 +96,13 @@ namespace C1.Win.C1FlexGrid
             return GetCellCheck(row, col) != CheckEnum.None;
         }
 
-        bool BeginEdit(int row, int col, char first)
+        bool BeginEdit(int row, int col, char first, bool forced = false)
         {
             // a merged block is edited in its top-left cell, the one whose data it shows
             CellRange merged = MergedRangeOf(row, col);
             row = merged.TopRow;
             col = merged.LeftCol;
-            if (!CanEdit(row, col) || IsCheckCell(row, col)) return false;
+            if (!CanEdit(row, col, forced) || IsCheckCell(row, col)) return false;
             var be = new RowColEventArgs(row, col);
             RowColEventHandler h = BeforeEdit;
             if (h != null) h(this, be);
