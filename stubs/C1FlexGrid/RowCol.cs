@@ -59,6 +59,14 @@ namespace C1.Win.C1FlexGrid
 
         public object UserData { get; set; }
 
+        /// <summary>Drops the style and the alignments (the grid's Clear with styles).</summary>
+        internal virtual void ClearStyle()
+        {
+            _style = null;
+            _textAlign = _textAlignFixed = default(TextAlignEnum);
+            _textAlignSet = _textAlignFixedSet = false;
+        }
+
         /// <summary>Adds new items or drops items at the end until the list holds count; true when items were dropped.</summary>
         internal static bool Resize<T>(List<T> list, int count, Func<T> create) where T : RowCol
         {
@@ -216,6 +224,14 @@ namespace C1.Win.C1FlexGrid
         public bool AllowSorting { get; set; }
 
         public bool AllowResizing { get; set; }
+
+        internal override void ClearStyle()
+        {
+            base.ClearStyle();
+            _dataType = null;
+            _format = null;
+            _imageAlign = _imageAlignFixed = default(ImageAlignEnum);
+        }
     }
 
     /// <summary>The rows of a grid, fixed rows first.</summary>
