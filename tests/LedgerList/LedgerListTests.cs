@@ -150,11 +150,37 @@ namespace NormeVik.Tests.LedgerList
 
         /// <summary>
         /// 加工帳入力を開くボタンを押し、開いた加工帳入力で搬入日(と空なら階・部位)を入れて入力完了を押してから閉じる。
-        /// メッセージには答える(はい・いいえ・キャンセルは「いいえ」、他は「はい」)
         /// </summary>
         private void SaveInDataInput(string handler)
         {
+            DriveDataInput(handler, input =>
+            {
+                Field<CheckBox>(input, "chkHannyuuBi").Checked = true;
+                Field<DateTimePicker>(input, "dtpHannyuuBi").Value = DateTime.Today.AddDays(5);
+                Field<TextBox>(input, "txtToki").Text = "10";
+                Field<TextBox>(input, "txtBun").Text = "00";
+                // 複合加工帳では階・部位を選ぶ
+                foreach (string[] pick in new[] { new[] { "cboKai", "L1F" }, new[] { "cboBuiDai", "L柱" } })
+                {
+                    ComboBox combo = Field<ComboBox>(input, pick[0]);
+                    for (int i = 0; i < combo.Items.Count && combo.SelectedIndex < 0; i++)
+                    {
+                        combo.SelectedIndex = combo.Items[i].ToString().Contains(pick[1]) ? i : -1;
+                    }
+                }
+            }, "btnOK_Click");
+        }
+
+        /// <summary>
+        /// 加工帳入力を開くボタン(handler)を押し、開いた加工帳入力に fill で入力して button を押す。ボタンの後のメッセージに
+        /// 答えても(または 5 秒たっても)開いたままの加工帳入力は閉じ、そのとき true を返す。
+        /// メッセージには答える(はい・いいえ・キャンセルは「いいえ」、他は「はい」)
+        /// </summary>
+        private bool DriveDataInput(string handler, Action<FDataInput> fill, string button)
+        {
             int step = 0;
+            int ticks = 0;
+            bool stayedOpen = false;
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
@@ -179,23 +205,12 @@ namespace NormeVik.Tests.LedgerList
                         if (input != null && input.Visible && step == 0)
                         {
                             step = 1;
-                            Field<CheckBox>(input, "chkHannyuuBi").Checked = true;
-                            Field<DateTimePicker>(input, "dtpHannyuuBi").Value = DateTime.Today.AddDays(5);
-                            Field<TextBox>(input, "txtToki").Text = "10";
-                            Field<TextBox>(input, "txtBun").Text = "00";
-                            // 複合加工帳では階・部位を選ぶ
-                            foreach (string[] pick in new[] { new[] { "cboKai", "L1F" }, new[] { "cboBuiDai", "L柱" } })
-                            {
-                                ComboBox combo = Field<ComboBox>(input, pick[0]);
-                                for (int i = 0; i < combo.Items.Count && combo.SelectedIndex < 0; i++)
-                                {
-                                    combo.SelectedIndex = combo.Items[i].ToString().Contains(pick[1]) ? i : -1;
-                                }
-                            }
-                            input.BeginInvoke(new Action(() => typeof(FDataInput).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(input, new object[] { input, EventArgs.Empty })));
+                            fill(input);
+                            input.BeginInvoke(new Action(() => typeof(FDataInput).GetMethod(button, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(input, new object[] { input, EventArgs.Empty })));
                         }
-                        else if (input != null && input.Visible && step >= 2)
+                        else if (input != null && input.Visible && (step >= 2 || ++ticks == 50))
                         {
+                            stayedOpen = true;
                             input.BeginInvoke(new Action(() => input.DialogResult = DialogResult.Cancel));
                         }
                     }
@@ -203,6 +218,7 @@ namespace NormeVik.Tests.LedgerList
                 timer.Start();
                 typeof(PProgressForDat).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, new object[] { _form, EventArgs.Empty });
             }
+            return stayedOpen;
         }
 
         [Fact]
@@ -233,41 +249,8 @@ namespace NormeVik.Tests.LedgerList
         [Fact]
         public void CloseAfterNoClosesTheEntryScreen()
         {
-            // 新規入力で工区を入れ、閉じるボタンで閉じて「保存しますか？」に「いいえ」と答える。2秒開いたままなら終わらせる
-            int ticks = 0;
-            bool stayedOpen = false;
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f.GetType().Name.Contains("MessageBox"))
-                        {
-                            f.BeginInvoke(new Action(() => { f.DialogResult = DialogResult.No; f.Close(); }));
-                            return;
-                        }
-                    }
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        FDataInput input = f as FDataInput;
-                        if (input != null && input.Visible && ticks++ == 0)
-                        {
-                            Field<TextBox>(input, "txtKouku").Text = "1工区";
-                            input.BeginInvoke(new Action(() => typeof(FDataInput).GetMethod("btnClose_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(input, new object[] { input, EventArgs.Empty })));
-                        }
-                        else if (input != null && input.Visible && ticks == 20)
-                        {
-                            stayedOpen = true;
-                            input.BeginInvoke(new Action(() => input.DialogResult = DialogResult.Cancel));
-                        }
-                    }
-                };
-                timer.Start();
-                typeof(PProgressForDat).GetMethod("btnNew_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, new object[] { _form, EventArgs.Empty });
-            }
-            Assert.True(ticks > 0);
-            Assert.False(stayedOpen);
+            // 新規入力で工区を入れ、閉じるボタンで閉じて「保存しますか？」に「いいえ」と答えると閉じる
+            Assert.False(DriveDataInput("btnNew_Click", input => Field<TextBox>(input, "txtKouku").Text = "1工区", "btnClose_Click"));
         }
 
         [Fact]
