@@ -1,5 +1,6 @@
 // Microsoft.Samples.AppUpdater (AppUpdater, UpdateCompleteEventArgs) の代替。
-// 更新サーバーの代わりに、このマシンのフォルダ(UpdateUrl)から更新する。メイン画面が表示されたら(UIスレッドで)、
+// 更新サーバーの代わりに、このマシンのフォルダ(UpdateUrl)から更新する。OnUpdateDetected を受ける画面(メイン画面)が
+// 表示されたら(Load とその中の確認を終えて Shown が起きた後の、UIスレッドのメッセージで)、
 // フォルダにあるプログラムのファイル(この部品を作ったアセンブリと同じ名前)のアセンブリバージョンが、起動した
 // プログラム(取り込んだ更新があればそれ)より新しければ OnUpdateDetected を起こす。DownloadUpdate はフォルダの
 // ファイルをプログラムのフォルダへ写し(次の起動から使われる)、OnUpdateComplete で結果を知らせる。
@@ -30,7 +31,7 @@ namespace Microsoft.Samples.AppUpdater
         private string[] _files;
 
         /// <summary>
-        /// 作ったアセンブリをプログラムとし、画面の表示の後に更新を探す
+        /// 作ったアセンブリをプログラムとする
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AppUpdater()
@@ -38,7 +39,6 @@ namespace Microsoft.Samples.AppUpdater
             Assembly program = Assembly.GetCallingAssembly();
             _program = program.Location;
             _installed = _installed ?? program.GetName().Version;
-            new WindowsFormsSynchronizationContext().Post(state => CheckForUpdate(), null);
         }
 
         /// <summary>
@@ -46,10 +46,24 @@ namespace Microsoft.Samples.AppUpdater
         /// </summary>
         public string UpdateUrl { get; set; }
 
+        private EventHandler _onUpdateDetected;
+
         /// <summary>
-        /// 新しいバージョンが見つかったとき
+        /// 新しいバージョンが見つかったとき。受ける画面が表示された(Shown)後のメッセージで更新を探す
         /// </summary>
-        public event EventHandler OnUpdateDetected;
+        public event EventHandler OnUpdateDetected
+        {
+            add
+            {
+                _onUpdateDetected += value;
+                Form form = value.Target as Form;
+                if (form != null)
+                {
+                    form.Shown += (sender, e) => form.BeginInvoke((MethodInvoker)CheckForUpdate);
+                }
+            }
+            remove { _onUpdateDetected -= value; }
+        }
 
         /// <summary>
         /// 更新を取り込み終えたとき
@@ -80,9 +94,9 @@ namespace Microsoft.Samples.AppUpdater
                 // 読めないプログラムは更新にしない
                 return;
             }
-            if (OnUpdateDetected != null)
+            if (_onUpdateDetected != null)
             {
-                OnUpdateDetected(this, EventArgs.Empty);
+                _onUpdateDetected(this, EventArgs.Empty);
             }
         }
 

@@ -271,13 +271,27 @@ namespace NormeVik.Tests.MainWindow
             newer.Save(Path.GetFileName(program));
             BaseForm.PFunc.SetSettingValue(BaseForm.Config.AppSettings.Settings, "UpdateFolder", folder);
             File.Copy(program, program + ".bak", true);
+            // 重量が計算されていない加工帳があれば、画面の表示(Load)の中で重量計算の確認(CM00460)を出す
+            int site = AddSite("MW-UPD", "主画面更新現場", ZENE_A);
+            Sql("INSERT INTO AD01KAKH (AD01002, AD01005, AD01006, AD01007, AD01008, AD01012, AD01013, AD01020, AD01038, AD01039) "
+                + "VALUES (?, '1工区', '基礎', '000001', '000002', '001', 1, ' ', 0, 0)", site);
             try
             {
-                // 更新の説明で「はい」、更新完了(CM99992)で「はい」
+                // 更新の説明で「はい」、更新完了(CM99992)で「はい」。更新は画面の表示が済んでから(確認の後、一覧の表示の後)
+                bool afterLoad = false;
                 _main = new MDIParentForDat();
-                Drive(() => { _main.Show(); Application.DoEvents(); }, null, form => Invoke(form, "btnYes_Click"));
+                Drive(() => { _main.Show(); Application.DoEvents(); }, null, form =>
+                {
+                    afterLoad = LastMessage(_main) == new ErrorMessage("CM00460").ErrorMsg
+                        && Field<TreeView>(_main, "tvZenekonList").Nodes.Cast<TreeNode>().Any(n => n.Text == ZENE_A)
+                        && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name.Contains("MessageBox"));
+                    Invoke(form, "btnYes_Click");
+                });
+                Assert.True(afterLoad);
                 Assert.Equal(File.ReadAllBytes(Path.Combine(folder, Path.GetFileName(program))), File.ReadAllBytes(program));
                 Assert.Equal(new ErrorMessage(ECODE.CM99992, new[] { "99.0.0.0" }).ErrorMsg, LastMessage(_main));
+                // 再起動: 画面を閉じてログインへ戻る
+                Assert.True(_main.IsDisposed);
                 Assert.Equal(2, VELMEDOR.NormeVik.Program.ReturnCode);
             }
             finally
