@@ -726,6 +726,12 @@ namespace VELMEDOR.NormeVik
                         break;
 
                     case ReportCode.KakouDetail: //100
+                        // 複数の加工帳(加工帳一覧で選んだもの)は加工帳ごとに作ってつなげる
+                        if (_dsSource.Tables["KAKOUDETAIL"].Columns.Contains("AD01001")
+                            && _dsSource.Tables["KAKOUDETAIL"].DefaultView.ToTable(true, "AD01001").Rows.Count > 1)
+                        {
+                            return CreateKakouDetails();
+                        }
                         // PrintCutJyuuryou is 0 by default, so this branch runs unless the caller
                         // sets a negative value. Only a negative value selects the two non-cut
                         // sheets below.
@@ -1548,6 +1554,72 @@ namespace VELMEDOR.NormeVik
             }
 
             return bRtn;
+        }
+
+        /// <summary>
+        /// 複数の加工帳の加工明細書: 加工帳(AD01001)ごとに明細書と別図を作り(ページ番号も加工帳ごと)、
+        /// ページを明細の順に1つの文書につなげる
+        /// </summary>
+        private bool CreateKakouDetails()
+        {
+            DataSet dsAll = _dsSource;
+            DataSet dsHisAll = _dsSourceHis;
+            DataTable dtKakou = dsAll.Tables["KAKOUDETAIL"].DefaultView.ToTable(true, "AD01001");
+            var doc = rptViewer.Document;
+            try
+            {
+                for (int n = 0; n < dtKakou.Rows.Count; n++)
+                {
+                    _nKakouNo = PFunc.ObjectToInt(dtKakou.Rows[n]["AD01001"]);
+                    _dsSource = KakouPart(dsAll, "KAKOUDETAIL");
+                    _dsSourceHis = KakouPart(dsHisAll, "KAKOUBETUZU");
+                    if (!CreateReport())
+                    {
+                        return false;
+                    }
+                    if (n == 0)
+                    {
+                        doc = rptViewer.Document;
+                    }
+                    else
+                    {
+                        for (int i = 0; i < rptViewer.Document.Pages.Count; i++)
+                        {
+                            doc.Pages.Add(rptViewer.Document.Pages[i]);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                _dsSource = dsAll;
+                _dsSourceHis = dsHisAll;
+            }
+            rptViewer.Document = doc;
+            return true;
+        }
+
+        /// <summary>
+        /// DataSet の表 strTable のうち加工帳 _nKakouNo の行だけの DataSet(行が無ければ null)
+        /// </summary>
+        private DataSet KakouPart(DataSet ds, string strTable)
+        {
+            if (ds == null)
+            {
+                return null;
+            }
+            DataTable dt = ds.Tables[strTable].Clone();
+            foreach (DataRow dr in ds.Tables[strTable].Select("AD01001 = " + _nKakouNo))
+            {
+                dt.ImportRow(dr);
+            }
+            if (dt.Rows.Count == 0)
+            {
+                return null;
+            }
+            DataSet dsPart = new DataSet();
+            dsPart.Tables.Add(dt);
+            return dsPart;
         }
 
         /// <summary>

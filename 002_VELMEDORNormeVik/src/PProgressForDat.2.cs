@@ -707,8 +707,29 @@ namespace VELMEDOR.NormeVik
                 {
                     return;
                 }
-                int nKakouNo = (int)arrList[0];
-                DataSet ds = GetKakouDetail(nKakouNo);
+                // 選んだ加工帳の明細を一覧の順に1つにする(プレビューは加工帳ごとに明細書と別図を作ってつなげる)
+                DataSet ds = null;
+                ArrayList arrPrint = new ArrayList();
+                foreach (int nKakouNo in arrList)
+                {
+                    DataSet dsOne = GetKakouDetail(nKakouNo);
+                    if (dsOne == null)
+                    {
+                        continue;
+                    }
+                    arrPrint.Add(nKakouNo);
+                    if (ds == null)
+                    {
+                        ds = dsOne;
+                    }
+                    else
+                    {
+                        foreach (DataRow dr in dsOne.Tables["KAKOUDETAIL"].Rows)
+                        {
+                            ds.Tables["KAKOUDETAIL"].ImportRow(dr);
+                        }
+                    }
+                }
                 if (ds == null)
                 {
                     ErrMsg = new ErrorMessage("CM90005");
@@ -735,25 +756,33 @@ namespace VELMEDOR.NormeVik
                 DataSet dsHis = null;
                 if (nReportFlag >= 2)
                 {
-                    // 別図のヘッダー(加工帳の1行目)
+                    // 別図のヘッダー(別図のある加工帳ごとにその加工帳の行)と図面チェック
                     DataTable dtHis = dtDetail.Clone();
                     dtHis.TableName = "KAKOUBETUZU";
-                    dtHis.ImportRow(dtDetail.Rows[0]);
                     dsHis = new DataSet();
                     dsHis.Tables.Add(dtHis);
-
-                    if (!CheckFile(nKakouNo, ds))
+                    foreach (int nKakouNo in arrPrint)
                     {
-                        ErrMsg = new ErrorMessage("CM00186");
-                        if (DialogResult.Yes == MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))
+                        DataRow[] drBetuzu = dtDetail.Select("AM33004 = 4 AND AD01001 = " + nKakouNo);
+                        if (drBetuzu.Length == 0)
                         {
-                            using (PPaint fo = new PPaint())
+                            continue;
+                        }
+                        dtHis.ImportRow(drBetuzu[0]);
+
+                        if (!CheckFile(nKakouNo, ds))
+                        {
+                            ErrMsg = new ErrorMessage("CM00186");
+                            if (DialogResult.Yes == MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))
                             {
-                                fo.KakouNo = nKakouNo;
-                                fo.PaintList = GetPaintList(ds, nKakouNo);
-                                if (fo.PaintList.Count > 0)
+                                using (PPaint fo = new PPaint())
                                 {
-                                    fo.ShowDialog(this);
+                                    fo.KakouNo = nKakouNo;
+                                    fo.PaintList = GetPaintList(ds, nKakouNo);
+                                    if (fo.PaintList.Count > 0)
+                                    {
+                                        fo.ShowDialog(this);
+                                    }
                                 }
                             }
                         }
@@ -769,7 +798,7 @@ namespace VELMEDOR.NormeVik
                 using (PPreview fo = new PPreview())
                 {
                     fo.ReportCD = ReportCode.KakouDetail;
-                    fo.KakouNo = nKakouNo;
+                    fo.KakouNo = (int)arrPrint[0];
                     fo.DataSource = ds;
                     fo.DataSourceHis = dsHis;
                     fo.PrintJyuuryou = nReportFlag;
@@ -783,7 +812,10 @@ namespace VELMEDOR.NormeVik
                         ErrMsg = new ErrorMessage("CM00306");
                         if (DialogResult.Yes == MessageBox.Show(this, ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                         {
-                            ServiceApi.UpdateSendMailStatus(new AD01KAKHDC { AD01001 = nKakouNo, AD01017 = (int)MailSendModeEnum.New });
+                            foreach (int nKakouNo in arrPrint)
+                            {
+                                ServiceApi.UpdateSendMailStatus(new AD01KAKHDC { AD01001 = nKakouNo, AD01017 = (int)MailSendModeEnum.New });
+                            }
                             RefreshList(arrList, 0, 0);
                         }
                     }

@@ -1,9 +1,12 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
+using GrapeCity.ActiveReports.Document.Section;
 using VELMEDOR.DINServerObject;
 using VELMEDOR.NCFrameWork;
 using VELMEDOR.NormeVik;
@@ -66,7 +69,7 @@ namespace NormeVik.Tests.LedgerList
             Sql("DELETE FROM AM22KAIM WHERE AM22001 = 'L00001'");
             Sql("DELETE FROM AM23BUIM WHERE AM23001 = 1 AND AM23002 = 'L01'");
             Sql("DELETE FROM AM44TEKI WHERE AM44005 = 'LLT'");
-            Sql("DELETE FROM AM33KEIJ WHERE AM33001 = 'L001'");
+            Sql("DELETE FROM AM33KEIJ WHERE AM33001 IN ('L001', 'L004')");
             Sql("DELETE FROM AM35KAKO WHERE AM35001 = 'L1'");
         }
 
@@ -296,6 +299,10 @@ namespace NormeVik.Tests.LedgerList
             Run("btnDelete_Click", DialogResult.Yes, _form, EventArgs.Empty);
             Assert.Equal(new ErrorMessage("CM00169").ErrorMsg, LastMessage(_form));
             Assert.Equal(2, Listed().Count);
+            // 加工明細書も選んでいなければ断る
+            typeof(BaseForm).GetField("ErrMsg", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_form, null);
+            Run("btnKakouDetail_Click", DialogResult.OK, _form, EventArgs.Empty);
+            Assert.Equal(new ErrorMessage("CM00169").ErrorMsg, LastMessage(_form));
             Assert.Equal(1m, Dec("SELECT COUNT(*) FROM AD01KAKH WHERE AD01001 = ?", _no1));
         }
 
@@ -347,6 +354,132 @@ namespace NormeVik.Tests.LedgerList
             Run("btnSendMail_Click", DialogResult.No, _form, EventArgs.Empty);
             Assert.Equal(new ErrorMessage("CM00199").ErrorMsg, LastMessage(_form));
             Assert.Equal(1m, Dec("SELECT AD01017 FROM AD01KAKH WHERE AD01001 = ?", _no1));
+        }
+
+        /// <summary>帳票のページに書かれた文字と、その位置(インチ)。代替の帳票エンジンが記録した描画命令から読む</summary>
+        private static List<KeyValuePair<string, RectangleF>> Texts(Page page)
+        {
+            List<KeyValuePair<string, RectangleF>> texts = new List<KeyValuePair<string, RectangleF>>();
+            foreach (Delegate op in (IEnumerable)typeof(Page).GetField("_ops", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page))
+            {
+                FieldInfo text = op.Target == null ? null : op.Target.GetType().GetField("text");
+                if (text != null && !string.IsNullOrEmpty((string)text.GetValue(op.Target)))
+                {
+                    texts.Add(new KeyValuePair<string, RectangleF>((string)text.GetValue(op.Target), (RectangleF)op.Target.GetType().GetField("bounds").GetValue(op.Target)));
+                }
+            }
+            return texts;
+        }
+
+        /// <summary>明細書・別図のページの文字と、右上のページ番号("ページ/総ページ")</summary>
+        private static KeyValuePair<List<string>, string> Sheet(Page page)
+        {
+            List<KeyValuePair<string, RectangleF>> texts = Texts(page);
+            texts.Sort((a, b) => a.Value.X.CompareTo(b.Value.X));
+            return new KeyValuePair<List<string>, string>(texts.ConvertAll(t => t.Key),
+                string.Join("/", texts.FindAll(t => t.Value.Y < 0.5F && t.Value.X > 7.1F).ConvertAll(t => t.Key)));
+        }
+
+        [Fact]
+        public void DetailSheetOfTwoSelectedLedgersHoldsBothAndMarksBoth()
+        {
+            // 加工帳 2 の径 057 の行を別図の形状にする
+            Sql("INSERT INTO AM33KEIJ (AM33001, AM33002, AM33003, AM33004, AM33005, AM33006, AM33007, AM33008, AM33009, AM33010, AM33011, AM33012, AM33013) "
+                + "VALUES ('L004', 'S', 'L別図', 4, 'Z', '991', 0, 0, 0, 0, '①', 'L004.jpg', 1)");
+            Sql("UPDATE AD02KAKM SET AD02004 = 'L004' WHERE AD02001 = ? AND AD02021 = '057'", _no2);
+            Select(_no1, _no2);
+
+            // 帳票の選択で別図を付け(選べること)、図面の確認(CM00186)には「いいえ」、プレビューで印刷し、
+            // 送信済みにするか(CM00306)には「はい」と答える
+            List<string> asked = new List<string>();
+            List<KeyValuePair<List<string>, string>> pages = null;
+            int printed = 0;
+            bool betuzu = false;
+            int ticks = 0;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    // 30 秒たっても残っている画面は閉じる(テストが止まらないように)
+                    if (++ticks > 300)
+                    {
+                        foreach (Form f in Application.OpenForms)
+                        {
+                            if (f != _form && f.Modal)
+                            {
+                                f.BeginInvoke(new Action(f.Close));
+                            }
+                        }
+                    }
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.GetType().Name.Contains("MessageBox") && f.Tag == null)
+                        {
+                            string msg = LastMessage(_form);
+                            asked.Add(msg);
+                            f.Tag = msg;
+                            f.BeginInvoke(new Action(() => { f.DialogResult = msg == new ErrorMessage("CM00306").ErrorMsg ? DialogResult.Yes : DialogResult.No; f.Close(); }));
+                            return;
+                        }
+                    }
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        PPrintOption option = f as PPrintOption;
+                        PPreview preview = f as PPreview;
+                        if (option != null && option.Visible && option.Tag == null)
+                        {
+                            option.Tag = "ok";
+                            betuzu = Field<CheckBox>(option, "chkBetuzu").Enabled;
+                            Field<CheckBox>(option, "chkBetuzu").Checked = true;
+                            option.BeginInvoke(new Action(() => typeof(PPrintOption).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(option, new object[] { option, EventArgs.Empty })));
+                        }
+                        else if (preview != null && preview.Visible && preview.Tag == null && !Field<bool>(preview, "_bLoading"))
+                        {
+                            preview.Tag = "print";
+                            SectionDocument doc = Field<GrapeCity.ActiveReports.Viewer.Win.Viewer>(preview, "rptViewer").Document;
+                            pages = new List<KeyValuePair<List<string>, string>>();
+                            for (int i = 0; i < doc.Pages.Count; i++)
+                            {
+                                pages.Add(Sheet(doc.Pages[i]));
+                            }
+                            Field<System.Drawing.Printing.PrintDocument>(preview, "PrintDocument").PrintPage += (ps, pe) => printed++;
+                            preview.BeginInvoke(new Action(() => typeof(PPreview).GetMethod("rptViewer_ToolClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(preview, new object[] { preview, new ToolStripItemClickedEventArgs(new ToolStripButton("印刷...")) })));
+                        }
+                        else if (f.GetType().Name == "DialogForm" && f.Visible && f.AcceptButton != null && f.Tag == null)
+                        {
+                            // 印刷ダイアログ(プリンターは既定の PDF)
+                            f.Tag = "ok";
+                            Button ok = (Button)f.AcceptButton;
+                            f.BeginInvoke(new Action(ok.PerformClick));
+                        }
+                    }
+                };
+                timer.Start();
+                typeof(PProgressForDat).GetMethod("btnKakouDetail_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, new object[] { _form, EventArgs.Empty });
+            }
+
+            Assert.True(betuzu);
+            // 加工帳 1 の明細書(1/1)、加工帳 2 の明細書(1/2)とその別図(2/2)を一覧の順に1つのプレビューに
+            Assert.NotNull(pages);
+            Assert.Equal(new[] { "1/1", "1/2", "2/2" }, pages.ConvertAll(p => p.Value).ToArray());
+            Assert.Contains("C1", pages[0].Key);
+            Assert.Contains("D47", pages[0].Key);
+            Assert.Contains("3,000", pages[0].Key);
+            Assert.DoesNotContain("C2", pages[0].Key);
+            Assert.Contains("C2", pages[1].Key);
+            Assert.Contains("D57", pages[1].Key);
+            Assert.Contains("4,500", pages[1].Key);
+            Assert.DoesNotContain("3,000", pages[1].Key);
+            Assert.Contains("C2", pages[2].Key);
+            Assert.DoesNotContain("D57", pages[2].Key);
+            Assert.Contains("別図", string.Join("", pages[2].Key));
+            // 印刷したのはプレビューの全ページ
+            Assert.Equal(3, printed);
+            // 図面の確認は別図のある加工帳 2 だけ、印刷の後に送信済みにするかを聞く
+            Assert.Equal(new List<string> { new ErrorMessage("CM00186").ErrorMsg, new ErrorMessage("CM00306").ErrorMsg }, asked);
+            Assert.Equal(1m, Dec("SELECT AD01017 FROM AD01KAKH WHERE AD01001 = ?", _no1));
+            Assert.Equal(1m, Dec("SELECT AD01017 FROM AD01KAKH WHERE AD01001 = ?", _no2));
         }
 
         [Fact]
