@@ -756,19 +756,18 @@ namespace VELMEDOR.NormeVik
                 DataSet dsHis = null;
                 if (nReportFlag >= 2)
                 {
-                    // 別図のヘッダー(別図のある加工帳ごとにその加工帳の行)と図面チェック
+                    // 別図のヘッダー(別図のある加工帳ごとにその加工帳の1行目)と図面チェック
                     DataTable dtHis = dtDetail.Clone();
                     dtHis.TableName = "KAKOUBETUZU";
                     dsHis = new DataSet();
                     dsHis.Tables.Add(dtHis);
                     foreach (int nKakouNo in arrPrint)
                     {
-                        DataRow[] drBetuzu = dtDetail.Select("AM33004 = 4 AND AD01001 = " + nKakouNo);
-                        if (drBetuzu.Length == 0)
+                        if (dtDetail.Select("AM33004 = 4 AND AD01001 = " + nKakouNo).Length == 0)
                         {
                             continue;
                         }
-                        dtHis.ImportRow(drBetuzu[0]);
+                        dtHis.ImportRow(dtDetail.Select("AD01001 = " + nKakouNo)[0]);
 
                         if (!CheckFile(nKakouNo, ds))
                         {
