@@ -81,6 +81,7 @@ namespace VELMEDOR.NormeVik
                 string strFilePath = string.Format(@"{0}\Bmp\Shape\{1}", new DirectoryInfo(Application.StartupPath).Parent.FullName, strData);
                 txtFilePath.Text = strData;
                 _strLocalFilePath = strFilePath;
+                _strFileExtension = Path.GetExtension(strData);
                 picImage.Image = PFunc.GetImageFormFile(strFilePath);
                 btn_AddDINCAD.Visible = (picImage.Image != null && dinCadPathExist) ? true : false;
                 DataSet Remnant = new DataSet();
