@@ -727,10 +727,11 @@ namespace VELMEDOR.NormeVik
 
                     case ReportCode.KakouDetail: //100
                         // 複数の加工帳(加工帳一覧で選んだもの)は加工帳ごとに作ってつなげる
-                        if (_dsSource.Tables["KAKOUDETAIL"].Columns.Contains("AD01001")
-                            && _dsSource.Tables["KAKOUDETAIL"].DefaultView.ToTable(true, "AD01001").Rows.Count > 1)
+                        DataTable dtKakou = _dsSource.Tables["KAKOUDETAIL"].Columns.Contains("AD01001")
+                            ? _dsSource.Tables["KAKOUDETAIL"].DefaultView.ToTable(true, "AD01001") : null;
+                        if (dtKakou != null && dtKakou.Rows.Count > 1)
                         {
-                            return CreateKakouDetails();
+                            return CreateKakouDetails(dtKakou);
                         }
                         // PrintCutJyuuryou is 0 by default, so this branch runs unless the caller
                         // sets a negative value. Only a negative value selects the two non-cut
@@ -1558,26 +1559,25 @@ namespace VELMEDOR.NormeVik
 
         /// <summary>
         /// 複数の加工帳の加工明細書: 加工帳(AD01001)ごとに明細書と別図を作り(ページ番号も加工帳ごと)、
-        /// ページを明細の順に1つの文書につなげる
+        /// ページを明細の順(dtKakou: 加工帳の一覧)に1つの文書につなげる
         /// </summary>
-        private bool CreateKakouDetails()
+        private bool CreateKakouDetails(DataTable dtKakou)
         {
             DataSet dsAll = _dsSource;
             DataSet dsHisAll = _dsSourceHis;
-            DataTable dtKakou = dsAll.Tables["KAKOUDETAIL"].DefaultView.ToTable(true, "AD01001");
-            var doc = rptViewer.Document;
+            SectionDocument doc = null;
             try
             {
-                for (int n = 0; n < dtKakou.Rows.Count; n++)
+                foreach (DataRow drKakou in dtKakou.Rows)
                 {
-                    _nKakouNo = PFunc.ObjectToInt(dtKakou.Rows[n]["AD01001"]);
+                    _nKakouNo = PFunc.ObjectToInt(drKakou["AD01001"]);
                     _dsSource = KakouPart(dsAll, "KAKOUDETAIL");
                     _dsSourceHis = KakouPart(dsHisAll, "KAKOUBETUZU");
                     if (!CreateReport())
                     {
                         return false;
                     }
-                    if (n == 0)
+                    if (doc == null)
                     {
                         doc = rptViewer.Document;
                     }
