@@ -24,7 +24,7 @@ namespace Briderix.Mail
         /// </summary>
         public Security()
         {
-            Protocols = SslProtocols.Tls;
+            Protocols = SslProtocols.Tls | SslProtocols.Tls11 | SslProtocols.Tls12;
             CheckCertificateRevocation = false;
         }
 
@@ -41,7 +41,7 @@ namespace Briderix.Mail
         /// the protocol used for authentication.
         /// </summary>
         [Description("Gets or sets the SSL/TLS Protocols available for authentication.")]
-        [DefaultValue(SslProtocols.Tls)]
+        [DefaultValue(SslProtocols.Tls | SslProtocols.Tls11 | SslProtocols.Tls12)]
         public SslProtocols Protocols { get; set; }
     }
 
