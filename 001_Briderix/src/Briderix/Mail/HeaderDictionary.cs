@@ -151,8 +151,8 @@ namespace Briderix.Mail
 			if (this.ContentType == null) this.Remove("Content-Type"); else this["Content-Type"] = new HeaderField("Content-Type", this.ContentType.ToString());
 			if (this.ContentDisposition == null) this.Remove("Content-Disposition"); else this["Content-Disposition"] = new HeaderField("Content-Disposition", this.ContentDisposition.ToString());
 			// DateTime.MinValue means no date, and the Date field is then removed. The "zz" format
-			// gives only the hour offset, such as "+09", so "00" is appended to make "+0900".
-			if (Date.Ticks == DateTime.MinValue.Ticks) this.Remove("Date"); else this["Date"] = new HeaderField("Date", Date.ToString(DateFormat, CultureInfo.InvariantCulture) + "00");
+			// is extended to "zzz", giving the full offset such as "+05:30", and its colon is removed to make "+0530".
+			if (Date.Ticks == DateTime.MinValue.Ticks) this.Remove("Date"); else { string ds = Date.ToString(DateFormat + "z", CultureInfo.InvariantCulture); this["Date"] = new HeaderField("Date", ds.Remove(ds.Length - 3, 1)); }
 		}//End Method
 
 		#region "internal props"
