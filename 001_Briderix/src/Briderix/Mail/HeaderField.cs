@@ -58,7 +58,7 @@ namespace Briderix.Mail
                 string body = Body;
                 // Parameters are split on "; "; a repeated name makes Dictionary.Add throw
                 // ArgumentException. Quotes are stripped from values.
-                MatchCollection match = System.Text.RegularExpressions.Regex.Matches(body, @"(.*?)=(.*?)(;\s|\Z)");
+                MatchCollection match = System.Text.RegularExpressions.Regex.Matches(body, @"([^;=\s]+)=(.*?)(;\s|\Z)");
                 foreach (Match item in match)
                 {
                     dic.Add(item.Groups[1].Value, item.Groups[2].Value.Replace("\"", ""));
