@@ -244,6 +244,25 @@ namespace NormeVik.Tests.Mail
         }
 
         [Fact]
+        public void ImapListKeepsBracedNumberInQuotedName()
+        {
+            using (Peer peer = new Peer("* OK IMAP4rev1 ready\r\n", (p, line) =>
+            {
+                string tag = line.Substring(0, line.IndexOf(' '));
+                if (line == tag + " LIST \"\" \"%\"") return "* LIST (\\HasNoChildren) \"/\" \"Orders {2}\"\r\n" + tag + " OK done\r\n";
+                if (line == tag + " LOGOUT") p.Closing = true;
+                return tag + " OK done\r\n";
+            }))
+            {
+                Imap imap = Behind.Imap(peer.Port);
+                imap.Connect();
+                imap.Authenticate();
+                Assert.Equal("Orders {2}", Assert.Single(imap.Mailboxes).FullName);
+                imap.Close();
+            }
+        }
+
+        [Fact]
         public void MimeRoundTripKeepsHeadersPartsAndAttachment()
         {
             MailMessage m = Build();

@@ -59,7 +59,7 @@ namespace Briderix.Mail
                                         // A brace not followed by a digit is not a literal length;
                                         // a number too large for int is dropped by the empty catch
                                         // and HasLiteral stays false.
-                                        if (num3 != -1 && char.IsDigit(this.Raw[num2]))
+                                        if (num3 != -1 && char.IsDigit(this.Raw[num2]) && this.Raw.Substring(num3 + 1).Trim().Length == 0)
                                         {
                                                 try
                                                 {
@@ -90,6 +90,10 @@ namespace Briderix.Mail
                                 text3 = text.Substring(num + 1, num4 - (num + 1));
                                 num5 = text.IndexOf(" ", num4);
                                 text3.ToUpper(CultureInfo.InvariantCulture);
+                        }
+                        else
+                        {
+                                text3 = text.Substring(num + 1);
                         }
                         string text4 = text3;
                         // Comparison is case-sensitive, because the ToUpper result above is
@@ -241,7 +245,7 @@ namespace Briderix.Mail
                         string text = "";
                         string text2 = "";
                         string text3 = "";
-                        if (response.Length < 5)
+                        if (response.Length < 6)
                         {
                                 return response;
                         }
