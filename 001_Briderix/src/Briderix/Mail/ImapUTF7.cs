@@ -183,6 +183,7 @@ namespace Briderix.Mail
 		private int DecodeBase64(byte[] bytes, int byteIndex, int byteCount, char[] chars, int charIndex)
 		{
 			// Convert from ImapUTF7 RFC3501 to Unicode
+			bytes = (byte[])bytes.Clone();
 			for(int i = byteIndex;i < byteIndex + byteCount; i++)
 			{
 				if (bytes[i] == (byte)',')
