@@ -140,6 +140,31 @@ namespace NormeVik.Tests.Mail
         }
 
         [Fact]
+        public void DefaultProtocolsReachTls12OnlyServer()
+        {
+            X509Certificate2 cert = new X509Certificate2(Convert.FromBase64String(Pfx), "test");
+            using (Peer peer = new Peer("220 peer.test ESMTP\r\n", (p, line) =>
+            {
+                if (line != "STARTTLS") return "250 peer.test\r\n";
+                p.Write("220 ready\r\n");
+                SslStream ssl = new SslStream(p.stream);
+                ssl.AuthenticateAsServer(cert, false, SslProtocols.Tls12, false);
+                p.stream = ssl;
+                return string.Empty;
+            }))
+            {
+                Smtp smtp = Behind.Smtp(peer.Port);
+                smtp.Session.Username = string.Empty;
+                smtp.Session.Security.Encrypt = Encrypt.Explicit;
+                smtp.Session.Security.ValidationCallback = (s, c, chain, errors) => true;
+                smtp.Connect();
+                smtp.Authenticate();
+                Assert.Equal(ConnectionState.ConnectedAndSecure, smtp.Connection.State);
+                smtp.Connection.Close();
+            }
+        }
+
+        [Fact]
         public void SmtpEndsDataWhenNoRecipientIsAccepted()
         {
             using (Peer peer = new Peer("220 peer.test ESMTP\r\n", (p, line) =>

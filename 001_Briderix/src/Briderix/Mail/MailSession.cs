@@ -20,7 +20,7 @@ namespace Briderix.Mail
 		{
             this.Security = new MailSecurity();
 			this.BlockSize = 8192;
-            this.Security.Protocols = SslProtocols.Tls;
+            this.Security.Protocols = SslProtocols.Tls | SslProtocols.Tls11 | SslProtocols.Tls12;
 			this.Authentication = Authentication.Auto;
 		}
 
