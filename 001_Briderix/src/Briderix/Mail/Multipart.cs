@@ -188,7 +188,8 @@ namespace Briderix.Mail
 			{
 				string resourceName = ExtractResourceName(htmlLineSubString.Substring(subTagIndex + subTagName.Length));
 
-				if (resourceName.StartsWith("http:", StringComparison.OrdinalIgnoreCase) ||
+				if (resourceName.StartsWith("cid:", StringComparison.OrdinalIgnoreCase) ||
+					resourceName.StartsWith("http:", StringComparison.OrdinalIgnoreCase) ||
 					resourceName.StartsWith("https:", StringComparison.OrdinalIgnoreCase) ||
 					resourceName.StartsWith("ftp:", StringComparison.OrdinalIgnoreCase) ||
 					resourceName.StartsWith("data:", StringComparison.OrdinalIgnoreCase))
@@ -249,7 +250,7 @@ namespace Briderix.Mail
 				}
 
 				string endResourceName = htmlLine.Substring(htmlLine.IndexOf(resourceName) + resourceName.Length);
-				if (endResourceName.StartsWith("\"")) endResourceName = endResourceName.Substring(1);
+				if (endResourceName.StartsWith("\"") || endResourceName.StartsWith("'")) endResourceName = endResourceName.Substring(1);
 
 				return htmlLine.Substring(0, subTagIndex + subTagName.Length) +
 					"=\"cid:" + returnResource.ContentId.TrimStart(new char[] { '<' }).TrimEnd(new char[] { '>' }) + "\"" +
@@ -370,7 +371,9 @@ namespace Briderix.Mail
 
 				if (part is Multipart)
 				{
-					Multipart foundParent = (part as Multipart).FindParent(child);
+					Multipart foundParent = null;
+					try { foundParent = (part as Multipart).FindParent(child); }
+					catch (ArgumentException) { }
 					if(foundParent != null)
 						return foundParent;
 				}
