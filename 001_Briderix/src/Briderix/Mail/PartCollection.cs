@@ -51,13 +51,14 @@ namespace Briderix.Mail
         #region AddRange
         public new void AddRange(IEnumerable<T> collection)
         {
-            foreach(T t in collection)
+            List<T> items = collection.ToList();
+            foreach(T t in items)
             {
                 // Every item reaches the owner before any reaches this list; if a cast throws
                 // partway, the owner holds some items and this list holds none.
                 owner.Add((Part)(object)t);
             }
-            base.AddRange(collection);
+            base.AddRange(items);
         }
         #endregion
         
