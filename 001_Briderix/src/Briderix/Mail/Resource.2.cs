@@ -296,9 +296,22 @@ namespace Briderix.Mail
         }
         internal void CopyFrom(Attachment attachment)
         {
-            // The clone points at the same file path; it does not copy the file's bytes.
-            if (attachment.Content != null) this.Content = new FileInfo(attachment.Content.FullName);
-            if (attachment.saveTo != string.Empty) this.saveTo = attachment.saveTo;
+            // A file the source created itself is copied to a new file that the clone owns;
+            // otherwise the clone points at the same file path without copying the file's bytes.
+            if (attachment.Content != null && attachment.saveTo != string.Empty && attachment.Content.FullName == attachment.saveTo && File.Exists(attachment.saveTo))
+            {
+                string path = Path.Combine(Attachment.Directory, Path.ChangeExtension(Path.GetRandomFileName(), Path.GetExtension(attachment.saveTo)));
+                while (File.Exists(path))
+                    path = Path.Combine(Attachment.Directory, Path.GetRandomFileName());
+                File.Copy(attachment.saveTo, path);
+                this.Content = new FileInfo(path);
+                this.saveTo = path;
+            }
+            else
+            {
+                if (attachment.Content != null) this.Content = new FileInfo(attachment.Content.FullName);
+                if (attachment.saveTo != string.Empty) this.saveTo = attachment.saveTo;
+            }
             base.CopyFrom(attachment);
         }
         #endregion
