@@ -40,6 +40,11 @@ namespace Briderix.Mail {
 		private Timer connectTimer;
 
 		/// <summary>
+		/// Set once the current connect has been completed, either by its result or by its timeout
+		/// </summary>
+		private int connectFinished;
+
+		/// <summary>
 		/// Buffer used for asynchronous reads on secure connections
 		/// </summary>
 		private byte[] sslReadBuffer;
@@ -369,6 +374,7 @@ namespace Briderix.Mail {
 				throw new InvalidOperationException("A connect is currently pending on this Socket. Create a new Socket if parallel tasks are desired.");
 
 			this.connectPending = true;
+			this.connectFinished = 0;
 
 			//attempt to assert network access
 			try {
@@ -439,13 +445,13 @@ namespace Briderix.Mail {
 					new object[] { session, callback, state }
 				);
 
-				// A synchronous connect waits at most ConnectTimeout; if the wait expires the
-				// result is not completed and EndConnectInternal raises a timeout error and
-				// aborts.
+				// A synchronous connect waits at most ConnectTimeout, or without limit when it is
+				// zero or less; if the wait expires the result is not completed and
+				// EndConnectInternal raises a timeout error and aborts.
 				if(synchronous) {
 
 					//wat untill handle is signaled
-					result.AsyncWaitHandle.WaitOne(session.ConnectTimeout);
+					result.AsyncWaitHandle.WaitOne(session.ConnectTimeout > 0 ? session.ConnectTimeout : Timeout.Infinite);
 
 					//invoke end connect
 					this.EndConnectInternal(result);
@@ -478,6 +484,10 @@ namespace Briderix.Mail {
 				this.connectTimer.Dispose();
 				this.connectTimer = null;
 			}
+
+			// The timeout already reported this connect to the caller.
+			if(Interlocked.CompareExchange(ref this.connectFinished, 1, 0) != 0)
+				return;
 
 			// AsyncState holds session, callback and state in that order, as built by
 			// ConnectInternal.
@@ -532,7 +542,7 @@ namespace Briderix.Mail {
 			TcpAsyncCallback callback = ((object[])state)[0] as TcpAsyncCallback;
 
 			//verify we're expired
-			if(!this.Socket.Connected) {
+			if(this.Socket != null && !this.Socket.Connected && Interlocked.CompareExchange(ref this.connectFinished, 1, 0) == 0) {
 
 				//abort this socket
 				try {
@@ -1010,9 +1020,6 @@ namespace Briderix.Mail {
 					//perform the read
 					Data data = Read(buffer, offset, count);
 
-					//raise the log event
-					OnLog(new DataEventArgs(data, null, null));
-
 					//give the data back to callback
 					callback(this, data, null, state);
 
@@ -1071,9 +1078,6 @@ namespace Briderix.Mail {
 
 						//perform the read
 						Data data = Read(buffer, offset, count);
-
-						//raise the log event
-						OnLog(new DataEventArgs(data, null, null));
 
 						//give the data back to callback
 						callback(this, data, null, state);
