@@ -272,6 +272,15 @@ namespace ImapCommands
         }
 
 		/// <summary>
+		/// Throws when the status has the error bit set; informational codes pass.
+		/// </summary>
+		private static void CheckStatus(SecErr status)
+		{
+			if (((uint)status & 0x80000000u) != 0)
+				throw new System.ComponentModel.Win32Exception(unchecked((int)status));
+		}
+
+		/// <summary>
 		/// Returns the SSPI status without acting on it, so the caller decides what a failure
 		/// means.
 		/// </summary>
@@ -323,7 +332,7 @@ namespace ImapCommands
 				// Using username + password, domain
 				SEC_WINNT_AUTH_IDENTITY identity;
 				identity.Domain = domain;
-				identity.DomainLength = domain.Length;
+				identity.DomainLength = domain == null ? 0 : domain.Length;
 				identity.User = username;
 				identity.UserLength = username == null ? 0 : username.Length;
 				identity.Password = password;
@@ -349,7 +358,7 @@ namespace ImapCommands
                 packages.Add(new SecBuffer(SecBufferType.Token, null));
 
 				SecBufferDesc fromClient = packages.Encode();
-				Initialize(ref cred, target, out ctx, out fromClient);
+				CheckStatus(Initialize(ref cred, target, out ctx, out fromClient));
 
 				packages.Decode(ref fromClient);
 
@@ -379,7 +388,7 @@ namespace ImapCommands
 				SecBufferDesc secBufferDesc = packages.Encode();
 				SecBufferDesc secBufferDesc2 = packages2.Encode();
 
-				Challenge(ref cred, ref ctx, ref secBufferDesc, out secBufferDesc2);
+				CheckStatus(Challenge(ref cred, ref ctx, ref secBufferDesc, out secBufferDesc2));
 				packages2.Decode(ref secBufferDesc2);
 
 				return Convert.ToBase64String(packages2[0].Buffer);
@@ -398,7 +407,7 @@ namespace ImapCommands
                 packages.Add(new SecBuffer(SecBufferType.Data, null));
 
 				SecBufferDesc secBufferDesc = packages.Encode();
-				SspiHandles.DecryptMessage(ref ctx, ref secBufferDesc, 0, IntPtr.Zero);
+				CheckStatus((SecErr)SspiHandles.DecryptMessage(ref ctx, ref secBufferDesc, 0, IntPtr.Zero));
 				packages.Decode(ref secBufferDesc);
 				using (SecBufferList packages2 = new SecBufferList())
 				{
@@ -411,7 +420,7 @@ namespace ImapCommands
 
 					// 0x80000001 requests a wrap without encryption, giving an integrity-only
 					// message.
-					SspiHandles.EncryptMessage(ref ctx, 0x80000001u, ref secBufferDesc2, 0);
+					CheckStatus((SecErr)SspiHandles.EncryptMessage(ref ctx, 0x80000001u, ref secBufferDesc2, 0));
 					packages2.Decode(ref secBufferDesc2);
 
 					// The response is the token followed by the data, with the padding buffer left
