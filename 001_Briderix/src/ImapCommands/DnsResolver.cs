@@ -6,6 +6,7 @@ using System.Text;
 using System.Collections.Generic;
 using System.Security;
 using System.Security.Permissions;
+using System.Security.Cryptography;
 using IPEndPoint = Briderix.Mail.IPEndPoint;
 
 namespace ImapCommands {
@@ -117,7 +118,9 @@ namespace ImapCommands {
 
             DnsMessage dp = new DnsMessage();
 
-            dp.transactionId = 1;
+            byte[] id = new byte[2];
+            RandomNumberGenerator.Create().GetBytes( id );
+            dp.transactionId = ( id[0] << 8 ) | id[1];
 
             dp.Request = request;
             dp.RecursionDesired = true;
@@ -128,17 +131,41 @@ namespace ImapCommands {
 
             EndPoint Server = new IPEndPoint( new IPAddress( 0 ), 0 );
 
-            Socket.SendTo( dp.ToBytes(), remoteEndPoint );
+            byte[] query = dp.ToBytes();
 
-            try {
-                Socket.ReceiveFrom( buffer, ref Server );
-            } catch( Exception ex ) {
-                throw new IOException( Briderix.Mail.strings.DnsException, ex );
+            Socket.SendTo( query, remoteEndPoint );
+
+            DateTime deadline = DateTime.UtcNow.AddMilliseconds( Socket.ReceiveTimeout );
+
+            while( true ) {
+                int received;
+
+                try {
+                    received = Socket.ReceiveFrom( buffer, ref Server );
+                } catch( Exception ex ) {
+                    throw new IOException( Briderix.Mail.strings.DnsException, ex );
+                }
+
+                if( IsReplyTo( query, buffer, received ) && Server.Serialize().Equals( remoteEndPoint.Serialize() ) ) break;
+
+                if( Socket.ReceiveTimeout > 0 && DateTime.UtcNow >= deadline ) {
+                    throw new IOException( Briderix.Mail.strings.DnsException );
+                }
             }
 
             DnsMessage dpr = new DnsMessage();
 
             return dpr.ParseResponse( request, buffer );
+        }
+
+        private static bool IsReplyTo( byte[] query, byte[] reply, int length ) {
+            if( length < query.Length || reply[0] != query[0] || reply[1] != query[1] || ( reply[2] & 0x80 ) == 0 ) return false;
+
+            for( int i = 12; i < query.Length; i++ ) {
+                if( reply[i] != query[i] ) return false;
+            }
+
+            return true;
         }
 
         private enum DnsType {
@@ -187,7 +214,7 @@ namespace ImapCommands {
                     if( !IPv6 ) {
                         buffer = new byte[ Request.Length + headerLength + 6 + ARPA_In_Addr.Length ];
                     } else {
-                        buffer = new byte[ 72 + 1 + 6 + ARPA_IP6.Length ];
+                        buffer = new byte[ 63 + headerLength + 6 + ARPA_IP6.Length ];
                     }
                 } else buffer = new byte[ Request.Length + headerLength + 6 ];
 
@@ -265,10 +292,21 @@ namespace ImapCommands {
                 string[] splits = Request.Split( ":".ToCharArray(), StringSplitOptions.None );
                 StringBuilder builder = new StringBuilder();
 
+                int filled = 0;
+                bool expanded = false;
+
+                foreach( string part in splits ) {
+                    if( !string.IsNullOrEmpty( part ) ) filled++;
+                }
+
                 for( int pass = splits.Length - 1; pass > -1; pass-- ) {
                     if( string.IsNullOrEmpty( splits[pass] ) ) {
-                        for( int sdb = 8 - ( splits.Length - 1 ), add = 0; add < sdb; add++ ) {
-                            builder.Append( "0.0.0.0." );
+                        if( !expanded ) {
+                            for( int sdb = 8 - filled, add = 0; add < sdb; add++ ) {
+                                builder.Append( "0.0.0.0." );
+                            }
+
+                            expanded = true;
                         }
 
                         continue;
