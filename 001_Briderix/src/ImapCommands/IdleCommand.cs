@@ -23,8 +23,8 @@ namespace ImapCommands
 
 		internal override void Prepare()
 		{
-			// The old timeout is saved before the capability check, so a throw here leaves the
-			// timeout at 0.
+			// The old timeout is saved before the capability check, and restored if the
+			// check throws.
 			m_PrevTimeout = this.Client.Connection.SocketOption.ReceiveTimeout;
 			this.Client.Connection.SocketOption.ReceiveTimeout = 0;
 			bool flag = false;
@@ -37,6 +37,7 @@ namespace ImapCommands
 			}
 			if (!flag)
 			{
+				this.Client.Connection.SocketOption.ReceiveTimeout = m_PrevTimeout;
 				throw new NotSupportedException(strings.IdleNotSupported);
 			}
 		}
