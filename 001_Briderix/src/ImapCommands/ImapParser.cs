@@ -297,7 +297,7 @@ namespace ImapCommands
 			if (data.StartsWith(text3))
 			{
                 int num3 = GetParenGroup(data, ref token);
-				return data.Substring(num3 + text4.Length);
+				return (num3 == -1) ? data : data.Substring(num3);
 			}
 			if (data.StartsWith(text5))
 			{
