@@ -142,7 +142,7 @@ namespace ImapCommands
 				}
 				string text2;
 				CultureInfo invariantCulture;
-				if (!string.IsNullOrEmpty(match.Groups[2].Value))
+				if (!string.IsNullOrEmpty(match.Groups[2].Value) && !string.Equals(match.Groups[2].Value, "NIL", StringComparison.OrdinalIgnoreCase))
 				{
 					char c = match.Groups[2].Value[0];
 					if (Client.Delimiter != c)
