@@ -288,6 +288,30 @@ namespace NormeVik.Tests.Mail
         }
 
         [Fact]
+        public void ImapSearchWithoutMatchReturnsNoMessages()
+        {
+            using (Peer peer = new Peer("* OK IMAP4rev1 ready\r\n", (p, line) =>
+            {
+                string tag = line.Substring(0, line.IndexOf(' '));
+                string command = line.Substring(tag.Length + 1);
+                if (command == "LIST \"\" \"%\"") return "* LIST (\\HasNoChildren) \"/\" \"INBOX\"\r\n" + tag + " OK done\r\n";
+                if (command == "EXAMINE \"INBOX\"") return "* 1 EXISTS\r\n" + tag + " OK [READ-ONLY] done\r\n";
+                if (command.StartsWith("SEARCH ")) return "* SEARCH\r\n" + tag + " OK done\r\n";
+                if (command == "LOGOUT") p.Closing = true;
+                return tag + " OK done\r\n";
+            }))
+            {
+                Imap imap = Behind.Imap(peer.Port);
+                imap.Connect();
+                imap.Authenticate();
+                Mailbox inbox = imap.Mailboxes["INBOX"];
+                inbox.AppendMessage(Behind.ImapMessage(inbox, 1));
+                Assert.Empty(inbox.Search(new[] { new ImapSearchParameter(ImapCriterion.Subject, "kakou") }));
+                imap.Close();
+            }
+        }
+
+        [Fact]
         public void MimeRoundTripKeepsHeadersPartsAndAttachment()
         {
             MailMessage m = Build();

@@ -204,6 +204,7 @@ namespace ImapCommands
 			: base("COPY", source)
 		{
 			this.target = target;
+			this.messages = source.ToArray();
 		}
 
 		public CopyCommand(Briderix.Mail.ImapMessage msg, Briderix.Mail.Mailbox target)
@@ -754,14 +755,14 @@ namespace ImapCommands
 		{
 			// The untagged SEARCH line holds space-separated sequence numbers that start at 1.
 			// Each is mapped to the local message at number-1, so the local list must be in server
-			// order and cover every match. An empty result line would make Split yield "" and
-			// int.Parse throw.
+			// order and cover every match. Empty entries are skipped, so an empty result line adds
+			// nothing.
 			if (data.ResponseType == Briderix.Mail.ImapResponseType.Data && data.Operation == "SEARCH")
 			{
 				string[] array = data.Explanation.Split(new char[]
 				{
 					' '
-				});
+				}, System.StringSplitOptions.RemoveEmptyEntries);
 				string[] array2 = array;
 				for (int i = 0; i < array2.Length; i++)
 				{
