@@ -96,12 +96,22 @@ namespace ImapCommands
 				{
 					if (!this.writtenFooter)
 					{
+						this.leftOvers.SetLength(0L);
 						foreach (byte b in endCommand)
 						{
-							buffer[offset] = b;
-							offset++;
-							amountRead++;
+							if (count > 0)
+							{
+								buffer[offset] = b;
+								offset++;
+								count--;
+								amountRead++;
+							}
+							else
+							{
+								this.leftOvers.WriteByte(b);
+							}
 						}
+						this.leftOvers.Position = 0L;
 						this.writtenFooter = true;
 					}
 					return amountRead;
