@@ -394,8 +394,12 @@ namespace VELMEDOR.NormeVik
 
                     // The real field count is passed so that short rows can be detected. Columns
                     // beyond it stay null in drNew.
-                    IsErrData(drNew, strLine.Length);
+                    if (!IsErrData(drNew, strLine.Length))
+                    {
+                        _dtFile.Rows.Add(drNew);
+                    }
                 }
+                _dtRet = _dtFile;
             }
             catch (Exception ex)
             {
