@@ -12,7 +12,7 @@ namespace VELMEDOR.NormeVik
     public class ComboBoxPlus : ComboBox
     {
         private ComboBoxStyle _dropDownStyle = ComboBoxStyle.DropDown;
-        private bool _causesValidation;
+        private bool _causesValidation = true;
         private bool _readOnly;
         private Color _readOnlyBackColor = SystemColors.Control;
         private Color _readOnlyForeColor = SystemColors.WindowText;
