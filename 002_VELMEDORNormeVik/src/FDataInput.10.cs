@@ -404,7 +404,7 @@ namespace VELMEDOR.NormeVik
             StringBuilder sb = new StringBuilder();
             try
             {
-                string strFilter = "AM43002= " + strHinsyu + " AND AM43003=  " + strKei + " AND AM43004= " + strKyoudo;
+                string strFilter = "AM43002= '" + strHinsyu + "' AND AM43003=  '" + strKei + "' AND AM43004= '" + strKyoudo + "'";
                 if (ds.Tables["AM43GKYO"].Select(strFilter).Length != 0)
                 {
                     bRet = true;

@@ -64,7 +64,7 @@ namespace NormeVik.Tests.LedgerList
             Sql("DELETE FROM AM43GKYO WHERE AM43001 IN " + sites);
             Sql("DELETE FROM AM05GENB WHERE AM05003 LIKE 'LL一覧テスト%'");
             Sql("DELETE FROM AM30HINS WHERE AM30001 = '991'");
-            Sql("DELETE FROM AM31KYOD WHERE AM31001 = '00395'");
+            Sql("DELETE FROM AM31KYOD WHERE AM31001 IN ('00395', 'L395A')");
             Sql("DELETE FROM AM32KEIM WHERE AM32001 IN ('047', '057')");
             Sql("DELETE FROM AM22KAIM WHERE AM22001 = 'L00001'");
             Sql("DELETE FROM AM23BUIM WHERE AM23001 = 1 AND AM23002 = 'L01'");
@@ -247,6 +247,26 @@ namespace NormeVik.Tests.LedgerList
             int no = (int)listed[0];
             Assert.Equal(4m, Dec("SELECT COUNT(*) FROM AD02KAKM WHERE AD02001 = ?", no));
             Assert.Equal(0m, Dec("SELECT COUNT(*) FROM AD01KAKH WHERE AD01001 IN (?, " + _no2 + ")", _no1));
+        }
+
+        [Fact]
+        public void SavesRowsOfAnAlphanumericMaterialCode()
+        {
+            Sql("INSERT INTO AM31KYOD VALUES ('L395A', 'SD395A', 0, 0)");
+            Sql("INSERT INTO AM43GKYO VALUES (?, '991', '047', 'L395A', 1, NULL)", _site);
+            Sql("UPDATE AD02KAKM SET AD02020 = 'L395A' WHERE AD02001 = ? AND AD02021 = '047'", _no1);
+            Select(_no1);
+            // 入力完了で現場鋼種の確認(CM00276)に止まらずに登録する
+            FDataInput edit = null;
+            DriveDataInput("btnEdit_Click", input =>
+            {
+                edit = input;
+                Field<CheckBox>(input, "chkHannyuuBi").Checked = true;
+                Field<DateTimePicker>(input, "dtpHannyuuBi").Value = DateTime.Today.AddDays(5);
+                Field<TextBox>(input, "txtToki").Text = "10";
+                Field<TextBox>(input, "txtBun").Text = "00";
+            }, "btnOK_Click");
+            Assert.Equal(new ErrorMessage("CM00103").ErrorMsg, LastMessage(edit));
         }
 
         [Fact]
