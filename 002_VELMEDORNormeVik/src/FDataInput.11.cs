@@ -89,11 +89,11 @@ namespace VELMEDOR.NormeVik
             // 移動元フォルダのファイルを移動先フォルダへコピー
             for (int i = 0; i < sFilePaths.Length; i++)
             {
-                // Each file's full path has the source folder swapped for the destination folder
-                // by plain string replacement, so the copy keeps its file name. Only files
+                // Each file is copied into the destination folder under its own file name,
+                // so the copy keeps its file name. Only files
                 // directly in the source folder with a .jpg extension are taken, and an existing
                 // file of the same name at the destination is overwritten.
-                File.Copy(sFilePaths[i], sFilePaths[i].Replace(strNewPath, strOldPath), true);
+                File.Copy(sFilePaths[i], Path.Combine(strOldPath, Path.GetFileName(sFilePaths[i])), true);
 
                 //一時フォルダのファイルを削除
                 if (!PFunc.IsEmpty(strTemp) & bFlag)
