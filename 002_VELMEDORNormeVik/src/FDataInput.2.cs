@@ -698,7 +698,7 @@ namespace VELMEDOR.NormeVik
 
                                     // The numbering continues from the kept rows. For example, 3
                                     // kept rows means the first file row becomes row 4.
-                                    int nRow = lstProcessDetailDataOld.Count - 1;
+                                    int nRow = lstProcessDetailDataOld.Count;
                                     foreach (DataRow drDetail in dtDetail.Rows)
                                     {
                                         DetailRow drInput = new DetailRow();
@@ -718,22 +718,6 @@ namespace VELMEDOR.NormeVik
                                         else
                                         {
                                             drInput.InversionKbn = 0;
-                                        }
-
-                                        // コメントコード
-                                        foreach (DictionaryEntry de in _htBikouMst)
-                                        {
-                                            DataRow drBikou = (DataRow)de.Value;
-                                            if (PFunc.ObjectToString(drBikou["AM13001"]) == "3"
-                                                && PFunc.ObjectToString(drBikou["AM13003"]).Trim() == drInput.Comment.Trim())
-                                            {
-                                                drInput.CommentCD = PFunc.ObjectToString(drBikou["AM13002"]);
-                                            }
-                                            else if (PFunc.ObjectToString(drBikou["AM13001"]) == "4"
-                                                && PFunc.ObjectToString(drBikou["AM13003"]).Trim() == drInput.Comment2.Trim())
-                                            {
-                                                drInput.CommentCD2 = PFunc.ObjectToString(drBikou["AM13002"]);
-                                            }
                                         }
 
                                         // 使用工具情報
@@ -760,10 +744,9 @@ namespace VELMEDOR.NormeVik
                                         // 工具11～工具15
                                         for (int i = 10; i < 15; i++)
                                         {
-                                            // Only a 25-column detail table carries tools 11 to
-                                            // 15, in columns D25 to D29. Any other width leaves
-                                            // those tools at 0.
-                                            if (dtDetail.Columns.Count == 25)
+                                            // Tools 11 to 15 are carried in columns D25 to D29.
+                                            // A table without the column leaves that tool at 0.
+                                            if (dtDetail.Columns.Contains(string.Format("D{0:00}", i + 15)))
                                             {
                                                 nUsingInfo[i].CutSize = PFunc.ObjectToInt(drDetail[string.Format("D{0:00}", i + 15)]);
                                             }
@@ -795,6 +778,22 @@ namespace VELMEDOR.NormeVik
                                                 {
                                                     continue;
                                                 }
+                                            }
+                                        }
+
+                                        // コメントコード
+                                        foreach (DictionaryEntry de in _htBikouMst)
+                                        {
+                                            DataRow drBikou = (DataRow)de.Value;
+                                            if (PFunc.ObjectToString(drBikou["AM13001"]) == "3"
+                                                && PFunc.ObjectToString(drBikou["AM13003"]).Trim() == drInput.Comment.Trim())
+                                            {
+                                                drInput.CommentCD = PFunc.ObjectToString(drBikou["AM13002"]);
+                                            }
+                                            else if (PFunc.ObjectToString(drBikou["AM13001"]) == "4"
+                                                && PFunc.ObjectToString(drBikou["AM13003"]).Trim() == PFunc.ObjectToString(drInput.Comment2).Trim())
+                                            {
+                                                drInput.CommentCD2 = PFunc.ObjectToString(drBikou["AM13002"]);
                                             }
                                         }
 
