@@ -233,7 +233,7 @@ namespace VELMEDOR.NormeVik
 
                 String strMaxPadNum = "";
                 // Only rows with a shape code count as edited data. The highest end-part number
-                // among them is kept as an ordinal string comparison, so "9" sorts above "10".
+                // among them is kept, compared as a number, so "10" ranks above "9".
                 for (int nfor = 0; nfor < nDetailRecordCnt; nfor++)
                 {
 
@@ -241,9 +241,7 @@ namespace VELMEDOR.NormeVik
                     if (!PFunc.IsEmpty(drFor.KeijyouCD))
                     {
                         boolFormClear = true;
-                        // HantiNo is compared as a string, so a null HantiNo on a row that has a
-                        // shape code would throw here.
-                        if (drFor.HantiNo.CompareTo(strMaxPadNum) > 0)
+                        if (PFunc.ObjectToInt(drFor.HantiNo) > PFunc.ObjectToInt(strMaxPadNum))
                         {
                             strMaxPadNum = drFor.HantiNo;
                         }

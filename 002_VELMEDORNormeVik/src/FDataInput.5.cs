@@ -489,10 +489,9 @@ namespace VELMEDOR.NormeVik
                                     }
                                     else
                                     {
-                                        // Unticked rows are also emptied here. In a conditional
-                                        // merge this means only the merged totals stay in the
-                                        // list.
-                                        lst[i1] = new DetailRow();
+                                        // Unticked rows are kept as they are. In a conditional
+                                        // merge they stay in the list next to the merged totals.
+                                        lst[i1] = row2;
                                     }
                                 }
                             }
@@ -746,9 +745,8 @@ namespace VELMEDOR.NormeVik
                     DetailRow drTemp = (DetailRow)lst[i];
                     if (!PFunc.IsEmpty(drTemp.KeijyouCD))
                     {
-                        // HantiNo is compared as a string, so the largest value is lexical. "9"
-                        // ranks above "10" unless the values are zero-padded.
-                        if (drTemp.HantiNo.CompareTo(strMaxHantiNo) > 0)
+                        // HantiNo is compared as a number, so "10" ranks above "9".
+                        if (PFunc.ObjectToInt(drTemp.HantiNo) > PFunc.ObjectToInt(strMaxHantiNo))
                         {
                             strMaxHantiNo = drTemp.HantiNo;
                         }

@@ -270,6 +270,25 @@ namespace NormeVik.Tests.LedgerList
         }
 
         [Fact]
+        public void SumOfTickedRowsKeepsTheUntickedRows()
+        {
+            // 加工帳 1 の2行のうち1行だけにチェックを付けて集計する
+            Select(_no1);
+            ArrayList rows = null;
+            DriveDataInput("btnEdit_Click", input =>
+            {
+                rows = Field<DetailInput>(input, "detailInput").GetDetail();
+                ((DetailRow)rows[0]).Check = true;
+            }, "btnSum_Click");
+            int kept = 0;
+            foreach (DetailRow row in rows)
+            {
+                kept += string.IsNullOrEmpty(row.KeijyouCD) ? 0 : 1;
+            }
+            Assert.Equal(2, kept);
+        }
+
+        [Fact]
         public void CloseAfterNoClosesTheEntryScreen()
         {
             // 新規入力で工区を入れ、閉じるボタンで閉じて「保存しますか？」に「いいえ」と答えると閉じる
