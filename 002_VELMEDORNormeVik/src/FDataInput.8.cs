@@ -783,6 +783,7 @@ namespace VELMEDOR.NormeVik
             catch (Exception ex)
             {
                 Log.WriteExceptionLog(ex);
+                return false;
             }
             finally
             {
