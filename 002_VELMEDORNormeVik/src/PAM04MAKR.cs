@@ -69,9 +69,10 @@ namespace VELMEDOR.NormeVik
             }
             catch (Exception Exp)
             {
-                // An exception while loading is only logged, so the dialog still opens, possibly
-                // with the screen left cleared.
+                // An exception while loading is logged and the dialog is closed, so it does not
+                // open with the screen left cleared.
                 Log.WriteExceptionLog(Exp);
+                this.Close();
             }
         }
 
@@ -149,6 +150,15 @@ namespace VELMEDOR.NormeVik
             catch (Exception Exp)
             {
                 Log.WriteExceptionLog(Exp);
+                //登録/更新失敗メッセージ表示
+                if (AM04DC != null && AM04DC.IsNew)
+                {
+                    this.SetMessage("CM00603", MSG_CAPTION, null, "cmbBikoKind", "Error");
+                }
+                else
+                {
+                    this.SetMessage("CM00605", MSG_CAPTION, null, "txtBikoName", "Error");
+                }
             }
             finally
             {
