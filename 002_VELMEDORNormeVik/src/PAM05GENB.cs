@@ -26,6 +26,7 @@ namespace VELMEDOR.NormeVik {
         private string _strAM05013 = "";                   // 登録時の棟名
         private string _strAM05014 = "";                   // 棟名
         private string _strAM05016 = "";                   // ユーザ側ID
+        private bool _bGenbaCDIsUserID = false;            // 現場コード欄にユーザ側IDを表示中
         private string[] _strCols = { "担当者コード", "担当者名", "連絡電話番号" };
         private string[] _strNames = { "AM10002", "AM10003", "AM10004" };
         private int[] _nWidths = { 0, 95, 80 };
@@ -508,6 +509,7 @@ namespace VELMEDOR.NormeVik {
                                 }
 
                                 this.txtGenbaCD.Text = ini.IniReadValue("GENBA", "GENBACD", "");
+                                this._bGenbaCDIsUserID = false;
                                 this.txtGenba.Text = ini.IniReadValue("GENBA", "GENBA", "");
                                 this.txtTou.Text = ini.IniReadValue("GENBA", "TOHNAME", "");
 
@@ -782,7 +784,7 @@ namespace VELMEDOR.NormeVik {
                 // 現場マスタ格納
                 AM05GENBDC dc = new AM05GENBDC();
                 dc.AM05001 = PFunc.ObjectToInt(this._strGenbaCD);
-                dc.AM05002 = this.txtGenbaCD.Text;
+                dc.AM05002 = this._bGenbaCDIsUserID ? "" : this.txtGenbaCD.Text;
                 dc.AM05003 = this.txtGenba.Text;
                 dc.AM05004 = this.txtTou.Text;
                 dc.AM05005 = this.cboZenekon.Text;
@@ -1056,19 +1058,19 @@ namespace VELMEDOR.NormeVik {
                 C1FlexGrid fgd = (C1FlexGrid)(Control)sender;
 
                 if (e.Row >= fgd.Rows.Fixed) {
-                    // Only odd columns (the check cells) can be edited. Clicking a checked cell
-                    // unchecks the other checks in that row, so at most one check per row stays
-                    // on. Clicking an unchecked cell checks it. Cells with CheckEnum.None, and all
-                    // other columns, cancel the edit.
+                    // Only odd columns (the check cells) can be clicked. Clicking a check cell
+                    // checks it and unchecks the other checks in that row, so exactly one check
+                    // per row stays on. Cells with CheckEnum.None, and all other columns, cancel
+                    // the edit.
                     if (e.Col > 0 && e.Col % 2 == 1) {
-                        if (fgd.GetCellCheck(e.Row, e.Col) == CheckEnum.Checked) {
+                        if (fgd.GetCellCheck(e.Row, e.Col) == CheckEnum.Checked || fgd.GetCellCheck(e.Row, e.Col) == CheckEnum.Unchecked) {
                             for (int i = 1; i < fgd.Cols.Count; i++) {
                                 if (i % 2 == 1 && i != e.Col && fgd.GetCellCheck(e.Row, i) == CheckEnum.Checked) {
                                     fgd.SetCellCheck(e.Row, i, CheckEnum.Unchecked);
                                 }
                             }
-                        } else if (fgd.GetCellCheck(e.Row, e.Col) == CheckEnum.Unchecked) {
                             fgd.SetCellCheck(e.Row, e.Col, CheckEnum.Checked);
+                            e.Cancel = true;
                         } else { e.Cancel = true; }
                     } else { e.Cancel = true; }
                 }
@@ -1235,6 +1237,7 @@ namespace VELMEDOR.NormeVik {
                         // 現場コードが空の場合はユーザ側IDを表示する
                         this.txtGenbaCD.Text = PFunc.ObjectToString(dr["AM05002"]).Trim() == "" ? PFunc.ObjectToString(dr["AM05016"]).Trim() : PFunc.ObjectToString(dr["AM05002"]);
                         this._strAM05016 = PFunc.ObjectToString(dr["AM05016"]).Trim();
+                        this._bGenbaCDIsUserID = PFunc.ObjectToString(dr["AM05002"]).Trim() == "";
 
                         this.txtGenba.Text = PFunc.ObjectToString(dr["AM05003"]);
                         this.txtTou.Text = PFunc.ObjectToString(dr["AM05004"]);
