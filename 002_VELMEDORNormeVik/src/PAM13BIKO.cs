@@ -67,12 +67,12 @@ namespace VELMEDOR.NormeVik
                 // コンボボックスデータ取得。
                 this.SetKindList();
 
-                // For a new entry, the caller's Kind picks the combo entry: 3 selects the first
+                // For a new entry, the caller's Kind picks the combo entry: 0 or 3 selects the first
                 // item and 4 the second. Any other Kind leaves the selection as it is.
                 if (this.AM13DC.IsNew)
                 {
 
-                    if (this.AM13DC.Kind == 3)
+                    if (this.AM13DC.Kind == 0 || this.AM13DC.Kind == 3)
                     {
                         this.cmbBikoKind.SelectedIndex = 0;
                     }
