@@ -437,19 +437,25 @@ namespace VELMEDOR.NormeVik
 
                                 ItemStruct selList = new ItemStruct();
                                 // arlSelect was filled from the grid's data rows before the dialog
-                                // opened, so this index assumes the dialog returns no more entries
-                                // than the grid held. If OutKei is longer, arlSelect[i] throws,
-                                // the catch only logs it, and the grid is left part-filled.
-                                selList = (ItemStruct)arlSelect[i];
+                                // opened. The entry with the same diameter code is used; a
+                                // diameter that the grid did not hold keeps empty lengths.
+                                foreach (ItemStruct prevItem in arlSelect)
+                                {
+                                    if (PFunc.ObjectToString(prevItem.Code) == PFunc.ObjectToString(Option.Code))
+                                    {
+                                        selList = prevItem;
+                                        break;
+                                    }
+                                }
                                 // １素材取得キー設定
                                 this.fgdRemnant.SetData(nRowNo, "ROWNO", nRowNo);
                                 this.fgdRemnant.SetData(nRowNo, "KEICD", Option.Code);
                                 this.fgdRemnant.SetData(nRowNo, "KEI", Option.Name);
 
                                 // A checked material type takes the length the dialog returned. An
-                                // unchecked type keeps the length it had in the same row position
-                                // before the dialog, so entries are matched by position, not by
-                                // diameter code.
+                                // unchecked type keeps the length it had for the same diameter
+                                // before the dialog, so entries are matched by diameter code, not
+                                // by position.
                                 if (isZai)
                                 {
                                     this.fgdRemnant.SetData(nRowNo, "LENGTH1", Option.Length1);

@@ -90,14 +90,21 @@ namespace VELMEDOR.NormeVik
                                 item = (ItemStruct)f.OutKei[g];
                                 ItemStruct item2;
                                 item2 = default(ItemStruct);
-                                item2 = (ItemStruct)arrDefKei[g];
+                                foreach (ItemStruct defItem in arrDefKei)
+                                {
+                                    if (defItem.Code == item.Code)
+                                    {
+                                        item2 = defItem;
+                                        break;
+                                    }
+                                }
 
                                 this.fgdRemnant.SetData(i, "ROWNO", i);
                                 this.fgdRemnant.SetData(i, "KEICD", item.Code);
                                 this.fgdRemnant.SetData(i, "KEI", item.Name);
                                 // A length column takes the dialog's value only when its product
-                                // type is active; otherwise the earlier value at the same index is
-                                // kept.
+                                // type is active; otherwise the earlier value of the same diameter
+                                // code is kept.
                                 if (zairai)
                                 {
                                     this.fgdRemnant.SetData(i, "LENGTH1", item.Length1);

@@ -2,7 +2,9 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
 using VELMEDOR.DINServerObject;
 using VELMEDOR.NCFrameWork;
 using VELMEDOR.NormeVik;
@@ -53,6 +55,7 @@ namespace NormeVik.Tests.Dialogs
             Sql("DELETE FROM AM36KLBL WHERE AM36001 = '2601'");
             Sql("DELETE FROM AM34KYOC WHERE AM34001 = '2601'");
             Sql("DELETE FROM AM33KEIJ WHERE AM33001 = '2601'");
+            Sql("DELETE FROM AM32KEIM WHERE AM32001 IN ('9A1', '9A2')");
             foreach (string[] hinsyu in Hinsyu)
             {
                 Sql("DELETE FROM AM30HINS WHERE AM30001 = ? AND AM30002 = ?", hinsyu[0], hinsyu[1]);
@@ -89,6 +92,43 @@ namespace NormeVik.Tests.Dialogs
             {
                 Assert.Equal("2601.jpg", Field<TextBox>(form, "txtFilePath").Text);
                 Assert.NotNull(Field<PictureBox>(form, "picImage").Image);
+            }
+        }
+
+        /// <summary>径を追加しても、チェックしていない品種の余長はその径の行に残る(径の数が増えても追加は止まらない)</summary>
+        [Fact]
+        public void AddingDiametersKeepsTheUncheckedTypesLengthOnItsOwnDiameter()
+        {
+            Sql("INSERT INTO AM32KEIM VALUES ('9A1', 'D9A1', 0, 1.0, 1, 0), ('9A2', 'D9A2', 0, 1.0, 2, 0)");
+            Sql("INSERT INTO AM34KYOC VALUES ('2601', '002', '9A2', 700)");
+            using (PAM33KEIJ_New form = Open("2601"))
+            {
+                CheckedListBox hinsyu = Field<CheckedListBox>(form, "clbHinsyu");
+                hinsyu.Items[0] = "在来";
+                hinsyu.SetItemChecked(0, true);
+                bool pressed = false;
+                using (Timer timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                        {
+                            if (f is PKeiCDOption && f.Visible && !pressed)
+                            {
+                                pressed = true;
+                                f.BeginInvoke(new Action(() => typeof(PKeiCDOption).GetMethod("btnDo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty })));
+                            }
+                        }
+                    };
+                    timer.Start();
+                    Handle(form, "btnAdd_Click");
+                }
+                C1FlexGrid grid = Field<C1FlexGrid>(form, "fgdRemnant");
+                int row1 = grid.FindRow("9A1", 2, grid.Cols["KEICD"].Index, false);
+                int row2 = grid.FindRow("9A2", 2, grid.Cols["KEICD"].Index, false);
+                Assert.True(row1 >= 2 && row2 >= 2);
+                Assert.Equal(0, Convert.ToInt32(grid.GetData(row1, "LENGTH2")));
+                Assert.Equal(700, Convert.ToInt32(grid.GetData(row2, "LENGTH2")));
             }
         }
     }
