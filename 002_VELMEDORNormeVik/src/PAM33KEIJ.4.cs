@@ -974,24 +974,24 @@ namespace VELMEDOR.NormeVik
         /// <summary>
         /// ItemCheck fires before the check state changes. GetItemChecked still returns the old
         /// state, so "not checked" here means the item is being checked. The column used is the
-        /// selected item, not e.Index.
+        /// item being toggled, e.Index, whichever item is selected.
         /// </summary>
         private void clbHinsyu_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            if (this.clbHinsyu.SelectedIndex >= 0)
+            if (e.Index >= 0)
             {
-                if (!this.clbHinsyu.GetItemChecked(this.clbHinsyu.SelectedIndex))
+                if (!this.clbHinsyu.GetItemChecked(e.Index))
                 {
-                    this.fgdRemnant.Cols[3 + this.clbHinsyu.SelectedIndex].AllowEditing = true;
+                    this.fgdRemnant.Cols[3 + e.Index].AllowEditing = true;
                 }
                 else
                 {
                     // When a product type is unchecked, its remnant column is locked and every
                     // data row, starting after the two fixed rows, is set to 0.
-                    this.fgdRemnant.Cols[3 + this.clbHinsyu.SelectedIndex].AllowEditing = false;
+                    this.fgdRemnant.Cols[3 + e.Index].AllowEditing = false;
                     for (int i = 2; i < this.fgdRemnant.Rows.Count; i++)
                     {
-                        this.fgdRemnant.SetData(i, 3 + this.clbHinsyu.SelectedIndex, 0);
+                        this.fgdRemnant.SetData(i, 3 + e.Index, 0);
                     }
                 }
             }

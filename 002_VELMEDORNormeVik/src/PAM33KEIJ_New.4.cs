@@ -1158,25 +1158,25 @@ namespace VELMEDOR.NormeVik
 
         /// <summary>
         /// ItemCheck fires before the check state changes, so GetItemChecked still returns the old
-        /// state. An item that was not checked is becoming checked. The handler uses SelectedIndex,
-        /// not e.Index, so it assumes the item being toggled is the selected one.
+        /// state. An item that was not checked is becoming checked. The handler uses e.Index, the
+        /// item being toggled, whichever item is selected.
         /// </summary>
         private void clbHinsyu_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            if (clbHinsyu.SelectedIndex >= 0)
+            if (e.Index >= 0)
             {
-                if (!clbHinsyu.GetItemChecked(clbHinsyu.SelectedIndex))
+                if (!clbHinsyu.GetItemChecked(e.Index))
                 {
-                    fgdRemnant.Cols[3 + clbHinsyu.SelectedIndex].AllowEditing = true;
+                    fgdRemnant.Cols[3 + e.Index].AllowEditing = true;
                 }
                 else
                 {
-                    fgdRemnant.Cols[3 + clbHinsyu.SelectedIndex].AllowEditing = false;
+                    fgdRemnant.Cols[3 + e.Index].AllowEditing = false;
                     // When a type is unchecked, every data row's value in its column is set to 0.
                     // The header rows 0 and 1 are skipped.
                     for (int i = 2; i < fgdRemnant.Rows.Count; i++)
                     {
-                        fgdRemnant.SetData(i, 3 + clbHinsyu.SelectedIndex, 0);
+                        fgdRemnant.SetData(i, 3 + e.Index, 0);
                     }
                 }
             }
