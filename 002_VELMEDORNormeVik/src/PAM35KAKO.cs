@@ -75,7 +75,7 @@ namespace VELMEDOR.NormeVik
                 DoActionF11();
 
                 // AM35DC must be set before Load; a null value throws here and the catch below
-                // only logs it, leaving the form open with cleared fields.
+                // logs it, shows the error and closes the form.
                 if (!AM35DC.IsNew)
                 {
                     //更新の場合データセットする
@@ -91,6 +91,8 @@ namespace VELMEDOR.NormeVik
             catch (Exception ex)
             {
                 Log.WriteExceptionLog(ex);
+                nctrl.MessageBox.Show(ex.Message, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Close();
             }
         }
 
@@ -144,8 +146,8 @@ namespace VELMEDOR.NormeVik
                 tmpAM35DC.AM35003 = strKind;
 
 
-                // Any exception from the service lands in the catch, which only logs; the user
-                // then sees no message and the dialog stays open.
+                // Any exception from the service lands in the catch, which logs it and shows the
+                // failure message; the dialog stays open.
                 if (ServiceApi.UpdateMasterTable(tmpAM35DC))
                 {
                     //更新成功の場合
@@ -171,6 +173,10 @@ namespace VELMEDOR.NormeVik
             catch (Exception ex)
             {
                 Log.WriteExceptionLog(ex);
+                if (this.AM35DC.IsNew)
+                    this.SetMessage("CM00603", MSG_CAPTION, null, "txtProcessCD", "Error");
+                else
+                    this.SetMessage("CM00605", MSG_CAPTION, null, "txtProcessName", "Error");
             }
             finally
             {
