@@ -1487,13 +1487,22 @@ namespace VELMEDOR.NormeVik
                     string shapeNo = "";
                     // In ListBox selection mode both rows of a record can be selected. INDEX is on
                     // both rows, so either row removes the record.
+                    ArrayList lstIndex = new ArrayList();
                     foreach (Row rw in this.fgdErrData.Rows.Selected)
                     {
-                        shapeNo = PFunc.ObjectToString(this.fgdErrData.GetData(rw.Index, "Shape"));
+                        lstIndex.Add(this.fgdErrData.GetData(rw.Index, "INDEX"));
+                    }
+                    for (int r = this.fgdErrData.Rows.Count - 1; r >= this.fgdErrData.Rows.Fixed; r--)
+                    {
+                        if (!lstIndex.Contains(this.fgdErrData.GetData(r, "INDEX")))
+                        {
+                            continue;
+                        }
+                        shapeNo = PFunc.ObjectToString(this.fgdErrData.GetData(r, "Shape"));
                         // Removing the INDEX from _hashRest makes SaveAsFile drop that source
                         // line.
-                        this._hashRest.Remove(this.fgdErrData.GetData(rw.Index, "INDEX"));
-                        this.fgdErrData.Rows.Remove(rw);
+                        this._hashRest.Remove(this.fgdErrData.GetData(r, "INDEX"));
+                        this.fgdErrData.Rows.Remove(r);
                         if (this._hasKakouMethod.Contains(shapeNo))
                         {
                             this._hasKakouMethod.Remove(shapeNo);
@@ -2203,10 +2212,9 @@ namespace VELMEDOR.NormeVik
                                     strRead += "','";
                                     strRead += PFunc.ObjectToString(this.fgdErrData.GetData(nRowi, "6"));
                                     strRead += "','";
-                                    // nError indexes _dtError in file order. This lines up with
-                                    // the error lines only while every error line still has its
-                                    // grid row, because nError advances only for lines still held
-                                    // in _hashRest.
+                                    // nError indexes _dtError in file order. It advances for
+                                    // every error line, including lines whose grid rows were
+                                    // deleted, so it stays in step with the error lines.
                                     if ((this._dtError.Rows[nError]["BIKOU"].ToString() != "") && (PFunc.ObjectToString(this.fgdErrData.GetData(nRowi, "BIKOU")).Trim() != ""))
                                     {
                                         if (PFunc.ObjectToString(this.fgdErrData.GetData(nRowi + 1, "8")).Trim() != "")
@@ -2256,8 +2264,8 @@ namespace VELMEDOR.NormeVik
 
                                     writeStr.AppendLine(strRead);
                                 }
-                                nError++;
                             }
+                            nError++;
                         }
                         else
                         {

@@ -67,5 +67,37 @@ namespace NormeVik.Tests.Dialogs
             Assert.Equal(new[] { good, "'D','913','2000','4','9071','2000','','','','','','--------'" },
                 File.ReadAllLines(path, Encoding.GetEncoding("Shift_JIS")));
         }
+
+        [Fact]
+        public void DeletingOneRowOfAnEarlierErrorRecordKeepsTheLaterRecordsRemark()
+        {
+            // 2行目と3行目の形状コードが形状マスタにない CAD ファイル。3行目は備考つき
+            string path = Path.Combine(Path.GetTempPath(), "normevik-cad-error.txt");
+            string good = "'D','913','3000','10','9071','3000','','','','','',''";
+            File.WriteAllText(path, good + "\r\n'D','913','2000','4','9997','2000','','','','','',''\r\n'D','913','2000','4','9998','2000','','','','','','ABC'\r\n",
+                Encoding.GetEncoding("Shift_JIS"));
+            CheckCADData check = new CheckCADData { AM33KEIJ = BaseForm.ServiceApi.GetAM33KEIJList(null), FullPath = path,
+                GenbaCD = Convert.ToString(Scalar("SELECT AM05001 FROM AM05GENB WHERE AM05003 = ?", "CADエラーテスト現場")) };
+            check.CheckCADDataLoad();
+
+            using (PErrorData dlg = new PErrorData { AM33KEIJ = check.AM33KEIJ, FullPath = path, DtError = check.RetErrDt, GenbaCD = check.GenbaCD })
+            {
+                dlg.Show();
+                Application.DoEvents();
+                // 1件目の2行のうち1行だけを選んで削除すると、その1件が消える
+                C1FlexGrid grid = Field<C1FlexGrid>(dlg, "fgdErrData");
+                grid.Select(1, 6);
+                Assert.Equal(1, Handle(dlg, "btnDelete_Click", DialogResult.Yes));
+                Assert.Equal(3, grid.Rows.Count);
+                grid.Select(2, 6);
+                grid.Select(1, 1);
+                grid.Editor.Text = "9071";
+                grid.Select(1, 6);
+                Assert.Equal(0, Handle(dlg, "btnOK_Click"));
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            }
+            Assert.Equal(new[] { good, "'D','913','2000','4','9071','2000','','','','','','ABC'" },
+                File.ReadAllLines(path, Encoding.GetEncoding("Shift_JIS")));
+        }
     }
 }
