@@ -294,7 +294,7 @@ namespace VELMEDOR.NormeVik
                     }
                     foreach (DataRow row in (InternalDataCollectionBase)this._dtRet.Rows)
                     {
-                        if ((this._nComment & 1) < 0)
+                        if ((this._nComment & 1) == 0)
                         {
                             row["HATARAKI7"] = (object)"";
                             row["HATARAKI8"] = (object)"";
@@ -1177,6 +1177,7 @@ namespace VELMEDOR.NormeVik
                         // Error codes for the split dimensions are 13 to 21, one per slot from
                         // HATARAKI7 to HATARAKI15.
                         int num4 = 12;
+                        bool flag3 = flag;
                         row["HATARAKI7"] = (object)"";
                         for (int index2 = 0; index2 < strArray.Length; ++index2)
                         {
@@ -1195,7 +1196,7 @@ namespace VELMEDOR.NormeVik
                                             row["HANTI"] = (object)str4;
                                             continue;
                                         }
-                                        flag = false;
+                                        flag = flag3;
                                         // Falls back to keeping the whole text as a remark, which
                                         // also discards the per-slot errors 13 to 21.
                                         this.SetData(row, comment, arrayList);
@@ -1206,7 +1207,7 @@ namespace VELMEDOR.NormeVik
                                         row["BIKOU"] = (object)strArray[index2];
                                         continue;
                                     }
-                                    flag = false;
+                                    flag = flag3;
                                     this.SetData(row, comment, arrayList);
                                     break;
                                 }
@@ -1214,7 +1215,7 @@ namespace VELMEDOR.NormeVik
                                 // In that case the whole text falls back to being a remark.
                                 if (index1 > 8)
                                 {
-                                    flag = false;
+                                    flag = flag3;
                                     this.SetData(row, comment, arrayList);
                                     break;
                                 }
