@@ -979,8 +979,16 @@ namespace VELMEDOR.NormeVik
                                             {
                                                 coProgress.ShowDialog(this);
                                                 SetAM33KEIJData();
-                                                ErrMsg = new ErrorMessage("CM00673");
-                                                MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                                if (coProgress.Result is bool && (bool)coProgress.Result)
+                                                {
+                                                    ErrMsg = new ErrorMessage("CM00673");
+                                                    MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                                }
+                                                else
+                                                {
+                                                    ErrMsg = new ErrorMessage("CM00621");
+                                                    MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                }
                                             }
                                         }
                                     }
