@@ -115,7 +115,10 @@ namespace VELMEDOR.NormeVik
                     {
                         flexGrid.Cols[col].AllowEditing = false;
                     }
-                    flexGrid.Cols[col].AllowEditing = true;
+                    else
+                    {
+                        flexGrid.Cols[col].AllowEditing = true;
+                    }
                     flexGrid.Cols[col].Width = nWidths[col];
                     if (nWidths[col] <= 0)
                     {
