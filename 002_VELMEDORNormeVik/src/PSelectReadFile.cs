@@ -285,8 +285,9 @@ namespace VELMEDOR.NormeVik
             }
             catch (Exception ex)
             {
-                // On error, items gathered so far are still returned, sorted.
+                // On error, the exception is logged and passed on to the caller.
                 Log.WriteExceptionLog(ex);
+                throw;
             }
             return items.OrderBy(p => p.Code).ToList();
         }
