@@ -888,17 +888,19 @@ namespace VELMEDOR.NormeVik
           // settings are parsed.
           reader.XmlResolver = null;
 
-          while (reader.Read())
+          bool skipRead = false;
+          while (skipRead || reader.Read())
           {
+            skipRead = false;
             if (reader.NodeType == XmlNodeType.Element)
             {
-              string value = "";
+              string value = null;
 
 
               string EleName = reader.LocalName.ToUpper();
               // Element names are compared in upper case, so tag case in the file does not matter.
-              // ReadElementString moves the reader past the element, and the next Read continues
-              // from there.
+              // ReadElementString moves the reader past the element, and the loop continues
+              // from the node it stops on without another Read.
               switch (EleName)
               {
                 case "MAIL":
@@ -987,6 +989,7 @@ namespace VELMEDOR.NormeVik
                 default:
                   break;
               }
+              skipRead = (value != null);
 
             }
           }
