@@ -1726,15 +1726,15 @@ namespace VELMEDOR.NormeVik
 			}
 			else if (_nSelCol == 4 || _nSelCol == 5)
 			{
-				// The last typed character is removed when the text is not plain ASCII letters and
-				// digits. This assumes that character sits just before the caret, so a caret at 0
-				// would give a Remove index of -1 and throw.
+				// Characters that are not plain ASCII letters and digits are removed when the text
+				// contains any. The caret is kept after the remaining characters that stood before
+				// it.
 				if (!System.Text.RegularExpressions.Regex.IsMatch(this.txtEdit.Text,@"^[a-zA-Z0-9]+$"))
 				{
 					if (this.txtEdit.Text != "")
 					{
-						int nRemovePos = this.txtEdit.SelectionStart - 1;
-						this.txtEdit.Text = this.txtEdit.Text.Remove(nRemovePos, 1);
+						int nRemovePos = System.Text.RegularExpressions.Regex.Replace(this.txtEdit.Text.Substring(0, this.txtEdit.SelectionStart), @"[^a-zA-Z0-9]", "").Length;
+						this.txtEdit.Text = System.Text.RegularExpressions.Regex.Replace(this.txtEdit.Text, @"[^a-zA-Z0-9]", "");
 						this.txtEdit.SelectionStart = nRemovePos;
 					}
 				}

@@ -533,5 +533,21 @@ namespace NormeVik.Tests.LedgerList
             Assert.Equal("", Grid.GetData(1, "AD01017_1") as string ?? "");
             Assert.Equal("●", Grid.GetData(1, "AD01017_3"));
         }
+
+        [Fact]
+        public void PastedFloorKeepsOnlyLettersAndDigits()
+        {
+            // CSVファイル作成の画面で、開始階のセルへ "B-1" を貼り付ける
+            System.Data.DataTable dt = BaseForm.ServiceApi.GetKakouDetailData(new AD01KAKHDC { AD01001 = _no1 }).Tables["KAKOUDETAIL"];
+            using (PSumFile sum = new PSumFile { Dt = dt, DTKaiBui = dt, HTKeiMst = new Hashtable(), HTHinsyuMst = new Hashtable() })
+            {
+                sum.Show();
+                Application.DoEvents();
+                Field<C1FlexGrid>(sum, "fgdKEITable").StartEditing(1, 4);
+                TextBoxPlus txt = Field<TextBoxPlus>(sum, "txtEdit");
+                txt.Text = "B-1";
+                Assert.Equal("B1", txt.Text);
+            }
+        }
     }
 }
