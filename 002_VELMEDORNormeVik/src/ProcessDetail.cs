@@ -4049,6 +4049,7 @@ namespace VELMEDOR.NormeVik
             this.txtKS14.ZeroNoDisplasy = true;
             this.txtKS14.Enter += new System.EventHandler(this.txt_Enter);
             this.txtKS14.Leave += new System.EventHandler(this.txt_Leave);
+            this.txtKS14.Validating += new System.ComponentModel.CancelEventHandler(this.txtKS1_Validating);
             // 
             // txtKS5
             // 
