@@ -339,7 +339,7 @@ namespace VELMEDOR.NormeVik
 
         /// <summary>
         /// Feeds one EFULIST row per call; _rowCount is the cursor and EOF is set once it reaches
-        /// _detailCount. An exception is swallowed without setting EOF.
+        /// _detailCount. A row that throws is skipped and the next row is fetched.
         /// </summary>
         private void RptEFuList_FetchData(object sender, FetchEventArgs eArgs)
         {
@@ -534,6 +534,8 @@ namespace VELMEDOR.NormeVik
             }
             catch
             {
+                this._rowCount++;
+                RptEFuList_FetchData(sender, eArgs);
             }
         }
 
@@ -1704,6 +1706,7 @@ namespace VELMEDOR.NormeVik
             this.StyleSheet.Add(new DDCssLib.StyleSheetRule("font-size: 13pt; font-weight: bold", "Heading3", "Normal"));
             this.FetchData += new GrapeCity.ActiveReports.SectionReport.FetchEventHandler(this.RptEFuList_FetchData);
             this.DataInitialize += new System.EventHandler(this.RptEFuList_DataInitialize);
+            this.detail.Format += new System.EventHandler(this.detail_Format);
             ((System.ComponentModel.ISupportInitialize)(this.textBox3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtGenba)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtBui)).EndInit();

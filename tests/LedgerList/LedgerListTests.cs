@@ -522,6 +522,18 @@ namespace NormeVik.Tests.LedgerList
         }
 
         [Fact]
+        public void TagShowsTheDimensionsOfItsShape()
+        {
+            // 形状 L001 の寸法 1 (AD02005) が図の上に出る
+            Sql("UPDATE AD02KAKM SET AD02005 = 1234 WHERE AD02001 = ?", _no1);
+            ArrayList ad01 = (ArrayList)typeof(PProgressForDat).GetMethod("ToAD01List", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new ArrayList { _no1 } });
+            RptEFuList rpt = new RptEFuList { EFuDataSet = BaseForm.ServiceApi.GetEFUList(ad01, false, 0, "", null) };
+            rpt.Run(false);
+            Assert.Contains("1234", Texts(rpt.Document.Pages[0]).ConvertAll(t => t.Key));
+        }
+
+        [Fact]
         public void MailStatusItemsSetAndClearTheSentKinds()
         {
             Select(_no1);
