@@ -155,12 +155,15 @@ namespace VELMEDOR.NormeVik
                         iCnt++;
                         System.Data.DataRow dr = _dsProcessData.Tables["KAKOUDETAIL"].Rows[iCnt - 1];
                         string strKakouNo = dr["AD01020"].ToString();
-                        // A row with no processing code returns here. It skips the method label,
-                        // the date, the zero-blanking and the circle marks; only the shape image
-                        // is cleared.
+                        // A row with no processing code returns here. It skips the date and the
+                        // zero-blanking; the method label, circle marks and shape image are
+                        // cleared.
                         if (strKakouNo == "")
                         {
                             picSharp.Image = null;
+                            txtKAKOU.Text = "";
+                            shape1.Visible = false;
+                            shape2.Visible = false;
                             return;
                         }
                         string kakou = "";

@@ -318,11 +318,14 @@ namespace VELMEDOR.NormeVik
                         dr = this._dsProcessData.Tables["KAKOUDETAIL"].Rows[iCnt - 1];
                         //明細の表示開始
                         sKakou = dr["AD01020"].ToString();          //加工区分
-                        // An empty 加工区分 clears the picture and skips the rest of this row's setup.
-                        // The 加工方法 text and the ユニック marks keep whatever the previous row set.
+                        // An empty 加工区分 clears the picture, the 加工方法 text and the ユニック marks
+                        // and skips the rest of this row's setup.
                         if (sKakou == "")
                         {
                             picSharp.Image = null;
+                            this.txtKAKOU.Text = "";
+                            shape1.Visible = false;
+                            shape2.Visible = false;
                             return;
                         }
                         string aKAKOU = "";
