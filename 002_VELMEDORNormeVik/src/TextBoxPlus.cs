@@ -231,15 +231,19 @@ namespace VELMEDOR.NormeVik
             get { return base.ReadOnly; }
             set
             {
+                bool wasReadOnly = base.ReadOnly;
                 base.ReadOnly = value;
-                // The ReadOnly flag toggles CausesValidation. Setting ReadOnly to false before it
-                // was ever true restores the default false held in _causesValidation.
+                // The ReadOnly flag toggles CausesValidation. The value is saved only when ReadOnly
+                // turns on and restored only when it turns off.
                 if (value == true)
                 {
-                    _causesValidation = this.CausesValidation;
+                    if (wasReadOnly == false)
+                    {
+                        _causesValidation = this.CausesValidation;
+                    }
                     this.CausesValidation = false;
                 }
-                else
+                else if (wasReadOnly == true)
                 {
                     this.CausesValidation = _causesValidation;
                 }
@@ -587,10 +591,10 @@ namespace VELMEDOR.NormeVik
                                 else
                                 {
                                     value = StringToLong(strNumber, 0);
-                                    // Each keystroke is range-checked. With MinValue 10, typing
-                                    // "1" as the first digit is refused, because 1 is already
-                                    // below the range.
-                                    if (value > _maxValue || value < _minValue)
+                                    // Each keystroke is checked only against the bound that more
+                                    // digits cannot bring back into range. With MinValue 10,
+                                    // typing "1" as the first digit is accepted.
+                                    if ((value >= 0 && value > _maxValue) || (value < 0 && value < _minValue))
                                     {
                                         e.Handled = true;
                                     }
@@ -720,13 +724,13 @@ namespace VELMEDOR.NormeVik
         {
             try
             {
-                // Any wheel movement other than the one WParam value tested below scrolls the grid
-                // down by 6. The message is still passed on to the text box afterwards.
+                // Any wheel movement other than a downward one, as tested below, moves the grid
+                // scroll position by +6. The message is still passed on to the text box afterwards.
                 if (c1 != null && m.Msg == WM_MOUSEWHEEL)
                 {
                     //マウスホイール対策
 
-                    if (m.WParam.ToInt32() == -7864320)
+                    if ((short)((m.WParam.ToInt64() >> 16) & 0xFFFF) < 0)
                     {
                         c1.ScrollPosition = new Point(c1.ScrollPosition.X, c1.ScrollPosition.Y - 6);
                     }
