@@ -434,10 +434,10 @@ namespace VELMEDOR.DINServerObject
                 int iAD01001 = 0;
                 cmdSql = new System.Text.StringBuilder();
                 // AD01001 is not in the insert column list, so the new row's AD01001 comes from
-                // the database. It is read back here as the highest AD01001 in the table, inside
-                // the same transaction as the insert. That value then keys every AD02KAKM row
-                // written below.
-                cmdSql.Append("SELECT MAX(AD01001) FROM AD01KAKH");
+                // the database. It is read back here as the last identity value generated on this
+                // connection, inside the same transaction as the insert. That value then keys
+                // every AD02KAKM row written below.
+                cmdSql.Append("SELECT LASTVAL()");
 
                 object outObj = new object();
                 // If the query fails or returns null, blnRes becomes false and no detail rows are

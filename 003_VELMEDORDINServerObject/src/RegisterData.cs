@@ -226,11 +226,11 @@ namespace VELMEDOR.DINServerObject
                     if (bCreateFlg)
                     {
                         // A new header's number is assigned by the database. It is read back as
-                        // the largest AD01001 within the same transaction, so the inserted row is
-                        // visible to this query. If no value comes back, flag is set to false and
-                        // the whole save is rolled back.
+                        // the last identity value generated on this connection, so another
+                        // connection's insert cannot be taken for it. If no value comes back, flag
+                        // is set to false and the whole save is rolled back.
                         bufSql = new System.Text.StringBuilder();
-                        bufSql.Append("SELECT MAX(AD01001) FROM AD01KAKH");
+                        bufSql.Append("SELECT LASTVAL()");
                         Object max = new Object();
                         if (DataBase.ExecSql(bufSql.ToString(), null, ref max, DataConnection.Connection, DataConnection.Transaction) && null != max)
                         {
