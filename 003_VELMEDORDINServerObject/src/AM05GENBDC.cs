@@ -707,10 +707,10 @@ namespace VELMEDOR.DINServerObject
             string strCode = "";
             StringBuilder listSql = new StringBuilder();
 
-            // The text of AM05001 is cut at characters 6 to 10 and treated as a number; the
+            // The text of AM05002 is cut at characters 6 to 10 and treated as a number; the
             // highest value plus 1 is returned. For example, if the highest slice is "00042" the
             // result is 43. With no matching rows, COALESCE gives '0' and the result is 1.
-            listSql.Append("SELECT TO_NUMBER(COALESCE(MAX(SUBSTR(AM05001, 6, 5)), '0'), '99999') + 1 AS AM05001 FROM AM05GENB ");
+            listSql.Append("SELECT TO_NUMBER(COALESCE(MAX(SUBSTR(AM05002, 6, 5)), '0'), '99999') + 1 AS AM05001 FROM AM05GENB ");
             listSql.Append("WHERE AM05006 = ? And AM05007 = ? ");
 
             NCArrayList listPara = new NCArrayList();
@@ -849,7 +849,11 @@ namespace VELMEDOR.DINServerObject
             Notice = string.Format("現場「{0}:{1}」を更新しました。", _AM05001, _AM05002);
 
             // 現場一覧更新
-            DataBase.ExecSql(sqlSb.ToString(), arParams, connection, transaction);
+            if (!DataBase.ExecSql(sqlSb.ToString(), arParams, connection, transaction))
+            {
+                nAM05001 = _AM05001;
+                return false;
+            }
             // After an INSERT the new code is read back, so nAM05001 and the child rows refer to
             // the row just created.
             if (!bExit)
@@ -970,7 +974,7 @@ namespace VELMEDOR.DINServerObject
             NCArrayList arParams = new NCArrayList();
             NCPara wherePara = null;
 
-            sqlSb.Append("SELECT TOP 1 AM05001 ");
+            sqlSb.Append("SELECT AM05001 ");
             sqlSb.Append("FROM AM05GENB ");
             if (!m_pFunc.IsEmpty(_AM05002))
             {
@@ -1013,8 +1017,8 @@ namespace VELMEDOR.DINServerObject
                 // SQL追加
                 sqlSb.Append("AND AM05012 = '' ");
             }
-            // With several matches, ORDER BY together with TOP 1 picks the lowest code.
-            sqlSb.Append("ORDER BY AM05001 ");
+            // With several matches, ORDER BY together with LIMIT 1 picks the lowest code.
+            sqlSb.Append("ORDER BY AM05001 LIMIT 1");
             // EXEC用
             Object obj = new Object();
             // SQL実行
