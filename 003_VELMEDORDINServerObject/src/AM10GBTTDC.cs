@@ -112,8 +112,7 @@ namespace VELMEDOR.DINServerObject
             sbSql.Append("FROM AM10GBTT ");
 
             // The key filter is added only when AM10001 converts to a positive number; for zero,
-            // null or non-numeric input the query has no WHERE and counts the whole table, so any
-            // non-empty table reports the row as existing.
+            // null or non-numeric input no query is run and the row is reported as not existing.
             if (PFunc.ObjectToInt(_AM10001) > 0)
             {
                 sbSql.Append("WHERE AM10001 = ? ");
@@ -123,6 +122,10 @@ namespace VELMEDOR.DINServerObject
                 sbSql.Append("AND AM10003 = ? ");
                 para = new NCPara("AM10003", OleDbType.Char, 20, _AM10003);
                 alpara.Add(para);
+            }
+            else
+            {
+                return false;
             }
 
             object objCnt = new object();
