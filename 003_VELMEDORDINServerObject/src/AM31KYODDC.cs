@@ -72,12 +72,11 @@ namespace VELMEDOR.DINServerObject
             //パラメータの設定
             NCPara para = null;
 
-            // SQL is built only when IsNew is set; otherwise sbSql stays empty and an empty
-            // statement is passed to ExecSql, so its outcome decides the result.
-            if (IsNew)
+            // A new object is inserted unless a row with the same Code already exists;
+            // otherwise the row is updated.
             {
                 //存在チェック
-                if (!this.IsExists(connection, transaction))
+                if (IsNew && !this.IsExists(connection, transaction))
                 {
                     //Insert 文の設定
                     sbSql.Append("INSERT INTO AM31KYOD (");
