@@ -122,8 +122,7 @@ namespace VELMEDOR.DINServerObject
 			sb.Append("SELECT COUNT(0) AS CNT ");
 			sb.Append("FROM AM43GKYO ");
             // AM43001 is held as a string but compared as a number. When it does not convert to a
-            // positive value, no Where clause is added. The count then covers the whole table, so
-            // any row at all makes this return true.
+            // positive value, no matching row can be keyed by it, so this returns false.
             if (PFunc.ObjectToInt(this._AM43001) > 0)
             {
                 sb.Append("WHERE AM43001 = ?");
@@ -140,6 +139,10 @@ namespace VELMEDOR.DINServerObject
                 sb.Append("AND AM43004 = ?");
                 para = new NCPara("AM43004", OleDbType.Char, 5, this._AM43004);
                 aryList.Add(para);
+            }
+            else
+            {
+                return false;
             }
 			
 			
