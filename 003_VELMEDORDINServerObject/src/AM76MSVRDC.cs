@@ -252,7 +252,7 @@ namespace VELMEDOR.DINServerObject
                 para.Add(tj);
                 tj = new NCPara(":AM76018", NpgsqlDbType.Integer,   0 , AM76018,  0  );
                 para.Add(tj);
-                tj = new NCPara(":AM76019", NpgsqlDbType.Varchar, 128 , AM76019,  0 );
+                tj = new NCPara(":AM76019", NpgsqlDbType.Varchar, 128 , AM76019,  " " );
                 para.Add(tj);
                 tj = new NCPara(":AM76020", NpgsqlDbType.Array | NpgsqlDbType.Varchar, 64 , AM76020, " " );
                 para.Add(tj);
