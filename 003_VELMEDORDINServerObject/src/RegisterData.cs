@@ -144,10 +144,10 @@ namespace VELMEDOR.DINServerObject
                 // the text is not numeric.
                 int nToday = m_pFunc.StringToInt(DateTime.Today.ToString("yyyyMMdd"), 0);
 
-                // When Flag is 1, AD01016 comes from the caller on insert and AD01017 is bound.
+                // When Flag is 1, on insert AD01016 comes from the caller and AD01017 is bound.
                 // Otherwise a new row gets today's date in AD01016, and AD01017 is the literal 0
                 // written into the SQL, so no parameter is added for it.
-                if (ad01DC.Flag == 1)
+                if (ad01DC.Flag == 1 && bCreateFlg)
                 {
                     if (bCreateFlg)
                     {
@@ -175,7 +175,7 @@ namespace VELMEDOR.DINServerObject
                 para = new NCPara("AD01022", OleDbType.Numeric, 0, nToday);
                 alPara.Add(para);
 
-                if (ad01DC.Flag == 1)
+                if (ad01DC.Flag == 1 && bCreateFlg)
                 {
                     para = new NCPara(":AD01023", OleDbType.Numeric, 0, ad01DC.AD01023);
                     alPara.Add(para);
@@ -194,7 +194,7 @@ namespace VELMEDOR.DINServerObject
                 }
                 para = new NCPara("AD01030", OleDbType.VarChar, 24, ad01DC.AD01030, " ");
                 alPara.Add(para);
-                if (ad01DC.Flag == 1)
+                if (ad01DC.Flag == 1 && bCreateFlg)
                 {
                     para = new NCPara("AD01032", OleDbType.Numeric, 0, ad01DC.AD01032);
                     alPara.Add(para);
