@@ -617,8 +617,9 @@ namespace VELMEDOR.DINServerObject
             StringBuilder sqlQueryAD02KAKM = new StringBuilder();
             try
                 {
+                m_connection.Begin();
                 // All header updates run before any detail update, inside the same transaction. A
-                // header failure breaks this loop but not the detail loop.
+                // header failure ends the method before the detail loop, and the transaction is rolled back.
                 foreach (AD01KAKHDC ad01 in ad01List)
                     {
 
@@ -645,12 +646,12 @@ namespace VELMEDOR.DINServerObject
                     bResult = m_dataBase.ExecSql(sqlQueryAD01KAKH.ToString(), paras, m_connection.Connection, m_connection.Transaction);
                     if (!bResult)
                         {
-                        break;
+                        return false;
                         }
                     }
 
-                // bResult is overwritten by each detail update, so an earlier header failure can
-                // end up committed if the detail updates succeed. With two empty lists bResult
+                // bResult is overwritten by each detail update; a header failure has already
+                // returned before this loop. With two empty lists bResult
                 // stays false and the transaction is rolled back.
                 foreach (AD02KAKMDC ad02 in ad02List)
                     {
