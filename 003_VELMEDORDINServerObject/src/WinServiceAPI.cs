@@ -649,6 +649,10 @@ namespace VELMEDOR.DINServerObject
                             }
                         }
                     }
+                    if (!bRet)
+                    {
+                        break;
+                    }
                 }
             }
             catch (Exception ex)
@@ -688,6 +692,10 @@ namespace VELMEDOR.DINServerObject
                     item.Code = (code+1).ToString().PadLeft(6,'0');
                     //DBへ更新する
                     bRet = item.UpdateTable(m_connection.Connection, m_connection.Transaction);
+                    if (!bRet)
+                    {
+                        break;
+                    }
                    
                 }
             }

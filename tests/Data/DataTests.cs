@@ -102,6 +102,16 @@ namespace NormeVik.Tests.Data
         }
 
         [Fact]
+        public void Sites_OrderFailingOnFirstSite_RollsBackAll()
+        {
+            // 1件目の現場の加工帳は新規でないため登録できない。後の現場が登録できても全体を戻す
+            AD01KAKHDC order = new AD01KAKHDC { AD01005 = "TD", AD01012 = "T01" };
+            Dictionary<string, List<AD01KAKHDC>> orders = new Dictionary<string, List<AD01KAKHDC>> { { "TD05", new List<AD01KAKHDC> { order } } };
+            Assert.False(_api.UpdateMasterTables(new List<AM05GENBDC> { NewSite("TD05"), NewSite("TD06") }, orders));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM AM05GENB WHERE AM05002 IN ('TD05', 'TD06')"));
+        }
+
+        [Fact]
         public void Site_WithReceipt_CannotBeDeleted()
         {
             Assert.True(_api.UpdateMasterTables(new List<AM05GENBDC> { NewSite("TD04") }, new Dictionary<string, List<AD01KAKHDC>>()));
