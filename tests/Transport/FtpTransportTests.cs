@@ -123,6 +123,19 @@ namespace NormeVik.Tests.Transport
         }
 
         [Fact]
+        public void UploadAndDownload_KeepBinaryBytes()
+        {
+            byte[] jpg = { 0xFF, 0xD8, 0x0D, 0x0A, 0x00, 0x0A, 0xFF, 0xD9 };
+            string file = Local("logo.jpg");
+            File.WriteAllBytes(file, jpg);
+            FtpTransport ftp = _server.Client();
+            Assert.True(ftp.UploadFile(file, _dir + "/logo.jpg", true));
+            Assert.Equal(jpg, File.ReadAllBytes(Remote("logo.jpg")));
+            Assert.True(ftp.DownloadFile(_dir + "/logo.jpg", Local("back.jpg")));
+            Assert.Equal(jpg, File.ReadAllBytes(Local("back.jpg")));
+        }
+
+        [Fact]
         public void ListFile_ListsMatchingFilesBelowFolder_AndFileIsExists()
         {
             Seed();

@@ -249,7 +249,7 @@ namespace VELMEDOR.NetTransport
             {
                 _ftp.Connect();
                 _ftp.Authenticate();
-                _ftp.SetType(FileType.Ascii);
+                _ftp.SetType(FileType.Binary);
             }
             catch
             {
