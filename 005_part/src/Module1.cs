@@ -1490,9 +1490,9 @@ internal partial class Module1
 				}
 			}
 
-			// This block also runs straight after lines have been derived above, because both
-			// values are then non-zero. In the example, the columns come back as 15 * 10 / 25 = 6.
-			if (nSetColumns != 0 && nSetLines != 0)
+			// This block runs only when lines are given without columns, and derives the columns
+			// from them. For example, 15 lines at ratio 25 gives 15 * 10 / 25 = 6 columns.
+			if (nSetColumns == 0 && nSetLines != 0)
 			{
 				nSetColumns = nSetLines * 10 / nAspectRatio;
 				if (nSetColumns < 1 || nSetColumns > 30)
