@@ -1277,6 +1277,8 @@ namespace JalvoRia.VBBarCode4
 
             Draw(g, barCode, false);
 
+            g.Dispose();
+
             // The DPI is written into the bitmap only when it was asked for and the unit is Pixel.
             // Otherwise the bitmap keeps the default resolution.
             if (resolution && barCodeProp.Unit == Unit.Pixel)
@@ -1284,7 +1286,9 @@ namespace JalvoRia.VBBarCode4
                 bar.SetResolution((float)dpiX, (float)dpiY);
             }
 
-            return (Bitmap)bar.Clone();
+            Bitmap result = (Bitmap)bar.Clone();
+            bar.Dispose();
+            return result;
         }
 
         /// <summary>
