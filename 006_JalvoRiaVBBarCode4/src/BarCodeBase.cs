@@ -276,12 +276,12 @@ namespace JalvoRia.VBBarCode4
 			{
 				// In millimetre mode BlackRatio widens or narrows each bar by (ratio - 100)% of
 				// its width, split evenly between both edges. For example, width 1 at ratio 110
-				// moves sx by -0.05 and ex by +0.05.
-				double diff = (ex - sx) * (barCodeProp.BlackRatio - 100) / 10000;
+				// moves sx by -0.05 and makes the width ex 1.1.
+				double diff = ex * (barCodeProp.BlackRatio - 100) / 100;
 				double half = diff / 2;
 				diff = half - diff;
 				sx += diff;
-				ex += half;
+				ex += half * 2;
 			}
 
 			// ex and ey are passed as the rectangle's width and height, so callers must give sizes

@@ -84,6 +84,19 @@ namespace NormeVik.Tests.Barcode
         }
 
         [Fact]
+        public void BlackRatioWidensBarsOnBothEdgesInMillimetres()
+        {
+            // The first bar of the start character is narrow: 2 mm at 96 dpi is about 7.6 pixels, and 150% about 11.3.
+            BarCode barCode = Make(BarCodeType.CodaBar, b => { b.Unit = Unit.Millimeter; b.Element = 2; b.BlackRatio = 150; });
+            Bitmap bitmap = Draw(barCode, "1");
+            int x = 0;
+            while (!Dark(bitmap, x, 5)) x++;
+            int start = x;
+            while (Dark(bitmap, x, 5)) x++;
+            Assert.InRange(x - start, 11, 12);
+        }
+
+        [Fact]
         public void CustomerBarCodeHasCheckCodeAndBarKinds()
         {
             BarCode barCode = Make(BarCodeType.CustomerBarCode);
