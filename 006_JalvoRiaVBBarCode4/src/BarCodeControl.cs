@@ -674,6 +674,7 @@ namespace JalvoRia.VBBarCode4 {
 			// during construction forces handle creation.
 			Graphics g = Graphics.FromHwnd(this.Handle);
 			BarCodeSizeD pSize = barCode.GetBarCodeSize(Unit.Pixel, g.DpiX, g.DpiY);
+			g.Dispose();
 			// Error handlers run after measuring but before the resize below, so they still see
 			// the control at its previous size.
 			SetError();
@@ -700,6 +701,7 @@ namespace JalvoRia.VBBarCode4 {
 			//  画面表示するサイズと、実際にバーコードを出力するサイズが異なる場合
 			//  バーコード描画サイズから任意にサイズを設定できないため
 			//  バーコードが画面サイズより小さい場合は、残りの部分はシンボル背景色で描画する
+			base.OnSizeChanged(e);
 			this.Invalidate();
 		}
 
