@@ -1217,12 +1217,12 @@ namespace JalvoRia.VBBarCode4
 			get
 			{
 				// The result is the element width in millimetres. It is converted with the
-				// resolution across the bars, which is the reverse of the choice Unit makes for
+				// resolution along the bars, which is the same choice Unit makes for
 				// widths.
-				double dpi = dpiY;
+				double dpi = dpiX;
 				if (rotate == Rotate.Rotate90 || rotate == Rotate.Rotate270)
 				{
-					dpi = dpiX;
+					dpi = dpiY;
 				}
 				return ConvertUnits.ConvertUnit(unit, Unit.Millimeter, element, dpi);
 			}
@@ -1248,10 +1248,10 @@ namespace JalvoRia.VBBarCode4
 		{
 			get
 			{
-				double dpi = dpiY;
+				double dpi = dpiX;
 				if (rotate == Rotate.Rotate90 || rotate == Rotate.Rotate270)
 				{
-					dpi = dpiX;
+					dpi = dpiY;
 				}
 				return ConvertUnits.ConvertUnit(unit, Unit.Millimeter, quiet, dpi);
 			}
@@ -1306,10 +1306,10 @@ namespace JalvoRia.VBBarCode4
 		{
 			get
 			{
-				double dpi = dpiY;
+				double dpi = dpiX;
 				if (rotate == Rotate.Rotate90 || rotate == Rotate.Rotate270)
 				{
-					dpi = dpiX;
+					dpi = dpiY;
 				}
 				return ConvertUnits.ConvertUnit(unit, Unit.Millimeter, barWidth, dpi);
 			}
@@ -1388,10 +1388,10 @@ namespace JalvoRia.VBBarCode4
 		{
 			get
 			{
-				double dpi = dpiY;
+				double dpi = dpiX;
 				if (rotate == Rotate.Rotate90 || rotate == Rotate.Rotate270)
 				{
-					dpi = dpiX;
+					dpi = dpiY;
 				}
 				return ConvertUnits.ConvertUnit(unit, Unit.Millimeter, charGap, dpi);
 			}
