@@ -732,9 +732,9 @@ namespace JalvoRia.VBBarCode4
                         anf += Code128.charValue[i].len;
                     }
                 }
-                // The inserted leading '~' can only match nothing on the first token. It switches
+                // The inserted leading '~' is never encoded, whatever follows it. It switches
                 // to set A and is consumed without output.
-                if (cr == 0 && temp2[ptr] == '~' && Code128.charValue[i].chr == null && flg != false)
+                if (cr == 0 && ptr == 0 && flg != false)
                 {
                     currentSet = 0;
                     ptr++; // 対象外は飛ばす

@@ -84,6 +84,15 @@ namespace NormeVik.Tests.Barcode
         }
 
         [Fact]
+        public void Code128SetAKeepsLettersThatSpellAControlName()
+        {
+            BarCode barCode = Make(BarCodeType.Code128, b => b.Codeset = Codeset.CodesetA);
+            Draw(barCode, "GS1");
+            Assert.Equal(ErrorNo.NoError, barCode.ErrorNo);
+            Assert.Equal("GS1", barCode.InternalValue);
+        }
+
+        [Fact]
         public void BlackRatioWidensBarsOnBothEdgesInMillimetres()
         {
             // The first bar of the start character is narrow: 2 mm at 96 dpi is about 7.6 pixels, and 150% about 11.3.
