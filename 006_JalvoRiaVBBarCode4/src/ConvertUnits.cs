@@ -25,7 +25,7 @@ namespace JalvoRia.VBBarCode4
 
 
 		/// <summary>
-		/// Display is treated the same as Point here; units not listed in the switch return the
+		/// Display is treated as 1/75 inch here; units not listed in the switch return the
 		/// value unchanged.
 		/// </summary>
 		public static double ConvertGraphicsUnit(System.Drawing.GraphicsUnit sourceUnit, Unit destinationUnit, double value, double resolution)
@@ -39,8 +39,9 @@ namespace JalvoRia.VBBarCode4
 				case System.Drawing.GraphicsUnit.Inch:
 					return (ConvertFromInch(destinationUnit, value, resolution));
 				case System.Drawing.GraphicsUnit.Point:
-				case System.Drawing.GraphicsUnit.Display:
 					return (ConvertFromPoint(destinationUnit, value, resolution));
+				case System.Drawing.GraphicsUnit.Display:
+					return (ConvertFromDisplay(destinationUnit, value, resolution));
 				case System.Drawing.GraphicsUnit.Document:
 					return (ConvertFromDocument(destinationUnit, value, resolution));
 				default:
