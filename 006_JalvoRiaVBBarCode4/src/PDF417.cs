@@ -94,7 +94,7 @@ namespace JalvoRia.VBBarCode4
 									this.barCodePattern[this.matrixPatternSize.Width * i + j] = (byte)this.GetMatrixPattern(j, i);
 								}
 							}
-							this.errorNo = (ErrorNo)this.error;
+							this.errorNo = ErrorNo.NoError;
 						}
 					}
 				}
