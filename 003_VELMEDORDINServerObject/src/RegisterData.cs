@@ -144,10 +144,10 @@ namespace VELMEDOR.DINServerObject
                 // the text is not numeric.
                 int nToday = m_pFunc.StringToInt(DateTime.Today.ToString("yyyyMMdd"), 0);
 
-                // When Flag is 1, AD01016 comes from the caller on insert and AD01017 is bound.
+                // When Flag is 1, on insert AD01016 comes from the caller and AD01017 is bound.
                 // Otherwise a new row gets today's date in AD01016, and AD01017 is the literal 0
                 // written into the SQL, so no parameter is added for it.
-                if (ad01DC.Flag == 1)
+                if (ad01DC.Flag == 1 && bCreateFlg)
                 {
                     if (bCreateFlg)
                     {
@@ -175,7 +175,7 @@ namespace VELMEDOR.DINServerObject
                 para = new NCPara("AD01022", OleDbType.Numeric, 0, nToday);
                 alPara.Add(para);
 
-                if (ad01DC.Flag == 1)
+                if (ad01DC.Flag == 1 && bCreateFlg)
                 {
                     para = new NCPara(":AD01023", OleDbType.Numeric, 0, ad01DC.AD01023);
                     alPara.Add(para);
@@ -194,7 +194,7 @@ namespace VELMEDOR.DINServerObject
                 }
                 para = new NCPara("AD01030", OleDbType.VarChar, 24, ad01DC.AD01030, " ");
                 alPara.Add(para);
-                if (ad01DC.Flag == 1)
+                if (ad01DC.Flag == 1 && bCreateFlg)
                 {
                     para = new NCPara("AD01032", OleDbType.Numeric, 0, ad01DC.AD01032);
                     alPara.Add(para);
@@ -226,11 +226,11 @@ namespace VELMEDOR.DINServerObject
                     if (bCreateFlg)
                     {
                         // A new header's number is assigned by the database. It is read back as
-                        // the largest AD01001 within the same transaction, so the inserted row is
-                        // visible to this query. If no value comes back, flag is set to false and
-                        // the whole save is rolled back.
+                        // the last identity value generated on this connection, so another
+                        // connection's insert cannot be taken for it. If no value comes back, flag
+                        // is set to false and the whole save is rolled back.
                         bufSql = new System.Text.StringBuilder();
-                        bufSql.Append("SELECT MAX(AD01001) FROM AD01KAKH");
+                        bufSql.Append("SELECT LASTVAL()");
                         Object max = new Object();
                         if (DataBase.ExecSql(bufSql.ToString(), null, ref max, DataConnection.Connection, DataConnection.Transaction) && null != max)
                         {

@@ -64,7 +64,7 @@ namespace NormeVik.Tests.LedgerList
             Sql("DELETE FROM AM43GKYO WHERE AM43001 IN " + sites);
             Sql("DELETE FROM AM05GENB WHERE AM05003 LIKE 'LL一覧テスト%'");
             Sql("DELETE FROM AM30HINS WHERE AM30001 = '991'");
-            Sql("DELETE FROM AM31KYOD WHERE AM31001 = '00395'");
+            Sql("DELETE FROM AM31KYOD WHERE AM31001 IN ('00395', 'L395A')");
             Sql("DELETE FROM AM32KEIM WHERE AM32001 IN ('047', '057')");
             Sql("DELETE FROM AM22KAIM WHERE AM22001 = 'L00001'");
             Sql("DELETE FROM AM23BUIM WHERE AM23001 = 1 AND AM23002 = 'L01'");
@@ -247,6 +247,45 @@ namespace NormeVik.Tests.LedgerList
             int no = (int)listed[0];
             Assert.Equal(4m, Dec("SELECT COUNT(*) FROM AD02KAKM WHERE AD02001 = ?", no));
             Assert.Equal(0m, Dec("SELECT COUNT(*) FROM AD01KAKH WHERE AD01001 IN (?, " + _no2 + ")", _no1));
+        }
+
+        [Fact]
+        public void SavesRowsOfAnAlphanumericMaterialCode()
+        {
+            Sql("INSERT INTO AM31KYOD VALUES ('L395A', 'SD395A', 0, 0)");
+            Sql("INSERT INTO AM43GKYO VALUES (?, '991', '047', 'L395A', 1, NULL)", _site);
+            Sql("UPDATE AD02KAKM SET AD02020 = 'L395A' WHERE AD02001 = ? AND AD02021 = '047'", _no1);
+            Select(_no1);
+            // 入力完了で現場鋼種の確認(CM00276)に止まらずに登録する
+            FDataInput edit = null;
+            DriveDataInput("btnEdit_Click", input =>
+            {
+                edit = input;
+                Field<CheckBox>(input, "chkHannyuuBi").Checked = true;
+                Field<DateTimePicker>(input, "dtpHannyuuBi").Value = DateTime.Today.AddDays(5);
+                Field<TextBox>(input, "txtToki").Text = "10";
+                Field<TextBox>(input, "txtBun").Text = "00";
+            }, "btnOK_Click");
+            Assert.Equal(new ErrorMessage("CM00103").ErrorMsg, LastMessage(edit));
+        }
+
+        [Fact]
+        public void SumOfTickedRowsKeepsTheUntickedRows()
+        {
+            // 加工帳 1 の2行のうち1行だけにチェックを付けて集計する
+            Select(_no1);
+            ArrayList rows = null;
+            DriveDataInput("btnEdit_Click", input =>
+            {
+                rows = Field<DetailInput>(input, "detailInput").GetDetail();
+                ((DetailRow)rows[0]).Check = true;
+            }, "btnSum_Click");
+            int kept = 0;
+            foreach (DetailRow row in rows)
+            {
+                kept += string.IsNullOrEmpty(row.KeijyouCD) ? 0 : 1;
+            }
+            Assert.Equal(2, kept);
         }
 
         [Fact]
@@ -483,6 +522,18 @@ namespace NormeVik.Tests.LedgerList
         }
 
         [Fact]
+        public void TagShowsTheDimensionsOfItsShape()
+        {
+            // 形状 L001 の寸法 1 (AD02005) が図の上に出る
+            Sql("UPDATE AD02KAKM SET AD02005 = 1234 WHERE AD02001 = ?", _no1);
+            ArrayList ad01 = (ArrayList)typeof(PProgressForDat).GetMethod("ToAD01List", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new ArrayList { _no1 } });
+            RptEFuList rpt = new RptEFuList { EFuDataSet = BaseForm.ServiceApi.GetEFUList(ad01, false, 0, "", null) };
+            rpt.Run(false);
+            Assert.Contains("1234", Texts(rpt.Document.Pages[0]).ConvertAll(t => t.Key));
+        }
+
+        [Fact]
         public void MailStatusItemsSetAndClearTheSentKinds()
         {
             Select(_no1);
@@ -493,6 +544,22 @@ namespace NormeVik.Tests.LedgerList
             Assert.Equal(4m, Dec("SELECT AD01017 FROM AD01KAKH WHERE AD01001 = ?", _no1));
             Assert.Equal("", Grid.GetData(1, "AD01017_1") as string ?? "");
             Assert.Equal("●", Grid.GetData(1, "AD01017_3"));
+        }
+
+        [Fact]
+        public void PastedFloorKeepsOnlyLettersAndDigits()
+        {
+            // CSVファイル作成の画面で、開始階のセルへ "B-1" を貼り付ける
+            System.Data.DataTable dt = BaseForm.ServiceApi.GetKakouDetailData(new AD01KAKHDC { AD01001 = _no1 }).Tables["KAKOUDETAIL"];
+            using (PSumFile sum = new PSumFile { Dt = dt, DTKaiBui = dt, HTKeiMst = new Hashtable(), HTHinsyuMst = new Hashtable() })
+            {
+                sum.Show();
+                Application.DoEvents();
+                Field<C1FlexGrid>(sum, "fgdKEITable").StartEditing(1, 4);
+                TextBoxPlus txt = Field<TextBoxPlus>(sum, "txtEdit");
+                txt.Text = "B-1";
+                Assert.Equal("B1", txt.Text);
+            }
         }
     }
 }

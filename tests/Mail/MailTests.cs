@@ -140,6 +140,31 @@ namespace NormeVik.Tests.Mail
         }
 
         [Fact]
+        public void DefaultProtocolsReachTls12OnlyServer()
+        {
+            X509Certificate2 cert = new X509Certificate2(Convert.FromBase64String(Pfx), "test");
+            using (Peer peer = new Peer("220 peer.test ESMTP\r\n", (p, line) =>
+            {
+                if (line != "STARTTLS") return "250 peer.test\r\n";
+                p.Write("220 ready\r\n");
+                SslStream ssl = new SslStream(p.stream);
+                ssl.AuthenticateAsServer(cert, false, SslProtocols.Tls12, false);
+                p.stream = ssl;
+                return string.Empty;
+            }))
+            {
+                Smtp smtp = Behind.Smtp(peer.Port);
+                smtp.Session.Username = string.Empty;
+                smtp.Session.Security.Encrypt = Encrypt.Explicit;
+                smtp.Session.Security.ValidationCallback = (s, c, chain, errors) => true;
+                smtp.Connect();
+                smtp.Authenticate();
+                Assert.Equal(ConnectionState.ConnectedAndSecure, smtp.Connection.State);
+                smtp.Connection.Close();
+            }
+        }
+
+        [Fact]
         public void SmtpEndsDataWhenNoRecipientIsAccepted()
         {
             using (Peer peer = new Peer("220 peer.test ESMTP\r\n", (p, line) =>
@@ -241,6 +266,49 @@ namespace NormeVik.Tests.Mail
                 imap.Close();
             }
             AssertKept(Parse(appended));
+        }
+
+        [Fact]
+        public void ImapListKeepsBracedNumberInQuotedName()
+        {
+            using (Peer peer = new Peer("* OK IMAP4rev1 ready\r\n", (p, line) =>
+            {
+                string tag = line.Substring(0, line.IndexOf(' '));
+                if (line == tag + " LIST \"\" \"%\"") return "* LIST (\\HasNoChildren) \"/\" \"Orders {2}\"\r\n" + tag + " OK done\r\n";
+                if (line == tag + " LOGOUT") p.Closing = true;
+                return tag + " OK done\r\n";
+            }))
+            {
+                Imap imap = Behind.Imap(peer.Port);
+                imap.Connect();
+                imap.Authenticate();
+                Assert.Equal("Orders {2}", Assert.Single(imap.Mailboxes).FullName);
+                imap.Close();
+            }
+        }
+
+        [Fact]
+        public void ImapSearchWithoutMatchReturnsNoMessages()
+        {
+            using (Peer peer = new Peer("* OK IMAP4rev1 ready\r\n", (p, line) =>
+            {
+                string tag = line.Substring(0, line.IndexOf(' '));
+                string command = line.Substring(tag.Length + 1);
+                if (command == "LIST \"\" \"%\"") return "* LIST (\\HasNoChildren) \"/\" \"INBOX\"\r\n" + tag + " OK done\r\n";
+                if (command == "EXAMINE \"INBOX\"") return "* 1 EXISTS\r\n" + tag + " OK [READ-ONLY] done\r\n";
+                if (command.StartsWith("SEARCH ")) return "* SEARCH\r\n" + tag + " OK done\r\n";
+                if (command == "LOGOUT") p.Closing = true;
+                return tag + " OK done\r\n";
+            }))
+            {
+                Imap imap = Behind.Imap(peer.Port);
+                imap.Connect();
+                imap.Authenticate();
+                Mailbox inbox = imap.Mailboxes["INBOX"];
+                inbox.AppendMessage(Behind.ImapMessage(inbox, 1));
+                Assert.Empty(inbox.Search(new[] { new ImapSearchParameter(ImapCriterion.Subject, "kakou") }));
+                imap.Close();
+            }
         }
 
         [Fact]
