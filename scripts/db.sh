@@ -7,7 +7,7 @@ set -e
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 PGDATA="${NORMEVIK_PGDATA:-/tmp/normevik-pgdata}"
 PGPORT="${NORMEVIK_PGPORT:-55432}"
-SCHEMA="$ROOT/002_VELMEDORNormeVik/Database/schema.sql"
+SCHEMA="$ROOT/VELMEDOR.NormeVik/Database/schema.sql"
 BIN="$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)"
 RESET=0; [ "$1" = "--reset" ] && RESET=1
 

@@ -5,7 +5,7 @@ ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 cd "$ROOT"
 bash scripts/db.sh
 bash scripts/printer.sh
-dotnet build 002_VELMEDORNormeVik/NormeVik.csproj -c Release -nologo -v q
+dotnet build VELMEDOR.NormeVik/NormeVik.csproj -c Release -nologo -v q
 export MONO_IOMAP=all FONTCONFIG_FILE="$ROOT/scripts/fonts.conf"
-cd 002_VELMEDORNormeVik/bin/Release/net48
+cd VELMEDOR.NormeVik/bin/Release/net48
 exec mono VELMEDOR.NormeVik.exe "$@"
