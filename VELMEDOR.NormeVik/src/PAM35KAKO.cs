@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using VELMEDOR.DINServerObject;
 using VELMEDOR.NCFrameWork;
-using nctrl = System.Windows.Forms;
 
 namespace VELMEDOR.NormeVik
 {
@@ -91,7 +90,7 @@ namespace VELMEDOR.NormeVik
             catch (Exception ex)
             {
                 Log.WriteExceptionLog(ex);
-                nctrl.MessageBox.Show(ex.Message, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Close();
             }
         }
@@ -194,7 +193,7 @@ namespace VELMEDOR.NormeVik
         {
             //クリア確認ＭＳＧ表示
             ErrMsg = new ErrorMessage("CM00159");//※クリアしますか？
-            if (nctrl.DialogResult.Yes == nctrl.MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION
+            if (DialogResult.Yes == MessageBox.Show(ErrMsg.ErrorMsg, MSG_CAPTION
                                                               , MessageBoxButtons.YesNo
                                                               , MessageBoxIcon.Question
                                                               , MessageBoxDefaultButton.Button2)) //アクティブボタンは2番目※いいえ
@@ -315,15 +314,15 @@ namespace VELMEDOR.NormeVik
                 switch (msgType)
                 {
                     case "Error":
-                        nctrl.MessageBox.Show(ErrMsg.ErrorMsg, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(ErrMsg.ErrorMsg, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
 
                     case "Information":
-                        nctrl.MessageBox.Show(ErrMsg.ErrorMsg, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(ErrMsg.ErrorMsg, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         break;
 
                     default:
-                        nctrl.MessageBox.Show(ErrMsg.ErrorMsg, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(ErrMsg.ErrorMsg, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         break;
                 }
 
