@@ -31,6 +31,15 @@ namespace NormeVik.Tests.Dialogs
             Cleanup();
         }
 
+        /// <summary>CAD ファイルを検査し、そのエラー行を持つエラーデータ画面を作る</summary>
+        private static PErrorData ErrorDialog(string path)
+        {
+            CheckCADData check = new CheckCADData { AM33KEIJ = BaseForm.ServiceApi.GetAM33KEIJList(null), FullPath = path,
+                GenbaCD = Convert.ToString(Scalar("SELECT AM05001 FROM AM05GENB WHERE AM05003 = ?", "CADエラーテスト現場")) };
+            check.CheckCADDataLoad();
+            return new PErrorData { AM33KEIJ = check.AM33KEIJ, FullPath = path, DtError = check.RetErrDt, GenbaCD = check.GenbaCD };
+        }
+
         private static void Cleanup()
         {
             Sql("DELETE FROM AM43GKYO WHERE AM43002 = 'C91'");
@@ -47,11 +56,7 @@ namespace NormeVik.Tests.Dialogs
             string path = Path.Combine(Path.GetTempPath(), "normevik-cad-error.txt");
             string good = "'D','913','3000','10','9071','3000','','','','','',''";
             File.WriteAllText(path, good + "\r\n'D','913','2000','4','9998','2000','','','','','',''\r\n", Encoding.GetEncoding("Shift_JIS"));
-            CheckCADData check = new CheckCADData { AM33KEIJ = BaseForm.ServiceApi.GetAM33KEIJList(null), FullPath = path,
-                GenbaCD = Convert.ToString(Scalar("SELECT AM05001 FROM AM05GENB WHERE AM05003 = ?", "CADエラーテスト現場")) };
-            check.CheckCADDataLoad();
-
-            using (PErrorData dlg = new PErrorData { AM33KEIJ = check.AM33KEIJ, FullPath = path, DtError = check.RetErrDt, GenbaCD = check.GenbaCD })
+            using (PErrorData dlg = ErrorDialog(path))
             {
                 dlg.Show();
                 Application.DoEvents();
@@ -76,11 +81,7 @@ namespace NormeVik.Tests.Dialogs
             string good = "'D','913','3000','10','9071','3000','','','','','',''";
             File.WriteAllText(path, good + "\r\n'D','913','2000','4','9997','2000','','','','','',''\r\n'D','913','2000','4','9998','2000','','','','','','ABC'\r\n",
                 Encoding.GetEncoding("Shift_JIS"));
-            CheckCADData check = new CheckCADData { AM33KEIJ = BaseForm.ServiceApi.GetAM33KEIJList(null), FullPath = path,
-                GenbaCD = Convert.ToString(Scalar("SELECT AM05001 FROM AM05GENB WHERE AM05003 = ?", "CADエラーテスト現場")) };
-            check.CheckCADDataLoad();
-
-            using (PErrorData dlg = new PErrorData { AM33KEIJ = check.AM33KEIJ, FullPath = path, DtError = check.RetErrDt, GenbaCD = check.GenbaCD })
+            using (PErrorData dlg = ErrorDialog(path))
             {
                 dlg.Show();
                 Application.DoEvents();
