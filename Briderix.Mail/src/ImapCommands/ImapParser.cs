@@ -18,17 +18,17 @@ namespace ImapCommands
 		public static string ExtractValue(string buf, string starttoken, string endtoken)
 		{
 			string result = "";
-			int num = buf.IndexOf(starttoken);
-			if (num != -1)
+			int startIndex = buf.IndexOf(starttoken);
+			if (startIndex != -1)
 			{
-				int num2 = buf.IndexOf(endtoken, num + starttoken.Length);
-				if (num2 == -1)
+				int endIndex = buf.IndexOf(endtoken, startIndex + starttoken.Length);
+				if (endIndex == -1)
 				{
-					num2 = buf.IndexOf(")", num + starttoken.Length);
+					endIndex = buf.IndexOf(")", startIndex + starttoken.Length);
 				}
-				if (num2 != -1)
+				if (endIndex != -1)
 				{
-					result = buf.Substring(num + starttoken.Length, num2 - (num + starttoken.Length));
+					result = buf.Substring(startIndex + starttoken.Length, endIndex - (startIndex + starttoken.Length));
 				}
 			}
 			return result;
@@ -36,39 +36,39 @@ namespace ImapCommands
 
 		public static string ExtractValueBySize(string buf, string starttoken, string endtoken)
 		{
-			string text = "";
+			string value = "";
 			Part.EncodingMap["default"].GetBytes(buf);
-			int num = buf.IndexOf(starttoken);
-			if (num != -1)
+			int startIndex = buf.IndexOf(starttoken);
+			if (startIndex != -1)
 			{
-				int num2 = buf.IndexOf(endtoken, num + starttoken.Length);
-				if (num2 == -1)
+				int endIndex = buf.IndexOf(endtoken, startIndex + starttoken.Length);
+				if (endIndex == -1)
 				{
-					num2 = buf.IndexOf(")", num + starttoken.Length);
+					endIndex = buf.IndexOf(")", startIndex + starttoken.Length);
 				}
-				if (num2 != -1)
+				if (endIndex != -1)
 				{
-					string s = buf.Substring(num + starttoken.Length, num2 - (num + starttoken.Length));
-					int num3 = int.Parse(s, Imap.GetNumberFormatProvider());
+					string sizeText = buf.Substring(startIndex + starttoken.Length, endIndex - (startIndex + starttoken.Length));
+					int size = int.Parse(sizeText, Imap.GetNumberFormatProvider());
 					// Skips the end token and two characters, the line break, then takes exactly
 					// the stated count of characters.
-					text += buf.Substring(num2 + endtoken.Length + 2, num3);
+					value += buf.Substring(endIndex + endtoken.Length + 2, size);
 				}
 			}
-			return text;
+			return value;
 		}
 
 		public static int ExtractSizeOfValue(string buf, string starttoken, string endtoken)
 		{
 			Part.EncodingMap["default"].GetBytes(buf);
-			int num = buf.IndexOf(starttoken);
-			if (num != -1)
+			int startIndex = buf.IndexOf(starttoken);
+			if (startIndex != -1)
 			{
-				int num2 = buf.IndexOf(endtoken, num + starttoken.Length);
-				if (num2 != -1)
+				int endIndex = buf.IndexOf(endtoken, startIndex + starttoken.Length);
+				if (endIndex != -1)
 				{
-					string s = buf.Substring(num + starttoken.Length, num2 - (num + starttoken.Length));
-					return int.Parse(s, Imap.GetNumberFormatProvider());
+					string sizeText = buf.Substring(startIndex + starttoken.Length, endIndex - (startIndex + starttoken.Length));
+					return int.Parse(sizeText, Imap.GetNumberFormatProvider());
 				}
 			}
 			return -1;
@@ -79,19 +79,19 @@ namespace ImapCommands
 		/// </summary>
 		public static bool HasMultipleParts(string s)
 		{
-			int num = 0;
-			int num2 = 0;
-			string empty = "";
-			while (num != -1)
+			int nextIndex = 0;
+			int groupCount = 0;
+			string group = "";
+			while (nextIndex != -1)
 			{
-				num = ImapParser.GetParenGroup(s, ref empty);
-				if (num != -1)
+				nextIndex = ImapParser.GetParenGroup(s, ref group);
+				if (nextIndex != -1)
 				{
-					s = s.Substring(num);
-					num2++;
+					s = s.Substring(nextIndex);
+					groupCount++;
 				}
 			}
-			if (num2 > 1)
+			if (groupCount > 1)
 			{
 				return true;
 			}
@@ -111,69 +111,69 @@ namespace ImapCommands
 					group = "";
 					return -1;
 				}
-				char[] array = s.ToCharArray();
-				int num;
-				for (num = 0; array[num] != '(' && num < s.Length; num++)
+				char[] chars = s.ToCharArray();
+				int openIndex;
+				for (openIndex = 0; chars[openIndex] != '(' && openIndex < s.Length; openIndex++)
 				{
-					if (array[num] != ' ')
+					if (chars[openIndex] != ' ')
 					{
 						return -1;
 					}
 				}
-				if (num >= s.Length)
+				if (openIndex >= s.Length)
 				{
 					group = "";
 					return -1;
 				}
-				string text = s.Substring(num);
-				int num2 = 0;
-				int num3 = 0;
-				bool flag = false;
-				bool flag2 = false;
+				string fromParen = s.Substring(openIndex);
+				int position = 0;
+				int depth = 0;
+				bool inQuote = false;
+				bool escaped = false;
 				do
 				{
 					// A backslash toggles escape so "\\" escapes nothing while "\"" does not end a
 					// quote.
-					if (text[num2] == '\\')
+					if (fromParen[position] == '\\')
 					{
-						flag2 = !flag2;
+						escaped = !escaped;
 					}
 					else
 					{
-						if (!flag && !flag2 && text[num2] == '{')
+						if (!inQuote && !escaped && fromParen[position] == '{')
 						{
-							int num4 = text.IndexOf("}", num2 + 1);
-							string value = text.Substring(num2 + 1, num4 - (num2 + 1));
-							int num5 = Convert.ToInt32(value);
-							int num6 = 2;
-							int num7 = 2;
-							int num8 = num4 - (num2 + 1);
+							int closeBraceIndex = fromParen.IndexOf("}", position + 1);
+							string sizeText = fromParen.Substring(position + 1, closeBraceIndex - (position + 1));
+							int literalLength = Convert.ToInt32(sizeText);
+							int bracesLength = 2;
+							int lineBreakLength = 2;
+							int digitCount = closeBraceIndex - (position + 1);
 							// Jumps over a "{n}" literal: the digits, the braces and line break,
 							// then n characters, so parentheses inside the literal are not
 							// counted.
-							num2 = num2 + num5 + num6 + num7 + num8;
+							position = position + literalLength + bracesLength + lineBreakLength + digitCount;
 						}
-						if (text[num2] == '"' && !flag2)
+						if (fromParen[position] == '"' && !escaped)
 						{
-							flag = !flag;
+							inQuote = !inQuote;
 						}
-						if (text[num2] == '(' & !flag)
+						if (fromParen[position] == '(' & !inQuote)
 						{
-							num3++;
+							depth++;
 						}
-						if (text[num2] == ')' & !flag)
+						if (fromParen[position] == ')' & !inQuote)
 						{
-							num3--;
+							depth--;
 						}
-						flag2 = false;
+						escaped = false;
 					}
-					num2++;
+					position++;
 				}
-				while (num3 > 0 && num2 < text.Length && num2 != -1);
-				if (num3 == 0)
+				while (depth > 0 && position < fromParen.Length && position != -1);
+				if (depth == 0)
 				{
-                    group = text.Substring(0, num2);
-					return num + num2;
+                    group = fromParen.Substring(0, position);
+					return openIndex + position;
 				}
 			}
 			catch (Exception ex)
@@ -189,38 +189,38 @@ namespace ImapCommands
 		/// </summary>
 		public static void ParseFields(string s, Hashtable fields)
 		{
-			int num = 0;
+			int position = 0;
 			if (s[0] == '(')
 			{
-				num = 1;
+				position = 1;
 			}
-			while (num < s.Length)
+			while (position < s.Length)
 			{
-				int num2 = s.IndexOf("\"", num);
-				if (num2 == -1)
+				int keyStart = s.IndexOf("\"", position);
+				if (keyStart == -1)
 				{
 					break;
 				}
-				int num3 = s.IndexOf("\"", num2 + 1);
-				if (num3 == -1)
+				int keyEnd = s.IndexOf("\"", keyStart + 1);
+				if (keyEnd == -1)
 				{
 					break;
 				}
-				string key = s.Substring(num2 + 1, num3 - (num2 + 1));
-				num = num3 + 1;
-				int num4 = s.IndexOf("\"", num);
-				if (num4 == -1)
+				string key = s.Substring(keyStart + 1, keyEnd - (keyStart + 1));
+				position = keyEnd + 1;
+				int valueStart = s.IndexOf("\"", position);
+				if (valueStart == -1)
 				{
 					break;
 				}
-				int num5 = s.IndexOf("\"", num4 + 1);
-				if (num5 == -1)
+				int valueEnd = s.IndexOf("\"", valueStart + 1);
+				if (valueEnd == -1)
 				{
 					break;
 				}
-				string value = s.Substring(num4 + 1, num5 - (num4 + 1));
+				string value = s.Substring(valueStart + 1, valueEnd - (valueStart + 1));
 				fields.Add(key, value);
-				num = num5 + 1;
+				position = valueEnd + 1;
 			}
 		}
 
@@ -229,28 +229,28 @@ namespace ImapCommands
 		/// </summary>
 		public static bool ParseNVP(string data, Hashtable fields)
 		{
-			int num = data.IndexOf("\"");
-			if (num == -1)
+			int keyStart = data.IndexOf("\"");
+			if (keyStart == -1)
 			{
 				return false;
 			}
-			int num2 = data.IndexOf("\"", num + 1);
-			if (num2 == -1)
+			int keyEnd = data.IndexOf("\"", keyStart + 1);
+			if (keyEnd == -1)
 			{
 				return false;
 			}
-			string key = data.Substring(num + 1, num2 - (num + 1));
-			int num3 = data.IndexOf("\"", num2 + 1);
-			if (num3 == -1)
+			string key = data.Substring(keyStart + 1, keyEnd - (keyStart + 1));
+			int valueStart = data.IndexOf("\"", keyEnd + 1);
+			if (valueStart == -1)
 			{
 				return false;
 			}
-			int num4 = data.IndexOf("\"", num3 + 1);
-			if (num4 == -1)
+			int valueEnd = data.IndexOf("\"", valueStart + 1);
+			if (valueEnd == -1)
 			{
 				return false;
 			}
-			string value = data.Substring(num3 + 1, num4 - (num3 + 1));
+			string value = data.Substring(valueStart + 1, valueEnd - (valueStart + 1));
 			fields[key] = value;
 			return true;
 		}
@@ -262,70 +262,69 @@ namespace ImapCommands
 		public static string GetToken(string data, ref string token)
 		{
             data = data.TrimStart(null);
-			string text = "\"";
-			string text2 = " ";
-			string text3 = "(";
-			string text4 = ")";
-			string text5 = "{";
-			string text6 = "}";
-			if (data.StartsWith(text))
+			string quote = "\"";
+			string space = " ";
+			string openParen = "(";
+			string openBrace = "{";
+			string closeBrace = "}";
+			if (data.StartsWith(quote))
 			{
-				int num = -1;
-				int num2 = text.Length;
-				while (num == -1 && num2 < data.Length)
+				int closeQuoteIndex = -1;
+				int searchFrom = quote.Length;
+				while (closeQuoteIndex == -1 && searchFrom < data.Length)
 				{
-					num = data.IndexOf(text, num2);
-					if (num == -1)
+					closeQuoteIndex = data.IndexOf(quote, searchFrom);
+					if (closeQuoteIndex == -1)
 					{
 						break;
 					}
 					// A quote preceded by one backslash is escaped and the search continues.
-					if (num > 0 && data[num - 1] == '\\' && num > 1 && data[num - 2] != '\\')
+					if (closeQuoteIndex > 0 && data[closeQuoteIndex - 1] == '\\' && closeQuoteIndex > 1 && data[closeQuoteIndex - 2] != '\\')
 					{
-						num2 = num + 1;
-						num = -1;
+						searchFrom = closeQuoteIndex + 1;
+						closeQuoteIndex = -1;
 					}
 				}
-				if (num == -1)
+				if (closeQuoteIndex == -1)
 				{
 					token = "";
 					return "";
 				}
-				token = data.Substring(1, num - 1);
-				return data.Substring(num + text.Length);
+				token = data.Substring(1, closeQuoteIndex - 1);
+				return data.Substring(closeQuoteIndex + quote.Length);
 			}
-			if (data.StartsWith(text3))
+			if (data.StartsWith(openParen))
 			{
-                int num3 = GetParenGroup(data, ref token);
-				return (num3 == -1) ? data : data.Substring(num3);
+                int groupEnd = GetParenGroup(data, ref token);
+				return (groupEnd == -1) ? data : data.Substring(groupEnd);
 			}
-			if (data.StartsWith(text5))
+			if (data.StartsWith(openBrace))
 			{
-				int num4 = data.IndexOf(text6, text5.Length);
-				if (num4 == -1)
+				int closeBraceIndex = data.IndexOf(closeBrace, openBrace.Length);
+				if (closeBraceIndex == -1)
 				{
 					token = "";
 					return "";
 				}
-				int num5 = Convert.ToInt32(data.Substring(1, num4 - 1));
+				int literalLength = Convert.ToInt32(data.Substring(1, closeBraceIndex - 1));
 				// Literal content starts three characters after "{", skipping "}" and the line
 				// break.
-				token = data.Substring(num4 + 3, num5);
-				return data.Substring(num4 + num5 + 3);
+				token = data.Substring(closeBraceIndex + 3, literalLength);
+				return data.Substring(closeBraceIndex + literalLength + 3);
 			}
-			int num6 = data.IndexOf(text2);
-			if (num6 == -1)
+			int spaceIndex = data.IndexOf(space);
+			if (spaceIndex == -1)
 			{
 				token = "";
 				return "";
 			}
 			// A final word with no trailing space yields an empty token.
-			token = data.Substring(0, num6);
+			token = data.Substring(0, spaceIndex);
 			if (token.Equals("NIL", StringComparison.OrdinalIgnoreCase))
 			{
 				token = "";
 			}
-			return data.Substring(num6 + text2.Length);
+			return data.Substring(spaceIndex + space.Length);
 		}
 
 		/// <summary>
@@ -333,78 +332,78 @@ namespace ImapCommands
 		/// </summary>
 		public static string FormatDate(DateTime dt)
 		{
-			DateTime dateTime = dt.ToUniversalTime();
-			dateTime.ToString(Imap.GetNumberFormatProvider());
-			string text = "";
-			if (dateTime.Day < 10)
+			DateTime utc = dt.ToUniversalTime();
+			utc.ToString(Imap.GetNumberFormatProvider());
+			string formatted = "";
+			if (utc.Day < 10)
 			{
-				text += "0";
+				formatted += "0";
 			}
-			text += dateTime.Day;
-			text += "-";
-			switch (dateTime.Month)
+			formatted += utc.Day;
+			formatted += "-";
+			switch (utc.Month)
 			{
 			case 1:
-				text += "Jan";
+				formatted += "Jan";
 				break;
 			case 2:
-				text += "Feb";
+				formatted += "Feb";
 				break;
 			case 3:
-				text += "Mar";
+				formatted += "Mar";
 				break;
 			case 4:
-				text += "Apr";
+				formatted += "Apr";
 				break;
 			case 5:
-				text += "May";
+				formatted += "May";
 				break;
 			case 6:
-				text += "Jun";
+				formatted += "Jun";
 				break;
 			case 7:
-				text += "Jul";
+				formatted += "Jul";
 				break;
 			case 8:
-				text += "Aug";
+				formatted += "Aug";
 				break;
 			case 9:
-				text += "Sep";
+				formatted += "Sep";
 				break;
 			case 10:
-				text += "Oct";
+				formatted += "Oct";
 				break;
 			case 11:
-				text += "Nov";
+				formatted += "Nov";
 				break;
 			case 12:
-				text += "Dec";
+				formatted += "Dec";
 				break;
 			default:
 				throw new FormatException(strings.InvalidMonth);
 			}
-			text += "-";
-			text += dateTime.Year;
-			text += " ";
-			if (dateTime.Hour < 10)
+			formatted += "-";
+			formatted += utc.Year;
+			formatted += " ";
+			if (utc.Hour < 10)
 			{
-				text += "0";
+				formatted += "0";
 			}
-			text += dateTime.Hour;
-			text += ":";
-			if (dateTime.Minute < 10)
+			formatted += utc.Hour;
+			formatted += ":";
+			if (utc.Minute < 10)
 			{
-				text += "0";
+				formatted += "0";
 			}
-			text += dateTime.Minute;
-			text += ":";
-			if (dateTime.Second < 10)
+			formatted += utc.Minute;
+			formatted += ":";
+			if (utc.Second < 10)
 			{
-				text += "0";
+				formatted += "0";
 			}
-			text += dateTime.Second;
-			text += " +0000";
-			return text;
+			formatted += utc.Second;
+			formatted += " +0000";
+			return formatted;
 		}
 
 		/// <summary>
@@ -419,33 +418,33 @@ namespace ImapCommands
 				{
 					return null;
 				}
-				string text = addr;
-				string text2 = "";
-				string text3 = "";
-				string text4 = "";
-				string text5 = "";
-				string text6 = "\"";
+				string original = addr;
+				string name = "";
+				string route = "";
+				string mailbox = "";
+				string host = "";
+				string quote = "\"";
 				addr = addr.Substring(1);
-				string text7 = GetToken(addr, ref text2);
-				if (text2 == "NIL" && text.Substring(0, 1) != text6)
+				string rest = GetToken(addr, ref name);
+				if (name == "NIL" && original.Substring(0, 1) != quote)
 				{
-					text2 = "";
+					name = "";
 				}
-				text7 = GetToken(text7, ref text3);
-				text7 = GetToken(text7, ref text4);
-				text7 = GetToken(text7, ref text5);
-				if (string.IsNullOrEmpty(text5))
+				rest = GetToken(rest, ref route);
+				rest = GetToken(rest, ref mailbox);
+				rest = GetToken(rest, ref host);
+				if (string.IsNullOrEmpty(host))
 				{
 					return null;
 				}
 				// Text up to a colon in the mailbox part is dropped.
-				int num = text4.IndexOf(':');
-				if (num != -1)
+				int colonIndex = mailbox.IndexOf(':');
+				if (colonIndex != -1)
 				{
-					text4 = text4.Substring(num + 1);
+					mailbox = mailbox.Substring(colonIndex + 1);
 				}
-				text2 = string.IsNullOrEmpty(text2) ? "" : "\"" + text2 + "\" ";
-				return text2 + text4 + "@" + text5;
+				name = string.IsNullOrEmpty(name) ? "" : "\"" + name + "\" ";
+				return name + mailbox + "@" + host;
 			}
 			catch (Exception)
 			{
