@@ -68,33 +68,33 @@ namespace ImapCommands
 
 		protected override string InternalToString()
 		{
-			string text = "";
+			string command = "";
 			if (Subscribed)
 			{
-				text += "LSUB ";
+				command += "LSUB ";
 			}
 			else
 			{
-				text += "LIST ";
+				command += "LIST ";
 			}
-			string text2 = Client.EncodeMailboxName(Reference);
+			string encodedReference = Client.EncodeMailboxName(Reference);
 			if (Reference.Length > 0)
 			{
 				// A backslash delimiter is doubled so it survives QuoteString's escaping.
 				if (Client.Delimiter.Equals('\\'))
 				{
-					text = text + QuoteString(text2 + @"\\") + " " + QuoteString(SearchTerm);
+					command = command + QuoteString(encodedReference + @"\\") + " " + QuoteString(SearchTerm);
 				}
 				else
 				{
-					text = text + QuoteString(text2 + Client.Delimiter) + " " + QuoteString(SearchTerm);
+					command = command + QuoteString(encodedReference + Client.Delimiter) + " " + QuoteString(SearchTerm);
 				}
 			}
 			else
 			{
-				text = text + QuoteString(text2) + " " + QuoteString(SearchTerm);
+				command = command + QuoteString(encodedReference) + " " + QuoteString(SearchTerm);
 			}
-			return text;
+			return command;
 		}
 
 		public override bool ProcessData(ImapResponse data)
@@ -105,8 +105,8 @@ namespace ImapCommands
 				// character after the first quote.
 				if (data.Explanation.IndexOf("\"\"") != -1)
 				{
-					int num = data.Explanation.IndexOf("\"");
-					Client.Delimiter = data.Explanation[num + 1];
+					int quoteIndex = data.Explanation.IndexOf("\"");
+					Client.Delimiter = data.Explanation[quoteIndex + 1];
 					return true;
 				}
 				Mailbox mailbox = null;
@@ -119,9 +119,9 @@ namespace ImapCommands
 				{
 					return false;
 				}
-				string text = UnQuoteString(match.Groups[3].Value);
+				string mailboxName = UnQuoteString(match.Groups[3].Value);
 				// Known mailboxes are reused so their state survives a re-list.
-				mailbox = Client.Mailboxes[text];
+				mailbox = Client.Mailboxes[mailboxName];
 				if (mailbox == null)
 				{
 					if (Parent != null)
@@ -132,7 +132,7 @@ namespace ImapCommands
 					{
 						mailbox = new Mailbox(Client);
 					}
-					mailbox.fullName = text;
+					mailbox.fullName = mailboxName;
 				}
 				// The parent itself is returned by a pattern under its own name and is not added
 				// as a child.
@@ -140,43 +140,40 @@ namespace ImapCommands
 				{
 					return true;
 				}
-				string text2;
-				CultureInfo invariantCulture;
 				if (!string.IsNullOrEmpty(match.Groups[2].Value) && !string.Equals(match.Groups[2].Value, "NIL", StringComparison.OrdinalIgnoreCase))
 				{
-					char c = match.Groups[2].Value[0];
-					if (Client.Delimiter != c)
+					char delimiter = match.Groups[2].Value[0];
+					if (Client.Delimiter != delimiter)
 					{
-						Client.Delimiter = c;
+						Client.Delimiter = delimiter;
 					}
 				}
-				text2 = match.Groups[1].Value;
-				invariantCulture = CultureInfo.InvariantCulture;
-				text2 = text2.ToUpper(invariantCulture);
+				string flags = match.Groups[1].Value;
+				flags = flags.ToUpper(CultureInfo.InvariantCulture);
 				// UNMARKED is tested first because "MARKED" is also a substring of it.
-				if (text2.IndexOf("UNMARKED") != -1)
+				if (flags.IndexOf("UNMARKED") != -1)
 				{
 					mailbox.marked = false;
 				}
-				else if (text2.IndexOf("MARKED") != -1)
+				else if (flags.IndexOf("MARKED") != -1)
 				{
 					mailbox.marked = true;
 				}
-				if (text2.IndexOf("NOINFERIORS") != -1)
+				if (flags.IndexOf("NOINFERIORS") != -1)
 				{
 					mailbox.noSublevels = true;
 				}
-				if (text2.IndexOf("NOSELECT") != -1)
+				if (flags.IndexOf("NOSELECT") != -1)
 				{
 					mailbox.notSelectable = true;
 				}
-				if (text2.IndexOf("HASNOCHILDREN") != -1)
+				if (flags.IndexOf("HASNOCHILDREN") != -1)
 				{
 					mailbox.autoRefresh = false;
 				}
 				// HASNOCHILDREN contains no "HASCHILDREN" substring, so the two tests cannot both
 				// match.
-				if (text2.IndexOf("HASCHILDREN") != -1)
+				if (flags.IndexOf("HASCHILDREN") != -1)
 				{
 					mailbox.autoRefresh = true;
 				}
