@@ -24,13 +24,11 @@ namespace ImapCommands
 				// Cleared only when a CAPABILITY line arrives, so a reply without one keeps the
 				// old list.
 				this.Client.Capabilities.Clear();
-				string[] array = data.Explanation.Split(ImapConstants.SpaceSeparator, StringSplitOptions.RemoveEmptyEntries);
-				string[] array2 = array;
-				for (int i = 0; i < array2.Length; i++)
+				string[] capabilities = data.Explanation.Split(ImapConstants.SpaceSeparator, StringSplitOptions.RemoveEmptyEntries);
+				for (int i = 0; i < capabilities.Length; i++)
 				{
-					string value = array2[i];
-					CultureInfo invariantCulture = CultureInfo.InvariantCulture;
-					this.Client.Capabilities.Add(value.ToUpper(invariantCulture).Trim());
+					string capability = capabilities[i];
+					this.Client.Capabilities.Add(capability.ToUpper(CultureInfo.InvariantCulture).Trim());
 				}
 				return true;
 			}
