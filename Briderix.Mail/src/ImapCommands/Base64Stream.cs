@@ -20,8 +20,8 @@ namespace ImapCommands
 
 		public override void Write(byte[] buffer, int offset, int count)
 		{
-			int num = offset + count;
-			for (int i = offset; i < num; i++)
+			int end = offset + count;
+			for (int i = offset; i < end; i++)
 			{
 				if (buffer[i] < 42)
 				{
@@ -43,24 +43,24 @@ namespace ImapCommands
 
 		public override int Read(byte[] buffer, int offset, int count)
 		{
-			int num = 0;
+			int written = 0;
 			if (this.leftOvers.Length > this.leftOvers.Position)
 			{
-				int num2 = this.leftOvers.Read(buffer, offset, count);
-				offset += num2;
-				count -= num2;
-				num += num2;
+				int leftOverCount = this.leftOvers.Read(buffer, offset, count);
+				offset += leftOverCount;
+				count -= leftOverCount;
+				written += leftOverCount;
 			}
 			while (count > 0)
 			{
 				if ((this.InnerStream is FileStream) && !this.InnerStream.CanRead)
-                    return num;
+                    return written;
 
-				int num4 = this.InnerStream.Read(this.bBuffer, 0, this.bBuffer.Length);
-				if (num4 == 0)
-                    return num;
+				int bytesRead = this.InnerStream.Read(this.bBuffer, 0, this.bBuffer.Length);
+				if (bytesRead == 0)
+                    return written;
 
-				int charCount = Convert.ToBase64CharArray(this.bBuffer, 0, num4, this.cBuffer, 0);
+				int charCount = Convert.ToBase64CharArray(this.bBuffer, 0, bytesRead, this.cBuffer, 0);
 				this.cBuffer[charCount++] = '\r';
 				this.cBuffer[charCount++] = '\n';
 				this.leftOvers.SetLength(0L);
@@ -71,7 +71,7 @@ namespace ImapCommands
 						buffer[offset] = (byte)this.cBuffer[i];
 						offset++;
 						count--;
-						num++;
+						written++;
 					}
 					else
 					{
@@ -80,7 +80,7 @@ namespace ImapCommands
 				}
 				this.leftOvers.Position = 0L;
 			}
-			return num;
+			return written;
 		}
 
 		private void DecodeChunk()
