@@ -32,38 +32,37 @@ namespace Briderix.Mail
                         this.imap = imap;
                         // LIST and LSUB replies get their mailbox name decoded before splitting,
                         // so Explanation already carries the readable name.
-                        string response2 = this.FixResponse(response);
-                        string text = response2.Trim();
-                        int num = text.IndexOf(" ");
+                        string line = this.FixResponse(response).Trim();
+                        int firstWordEnd = line.IndexOf(" ");
                         // A reply with no space is a single token, so the whole text becomes the
                         // first word.
-                        if (num == -1)
+                        if (firstWordEnd == -1)
                         {
-                                num = text.Length;
+                                firstWordEnd = line.Length;
                         }
-                        string text2 = text.Substring(0, num);
-                        if (text2 == "+")
+                        string firstWord = line.Substring(0, firstWordEnd);
+                        if (firstWord == "+")
                         {
                                 this.m_ResponseType = ImapResponseType.Continuation;
                         }
-                        else if (text2 == "*")
+                        else if (firstWord == "*")
                         {
                                 this.m_ResponseType = ImapResponseType.Data;
                                 // Only the last "{n}" counts, so a reply like "* 1 FETCH (BODY
                                 // {342}" sets LiteralSize to 342 and HasLiteral to true.
-                                int num2 = this.Raw.LastIndexOf('{');
-                                if (num2 != -1)
+                                int sizeStart = this.Raw.LastIndexOf('{');
+                                if (sizeStart != -1)
                                 {
-                                        num2++;
-                                        int num3 = this.Raw.IndexOf('}', num2);
+                                        sizeStart++;
+                                        int sizeEnd = this.Raw.IndexOf('}', sizeStart);
                                         // A brace not followed by a digit is not a literal length;
                                         // a number too large for int is dropped by the empty catch
                                         // and HasLiteral stays false.
-                                        if (num3 != -1 && char.IsDigit(this.Raw[num2]) && this.Raw.Substring(num3 + 1).Trim().Length == 0)
+                                        if (sizeEnd != -1 && char.IsDigit(this.Raw[sizeStart]) && this.Raw.Substring(sizeEnd + 1).Trim().Length == 0)
                                         {
                                                 try
                                                 {
-                                                        this.LiteralSize = Convert.ToInt32(this.Raw.Substring(num2, num3 - num2));
+                                                        this.LiteralSize = Convert.ToInt32(this.Raw.Substring(sizeStart, sizeEnd - sizeStart));
                                                         this.HasLiteral = true;
                                                 }
                                                 catch
@@ -78,67 +77,66 @@ namespace Briderix.Mail
                         }
                         // Pulled back by one so the search for the second space starts inside the
                         // string instead of past its end.
-                        if (num == text.Length)
+                        if (firstWordEnd == line.Length)
                         {
-                                num = text.Length - 1;
+                                firstWordEnd = line.Length - 1;
                         }
-                        int num4 = text.IndexOf(" ", num + 1);
-                        string text3 = "";
-                        int num5 = -1;
-                        if (num4 != -1)
+                        int secondSpace = line.IndexOf(" ", firstWordEnd + 1);
+                        string secondWord = "";
+                        int explanationSpace = -1;
+                        if (secondSpace != -1)
                         {
-                                text3 = text.Substring(num + 1, num4 - (num + 1));
-                                num5 = text.IndexOf(" ", num4);
-                                text3.ToUpper(CultureInfo.InvariantCulture);
+                                secondWord = line.Substring(firstWordEnd + 1, secondSpace - (firstWordEnd + 1));
+                                explanationSpace = line.IndexOf(" ", secondSpace);
+                                secondWord.ToUpper(CultureInfo.InvariantCulture);
                         }
                         else
                         {
-                                text3 = text.Substring(num + 1);
+                                secondWord = line.Substring(firstWordEnd + 1);
                         }
-                        string text4 = text3;
                         // Comparison is case-sensitive, because the ToUpper result above is
                         // discarded; a lower-case "ok" falls through to the untagged branch.
-                        if (text4 == "OK")
+                        if (secondWord == "OK")
                         {
                                 this.m_Status = ImapStatus.Ok;
-                                this.m_Tag = text2;
+                                this.m_Tag = firstWord;
                         }
-                        else if (text4 == "BAD")
+                        else if (secondWord == "BAD")
                         {
                                 this.m_Status = ImapStatus.Bad;
-                                this.m_Tag = text2;
+                                this.m_Tag = firstWord;
                         }
-                        else if (text4 == "NO")
+                        else if (secondWord == "NO")
                         {
                                 this.m_Status = ImapStatus.No;
-                                this.m_Tag = text2;
+                                this.m_Tag = firstWord;
                         }
-                        else if (text4 == "PREAUTH")
+                        else if (secondWord == "PREAUTH")
                         {
                                 this.m_Status = ImapStatus.PreAuth;
-                                this.m_Tag = text2;
+                                this.m_Tag = firstWord;
                         }
-                        else if (text4 == "BYE")
+                        else if (secondWord == "BYE")
                         {
                                 this.m_Status = ImapStatus.Bye;
-                                this.m_Tag = text2;
+                                this.m_Tag = firstWord;
                         }
                         else
                         {
                                 this.m_Status = ImapStatus.None;
                                 this.m_Tag = "";
                                 // A tagged line without a known status word is not parsed further.
-                                if (text2 != "+" && text2 != "*")
+                                if (firstWord != "+" && firstWord != "*")
                                 {
                                         this.m_ResponseType = ImapResponseType.Raw;
                                         return;
                                 }
-                                this.m_Value = text3;
-                                string text7 = this.m_Value.ToUpper(CultureInfo.InvariantCulture);
+                                this.m_Value = secondWord;
+                                string upperValue = this.m_Value.ToUpper(CultureInfo.InvariantCulture);
                                 // For these operations the word after "*" is the operation itself,
                                 // so Value stays empty and Explanation holds the list that
                                 // follows.
-                                if (text7 == "CAPABILITY" || text7 == "LIST" || text7 == "FLAGS" || text7 == "LSUB" || text7 == "SEARCH")
+                                if (upperValue == "CAPABILITY" || upperValue == "LIST" || upperValue == "FLAGS" || upperValue == "LSUB" || upperValue == "SEARCH")
                                 {
                                         this.m_Operation = this.m_Value;
                                         this.m_Value = "";
@@ -148,44 +146,43 @@ namespace Briderix.Mail
                                         // Otherwise the second word is a value and the third the
                                         // operation, as in "* 12 EXISTS" giving Value "12" and
                                         // Operation "EXISTS".
-                                        int num6 = text.IndexOf(" ", num4 + 1);
-                                        if (num6 == -1)
+                                        int thirdSpace = line.IndexOf(" ", secondSpace + 1);
+                                        if (thirdSpace == -1)
                                         {
-                                                this.m_Operation = text.Substring(num4 + 1, text.Length - (num4 + 1));
+                                                this.m_Operation = line.Substring(secondSpace + 1, line.Length - (secondSpace + 1));
                                         }
                                         else
                                         {
-                                                this.m_Operation = text.Substring(num4 + 1, num6 - (num4 + 1));
+                                                this.m_Operation = line.Substring(secondSpace + 1, thirdSpace - (secondSpace + 1));
                                                 this.m_Operation.ToUpper(CultureInfo.InvariantCulture);
                                         }
-                                        num5 = num6;
+                                        explanationSpace = thirdSpace;
                                 }
                         }
                         if (this.m_Status != ImapStatus.None)
                         {
-                                int num7 = text.IndexOf("[", num4 + 1);
+                                int openBracket = line.IndexOf("[", secondSpace + 1);
                                 // A response code is read only when "[" directly follows the
                                 // status word; a bracket elsewhere is left in Explanation.
-                                if (num7 == num4 + 1)
+                                if (openBracket == secondSpace + 1)
                                 {
-                                        int num8 = text.IndexOf("]", num7 + 1);
-                                        string text6 = text.Substring(num7 + 1, num8 - num7 - 1);
-                                        int num9 = text6.IndexOfAny(Imap.ResponseSplitChars);
-                                        string text8;
-                                        if (num9 == -1)
+                                        int closeBracket = line.IndexOf("]", openBracket + 1);
+                                        string bracketText = line.Substring(openBracket + 1, closeBracket - openBracket - 1);
+                                        int splitIndex = bracketText.IndexOfAny(Imap.ResponseSplitChars);
+                                        string codeName;
+                                        if (splitIndex == -1)
                                         {
-                                                text8 = text6;
+                                                codeName = bracketText;
                                         }
                                         else
                                         {
-                                                text8 = text6.Substring(0, num9);
+                                                codeName = bracketText.Substring(0, splitIndex);
                                         }
-                                        text8.ToUpper(CultureInfo.InvariantCulture);
-                                        // With no split character num9 is -1, so the code value
+                                        codeName.ToUpper(CultureInfo.InvariantCulture);
+                                        // With no split character splitIndex is -1, so the code value
                                         // becomes the whole bracket text.
-                                        string cstr_CodeValue = text6.Substring(num9 + 1);
-                                        string text9 = text8;
-                                        switch (text9)
+                                        string codeValue = bracketText.Substring(splitIndex + 1);
+                                        switch (codeName)
                                         {
                                         case "ALERT":
                                                 this.m_Code = ImapCode.Alert;
@@ -210,28 +207,28 @@ namespace Briderix.Mail
                                                 break;
                                         case "PERMANENTFLAGS":
                                                 this.m_Code = ImapCode.PermanentFlags;
-                                                this.m_CodeValue = cstr_CodeValue;
+                                                this.m_CodeValue = codeValue;
                                                 break;
                                         case "UIDNEXT":
                                                 this.m_Code = ImapCode.UidNext;
-                                                this.m_CodeValue = cstr_CodeValue;
+                                                this.m_CodeValue = codeValue;
                                                 break;
                                         case "UNSEEN":
                                                 this.m_Code = ImapCode.Unseen;
-                                                this.m_CodeValue = cstr_CodeValue;
+                                                this.m_CodeValue = codeValue;
                                                 break;
                                         case "UIDVALIDITY":
                                                 this.m_Code = ImapCode.UidValidity;
-                                                this.m_CodeValue = cstr_CodeValue;
+                                                this.m_CodeValue = codeValue;
                                                 break;
                                         }
                                         // Explanation starts after the first space following "]".
-                                        num5 = text.IndexOf(" ", num8 + 1);
+                                        explanationSpace = line.IndexOf(" ", closeBracket + 1);
                                 }
                         }
-                        if (num5 != -1)
+                        if (explanationSpace != -1)
                         {
-                                this.m_Explanation = text.Substring(num5 + 1, text.Length - (num5 + 1));
+                                this.m_Explanation = line.Substring(explanationSpace + 1, line.Length - (explanationSpace + 1));
                         }
                 }
 
@@ -241,18 +238,18 @@ namespace Briderix.Mail
                 /// </summary>
                 private string FixResponse(string response)
                 {
-                        int num = -1;
-                        string text = "";
-                        string text2 = "";
-                        string text3 = "";
+                        int nameSeparator = -1;
+                        string mailboxName = "";
+                        string lineUpToName = "";
+                        string keyword = "";
                         if (response.Length < 6)
                         {
                                 return response;
                         }
                         // Reads four characters after "* ", so only untagged LIST and LSUB lines
                         // qualify.
-                        text3 = response.Substring(2, 4).ToUpper(CultureInfo.InvariantCulture);
-                        if (!(text3.CompareTo("LIST") == 0) && !(text3.CompareTo("LSUB") == 0))
+                        keyword = response.Substring(2, 4).ToUpper(CultureInfo.InvariantCulture);
+                        if (!(keyword.CompareTo("LIST") == 0) && !(keyword.CompareTo("LSUB") == 0))
                         {
                                 return response;
                         }
@@ -261,26 +258,26 @@ namespace Briderix.Mail
                         // space-separated word.
                         if (response[response.Length - 3] == '"')
                         {
-                                text2 = response.Substring(0, response.Length - 3);
-                                num = text2.LastIndexOf("\"");
+                                lineUpToName = response.Substring(0, response.Length - 3);
+                                nameSeparator = lineUpToName.LastIndexOf("\"");
                         }
                         else
                         {
-                                text2 = response;
-                                num = response.LastIndexOf(" ");
+                                lineUpToName = response;
+                                nameSeparator = response.LastIndexOf(" ");
                         }
-                        if (num == -1)
+                        if (nameSeparator == -1)
                         {
                                 return response;
                         }
-                        text = text2.Substring(num + 1);
-                        if (text.Length == 0)
+                        mailboxName = lineUpToName.Substring(nameSeparator + 1);
+                        if (mailboxName.Length == 0)
                         {
                                 return response;
                         }
                         // Replace swaps every occurrence of the name in the line, not only the
                         // trailing one.
-                        response = response.Replace(text, this.imap.DecodeMailboxName(text));
+                        response = response.Replace(mailboxName, this.imap.DecodeMailboxName(mailboxName));
                         return response;
                 }
 
