@@ -352,17 +352,17 @@ namespace VELMEDOR.NormeVik
                         else if (_inputType == E_InputType.Real)
                         {
                             // 小数入力入力
-                            decimal value1 = StringToDecimal(strValue, 0);
+                            decimal dValue = StringToDecimal(strValue, 0);
 
                             // Decimal input is compared against the long bounds, so fractional
                             // values such as 999999999.5 go above the default MaxValue.
-                            if (value1 > _maxValue || value1 < _minValue)
+                            if (dValue > _maxValue || dValue < _minValue)
                             {
                                 base.Text = "";
                             }
                             else
                             {
-                                base.Text = value1.ToString();
+                                base.Text = dValue.ToString();
                             }
                         }
                         else if (_inputMode == E_InputMode.Wide)
@@ -659,8 +659,7 @@ namespace VELMEDOR.NormeVik
                                     // This update of strNumber does not feed any later check in
                                     // this branch.
                                     strNumber = strNumber.ToUpper();
-                                    char up1 = (char)Convert.ToChar(strupper);
-                                    e.KeyChar = up1;
+                                    e.KeyChar = Convert.ToChar(strupper);
                                 }
                             }
                             if (_inputType == E_InputType.Alpha)
@@ -754,19 +753,19 @@ namespace VELMEDOR.NormeVik
                     // When the clipboard holds no text, the paste proceeds unchecked.
                     if (iData.GetDataPresent(DataFormats.Text))
                     {
-                        string text0;
-                        text0 = (String)iData.GetData(DataFormats.Text);
+                        string pastedText;
+                        pastedText = (String)iData.GetData(DataFormats.Text);
 
                         // Simulates the paste over the current selection, so that the byte length,
                         // type and range are validated on the resulting text.
-                        string text1 = Text;
+                        string newText = Text;
 
                         //削除処理
-                        text1 = text1.Remove(this.SelectionStart, SelectionLength);
+                        newText = newText.Remove(this.SelectionStart, SelectionLength);
                         //挿入処理
-                        text1 = text1.Insert(this.SelectionStart, text0);
+                        newText = newText.Insert(this.SelectionStart, pastedText);
 
-                        if (Encoding.GetEncoding("Shift_JIS").GetByteCount(text1) > this.MaxLength)
+                        if (Encoding.GetEncoding("Shift_JIS").GetByteCount(newText) > this.MaxLength)
                         {
                             //バイト数越えてるのでこのキー入力はNG
                             return;
@@ -777,12 +776,12 @@ namespace VELMEDOR.NormeVik
                             case E_InputType.Integer:
                                 {
                                     //整数(浮動小数点数ではない)かどうか
-                                    if (IsInteger(text1) == false)
+                                    if (IsInteger(newText) == false)
                                     {
                                         return;
                                     }
 
-                                    long value = StringToLong(text1, 0);
+                                    long value = StringToLong(newText, 0);
                                     if (value > _maxValue || value < _minValue)
                                     {
                                         return;
@@ -792,12 +791,12 @@ namespace VELMEDOR.NormeVik
                             case E_InputType.Real:
                                 {
                                     //数値のみ(浮動小数点数も含む)
-                                    if (IsNumeric(text1) == false)
+                                    if (IsNumeric(newText) == false)
                                     {
                                         return;
                                     }
 
-                                    decimal value = StringToDecimal(text1, 0);
+                                    decimal value = StringToDecimal(newText, 0);
                                     if (value > _maxValue || value < _minValue)
                                     {
                                         return;
@@ -810,14 +809,14 @@ namespace VELMEDOR.NormeVik
                                     // letters are not validated on paste.
                                     if (_inputMode == E_InputMode.Wide)
                                     {
-                                        if (IsZenkaku(text1) == false)
+                                        if (IsZenkaku(newText) == false)
                                         {
                                             return;
                                         }
                                     }
                                     else if (_inputMode == E_InputMode.Narrow)
                                     {
-                                        if (IsHankaku(text1) == false)
+                                        if (IsHankaku(newText) == false)
                                         {
                                             return;
                                         }
