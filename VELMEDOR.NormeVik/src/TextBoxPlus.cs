@@ -740,7 +740,7 @@ namespace VELMEDOR.NormeVik
                 }
 
                 /*************************　貼り付け時の処理　***************************/
-                if (m.Msg == 0x0302) //貼り付け時の処理
+                if (m.Msg == CmConst.WM_PASTE) //貼り付け時の処理
                 {
                     if (_bPasteEnabled == false)
                     {
@@ -830,7 +830,7 @@ namespace VELMEDOR.NormeVik
 
                 // WM_IME_CHAR (0x0286). Each character the IME delivers is checked against the
                 // byte limit before it reaches the box.
-                if (m.Msg == 0x286) //IMEの文字入力時、バイト数が最大文字数を超えないかチェック
+                if (m.Msg == CmConst.WM_IME_CHAR) //IMEの文字入力時、バイト数が最大文字数を超えないかチェック
                 {
                     // Byte size of the single IME character: 1 for half-width, 2 for full-width in
                     // Shift_JIS.
@@ -854,7 +854,7 @@ namespace VELMEDOR.NormeVik
                 }
 
                 /**************************　変換確定後の処理　*************************/
-                if (m.Msg == 0x010F) //変換が確定された時の処理
+                if (m.Msg == CmConst.WM_IME_COMPOSITION) //変換が確定された時の処理
                 {
                     // 入力文字数をリセット
                     _inputCount = 0;
@@ -866,15 +866,15 @@ namespace VELMEDOR.NormeVik
                         // The 0x0200 bit in LParam selects the IME result reading string, which
                         // this class reports as katakana. It is raised only for the Text input
                         // type.
-                        if ((((int)m.LParam) & 0x0200) > 0)
+                        if ((((int)m.LParam) & CmConst.GCS_RESULTREADSTR) > 0)
                         {
                             int i_hImc = ImmGetContext(this.Handle);
 
                             // The first call with a null buffer returns the required length in
                             // bytes. The second call fills the buffer.
-                            int resultStrLen = ImmGetCompositionString(i_hImc, 0x0200, null, 0);
+                            int resultStrLen = ImmGetCompositionString(i_hImc, CmConst.GCS_RESULTREADSTR, null, 0);
                             StringBuilder resultStrBuilder = new StringBuilder(resultStrLen);
-                            ImmGetCompositionString(i_hImc, 0x0200, resultStrBuilder, resultStrBuilder.Capacity);
+                            ImmGetCompositionString(i_hImc, CmConst.GCS_RESULTREADSTR, resultStrBuilder, resultStrBuilder.Capacity);
                             // The context is released before the event fires, so handlers cannot
                             // hold it open.
                             ImmReleaseContext(this.Handle, i_hImc);
@@ -898,13 +898,13 @@ namespace VELMEDOR.NormeVik
                     {
                         // The 0x0800 bit in LParam selects the IME result string. This is raised
                         // for every input type, unlike the katakana event.
-                        if ((((int)m.LParam) & 0x0800) > 0)
+                        if ((((int)m.LParam) & CmConst.GCS_RESULTSTR) > 0)
                         {
                             int i_hImc = ImmGetContext(this.Handle);
 
-                            int resultStrLen = ImmGetCompositionString(i_hImc, 0x0800, null, 0);
+                            int resultStrLen = ImmGetCompositionString(i_hImc, CmConst.GCS_RESULTSTR, null, 0);
                             StringBuilder resultStrBuilder = new StringBuilder(resultStrLen);
-                            ImmGetCompositionString(i_hImc, 0x0800, resultStrBuilder, resultStrBuilder.Capacity);
+                            ImmGetCompositionString(i_hImc, CmConst.GCS_RESULTSTR, resultStrBuilder, resultStrBuilder.Capacity);
                             ImmReleaseContext(this.Handle, i_hImc);
 
                             // イベント発行
