@@ -236,7 +236,7 @@ namespace VELMEDOR.NormeVik
 					dtHeader.Rows.Add(drHeader);
 
 					DataRow drDetail;
-          bool flag033 = false;
+          bool foundAD02004InRange = false;
 					foreach (DataRow dr2 in dsAD01.Tables["KAKOUDETAIL"].Rows)
 					{
 						drDetail = dtDetail.NewRow();
@@ -246,7 +246,7 @@ namespace VELMEDOR.NormeVik
 						// The out flag becomes true if any detail row has AD02004 between 2600 and
 						// 2999 inclusive. It stays false if there are no rows or none fall in that
 						// range.
-						if (PFunc.ObjectToInt(dr2["AD02004"]) >= 2600 && PFunc.ObjectToInt(dr2["AD02004"]) <= 2999) { if (flag033==false){checkAD02004 = true;}; flag033 = true; }
+						if (PFunc.ObjectToInt(dr2["AD02004"]) >= 2600 && PFunc.ObjectToInt(dr2["AD02004"]) <= 2999) { if (foundAD02004InRange==false){checkAD02004 = true;}; foundAD02004InRange = true; }
 
 						drDetail["D03"] = PFunc.ObjectToInt(dr2["AD02005"]);
 						drDetail["D04"] = PFunc.ObjectToInt(dr2["AD02006"]);
@@ -432,7 +432,7 @@ namespace VELMEDOR.NormeVik
 			int i = 0;
 			string tempFolderPath = "";
 			string fileName = "";
-			string fileName2 = "";
+			string filePath = "";
 
 			System.Collections.ArrayList arrayList = GetPaintList(dataSet, nKakouNo);
 			//いずれかに図面が存在しない
@@ -471,14 +471,14 @@ namespace VELMEDOR.NormeVik
             #region ファイルパス作成
             if (nKakouNo > 0)
             {
-              fileName2 = string.Format(@"{0}\Bmp\CustomShape\{1}\{2}"
+              filePath = string.Format(@"{0}\Bmp\CustomShape\{1}\{2}"
                                                                         , new System.IO.DirectoryInfo(Application.StartupPath).Parent.FullName
                                                                         , nKakouNo
                                                                         , fileName + ".jpg");
             }
             else
             {
-              fileName2 = string.Format(@"{0}\Bmp\Temp\{1}"
+              filePath = string.Format(@"{0}\Bmp\Temp\{1}"
                                                                         , new System.IO.DirectoryInfo(Application.StartupPath).Parent.FullName
                                                                         , fileName + ".jpg");
             }
@@ -486,9 +486,9 @@ namespace VELMEDOR.NormeVik
 
             // The match is an exact comparison of full path strings against what GetFiles
             // returned. Each drawing number needs its own file named "<number>.jpg".
-            if (changeArrayList.Contains(fileName2))
+            if (changeArrayList.Contains(filePath))
             {
-              changeArrayList.Remove(fileName2);
+              changeArrayList.Remove(filePath);
             }
             else
             {
