@@ -147,19 +147,19 @@ namespace ImapCommands
 			System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
 			// Decides once for the whole set: one message without a UID switches every entry to
 			// sequence numbers, so the set never mixes UIDs and sequence numbers.
-			bool flag = this.HasAllUids(messages);
-			bool flag2 = false;
+			bool useUids = this.HasAllUids(messages);
+			bool needsSeparator = false;
 			foreach (Briderix.Mail.ImapMessage imapMessage in messages)
 			{
-				if (flag2)
+				if (needsSeparator)
 				{
 					stringBuilder.Append(",");
 				}
 				else
 				{
-					flag2 = true;
+					needsSeparator = true;
 				}
-				if (flag)
+				if (useUids)
 				{
 					stringBuilder.Append(imapMessage.Uid);
 				}
@@ -255,34 +255,34 @@ namespace ImapCommands
 
 		protected override string InternalToString()
 		{
-			string text = "";
+			string commandText = "";
 			if (this.HasAllUids(this.messages))
 			{
-				text = "UID ";
+				commandText = "UID ";
 			}
-			text += "COPY ";
+			commandText += "COPY ";
 			// In range form, both endpoints use UIDs only when both have them; otherwise both use
 			// sequence Ids, giving for example "UID COPY 100:250" or "COPY 1:4".
 			if (this.isRange)
 			{
 				if (this.HasAllUids(this.messages))
 				{
-					text += this.messages[0].Uid;
-					text += ":";
-					text += this.messages[this.messages.Length - 1].Uid;
+					commandText += this.messages[0].Uid;
+					commandText += ":";
+					commandText += this.messages[this.messages.Length - 1].Uid;
 				}
 				else
 				{
-					text += this.messages[0].Id;
-					text += ":";
-					text += this.messages[this.messages.Length - 1].Id;
+					commandText += this.messages[0].Id;
+					commandText += ":";
+					commandText += this.messages[this.messages.Length - 1].Id;
 				}
 			}
 			else
 			{
-				text += this.BuildMessageSet(this.messages);
+				commandText += this.BuildMessageSet(this.messages);
 			}
-			return text + " " + this.EncodeMailboxName(this.target.FullName);
+			return commandText + " " + this.EncodeMailboxName(this.target.FullName);
 		}
 	}
 
