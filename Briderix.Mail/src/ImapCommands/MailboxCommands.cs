@@ -447,12 +447,12 @@ namespace ImapCommands
 
 		private string GetSectionPath(Briderix.Mail.MailMessage msg, Briderix.Mail.Part part)
 		{
-			string text = this.GetSectionPath(msg.Parts, part);
-			if (text == null)
+			string sectionPath = this.GetSectionPath(msg.Parts, part);
+			if (sectionPath == null)
 			{
 				throw new System.ArgumentException(Briderix.Mail.strings.BadPart);
 			}
-			return text;
+			return sectionPath;
 		}
 
 		/// <summary>
@@ -466,24 +466,22 @@ namespace ImapCommands
 			{
 				if (content[i] == part)
 				{
-					int num = i + 1;
-					return num.ToString();
+					return (i + 1).ToString();
 				}
 				if (content[i] is Briderix.Mail.Multipart)
 				{
-					string text = this.GetSectionPath((content[i] as Briderix.Mail.Multipart).Parts, part);
-					if (text != null)
+					string childPath = this.GetSectionPath((content[i] as Briderix.Mail.Multipart).Parts, part);
+					if (childPath != null)
 					{
-						int num = i + 1;
-						return num.ToString() + "." + text;
+						return (i + 1).ToString() + "." + childPath;
 					}
 				}
 				else if (content[i] is Briderix.Mail.Messagepart)
 				{
-					string text2 = this.GetSectionPath((content[i] as Briderix.Mail.Messagepart).Content.Parts, part);
-					if (text2 != null)
+					string childPath = this.GetSectionPath((content[i] as Briderix.Mail.Messagepart).Content.Parts, part);
+					if (childPath != null)
 					{
-						return (i + 1).ToString() + "." + text2;
+						return (i + 1).ToString() + "." + childPath;
 					}
 				}
 			}
@@ -496,40 +494,39 @@ namespace ImapCommands
 			// Literal data from the FETCH reply is written to this stream. InternalComplete resets
 			// it to null only on an OK reply.
 			this.Client.outputStream = this.TargetStream;
-			int count = this.mailbox.Count;
 		}
 
 		protected override string InternalToString()
 		{
-			string text = "";
+			string commandText = "";
 			if (this.HasAllUids(this.messages))
 			{
-				text = "UID ";
+				commandText = "UID ";
 			}
-			text += "FETCH ";
+			commandText += "FETCH ";
 			if (this.isRange)
 			{
 				if (this.HasAllUids(this.messages))
 				{
-					text += this.messages[0].Uid;
-					text += ":";
-					text += this.messages[this.messages.Length - 1].Uid;
+					commandText += this.messages[0].Uid;
+					commandText += ":";
+					commandText += this.messages[this.messages.Length - 1].Uid;
 				}
 				else
 				{
-					text += this.messages[0].Id;
-					text += ":";
-					text += this.messages[this.messages.Length - 1].Id;
+					commandText += this.messages[0].Id;
+					commandText += ":";
+					commandText += this.messages[this.messages.Length - 1].Id;
 				}
 			}
 			else
 			{
-				text += this.BuildMessageSet(this.messages);
+				commandText += this.BuildMessageSet(this.messages);
 			}
 			if (this.hasFetchInfo)
 			{
-				string text2 = "";
-				text += " (";
+				string itemList = "";
+				commandText += " (";
 				// With a section set, this emits BODY[section] or BODY.PEEK[section]. A partial
 				// fetch adds <start.length>, such as "BODY[2]<0.1024>"; when the length is 0 or
 				// less, only <start> is sent. Without a section, the whole message is fetched as
@@ -538,102 +535,102 @@ namespace ImapCommands
 				{
 					if (this.section.Length > 0)
 					{
-						text2 += "BODY";
+						itemList += "BODY";
 						if (this.peek)
 						{
-							text2 += ".PEEK";
+							itemList += ".PEEK";
 						}
-						text2 = text2 + "[" + this.section + "]";
+						itemList = itemList + "[" + this.section + "]";
 						if (this.partStart >= 0)
 						{
-							text2 = text2 + "<" + this.partStart.ToString();
+							itemList = itemList + "<" + this.partStart.ToString();
 							if (this.partLength > 0)
 							{
-								text2 = text2 + "." + this.partLength.ToString();
+								itemList = itemList + "." + this.partLength.ToString();
 							}
-							text2 += ">";
+							itemList += ">";
 						}
 					}
 					else
 					{
-						text2 += "RFC822";
+						itemList += "RFC822";
 					}
 				}
 				if ((this.fetchItems & Briderix.Mail.ImapMessageInfo.Structure) == Briderix.Mail.ImapMessageInfo.Structure)
 				{
-					if (text2.Length > 0)
+					if (itemList.Length > 0)
 					{
-						text2 += " ";
+						itemList += " ";
 					}
-					text2 += "BODYSTRUCTURE";
+					itemList += "BODYSTRUCTURE";
 				}
 				if ((this.fetchItems & Briderix.Mail.ImapMessageInfo.Date) == Briderix.Mail.ImapMessageInfo.Date)
 				{
-					if (text2.Length > 0)
+					if (itemList.Length > 0)
 					{
-						text2 += " ";
+						itemList += " ";
 					}
-					text2 += "INTERNALDATE";
+					itemList += "INTERNALDATE";
 				}
 				if ((this.fetchItems & Briderix.Mail.ImapMessageInfo.Envelope) == Briderix.Mail.ImapMessageInfo.Envelope)
 				{
-					if (text2.Length > 0)
+					if (itemList.Length > 0)
 					{
-						text2 += " ";
+						itemList += " ";
 					}
 					// The enum member name, upper-cased with the invariant culture, is the IMAP
 					// item name here. Renaming these members would change the protocol text.
-					text2 += Briderix.Mail.ImapMessageInfo.Envelope.ToString().ToUpper(System.Globalization.CultureInfo.InvariantCulture);
+					itemList += Briderix.Mail.ImapMessageInfo.Envelope.ToString().ToUpper(System.Globalization.CultureInfo.InvariantCulture);
 				}
 				if ((this.fetchItems & Briderix.Mail.ImapMessageInfo.Flags) == Briderix.Mail.ImapMessageInfo.Flags)
 				{
-					if (text2.Length > 0)
+					if (itemList.Length > 0)
 					{
-						text2 += " ";
+						itemList += " ";
 					}
-					text2 += Briderix.Mail.ImapMessageInfo.Flags.ToString().ToUpper(System.Globalization.CultureInfo.InvariantCulture);
+					itemList += Briderix.Mail.ImapMessageInfo.Flags.ToString().ToUpper(System.Globalization.CultureInfo.InvariantCulture);
 				}
 				if ((this.fetchItems & Briderix.Mail.ImapMessageInfo.Header) == Briderix.Mail.ImapMessageInfo.Header)
 				{
-					if (text2.Length > 0)
+					if (itemList.Length > 0)
 					{
-						text2 += " ";
+						itemList += " ";
 					}
-					text2 += "RFC822.HEADER";
+					itemList += "RFC822.HEADER";
 				}
 				if ((this.fetchItems & Briderix.Mail.ImapMessageInfo.Size) == Briderix.Mail.ImapMessageInfo.Size)
 				{
-					if (text2.Length > 0)
+					if (itemList.Length > 0)
 					{
-						text2 += " ";
+						itemList += " ";
 					}
-					text2 += "RFC822.SIZE";
+					itemList += "RFC822.SIZE";
 				}
 				if ((this.fetchItems & Briderix.Mail.ImapMessageInfo.Text) == Briderix.Mail.ImapMessageInfo.Text)
 				{
-					if (text2.Length > 0)
+					if (itemList.Length > 0)
 					{
-						text2 += " ";
+						itemList += " ";
 					}
-					text2 += "RFC822.TEXT";
+					itemList += "RFC822.TEXT";
 				}
 				if ((this.fetchItems & Briderix.Mail.ImapMessageInfo.Uid) == Briderix.Mail.ImapMessageInfo.Uid)
 				{
-					if (text2.Length > 0)
+					if (itemList.Length > 0)
 					{
-						text2 += " ";
+						itemList += " ";
 					}
-					text2 += Briderix.Mail.ImapMessageInfo.Uid.ToString().ToUpper(System.Globalization.CultureInfo.InvariantCulture);
+					itemList += Briderix.Mail.ImapMessageInfo.Uid.ToString().ToUpper(System.Globalization.CultureInfo.InvariantCulture);
 				}
-				text += text2;
-				text += ")";
+				commandText += itemList;
+				commandText += ")";
 			}
 			else
 			{
 				// Fetch used when no explicit info was given.
-				text += " (FLAGS UID INTERNALDATE RFC822)";
+				commandText += " (FLAGS UID INTERNALDATE RFC822)";
 			}
-			return text;
+			return commandText;
 		}
 
 		public override string ToString()
