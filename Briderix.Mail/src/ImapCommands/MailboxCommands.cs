@@ -719,11 +719,10 @@ namespace ImapCommands
 
 		protected override string InternalToString()
 		{
-			string text = "SEARCH";
-			Briderix.Mail.ImapSearchParameter[] array = this.searchTerms;
-			for (int i = 0; i < array.Length; i++)
+			string commandText = "SEARCH";
+			for (int i = 0; i < this.searchTerms.Length; i++)
 			{
-				Briderix.Mail.ImapSearchParameter term = array[i];
+				Briderix.Mail.ImapSearchParameter term = this.searchTerms[i];
 				switch (term.Criterion)
 				{
 				case Briderix.Mail.ImapCriterion.Bcc:
@@ -742,10 +741,10 @@ namespace ImapCommands
 					break;
 				}
 				}
-				text += " ";
-				text += term.ToString(Briderix.Mail.Imap.GetNumberFormatProvider());
+				commandText += " ";
+				commandText += term.ToString(Briderix.Mail.Imap.GetNumberFormatProvider());
 			}
-			return text;
+			return commandText;
 		}
 
 		public override bool ProcessData(Briderix.Mail.ImapResponse data)
@@ -756,26 +755,25 @@ namespace ImapCommands
 			// nothing.
 			if (data.ResponseType == Briderix.Mail.ImapResponseType.Data && data.Operation == "SEARCH")
 			{
-				string[] array = data.Explanation.Split(new char[]
+				string[] tokens = data.Explanation.Split(new char[]
 				{
 					' '
 				}, System.StringSplitOptions.RemoveEmptyEntries);
-				string[] array2 = array;
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < tokens.Length; i++)
 				{
-					string s = array2[i];
-					int num = int.Parse(s, Briderix.Mail.Imap.GetNumberFormatProvider());
-					if (num == 0)
+					string token = tokens[i];
+					int sequenceNumber = int.Parse(token, Briderix.Mail.Imap.GetNumberFormatProvider());
+					if (sequenceNumber == 0)
 					{
 						throw new Briderix.Mail.ProtocolException(Briderix.Mail.strings.MessageSequence0);
 					}
-					Briderix.Mail.ImapMessage item = null;
-					if (this.mailbox.Count < num)
+					Briderix.Mail.ImapMessage match = null;
+					if (this.mailbox.Count < sequenceNumber)
 					{
 						throw new Briderix.Mail.ProtocolException(Briderix.Mail.strings.NoMatch);
 					}
-					item = this.mailbox[num - 1];
-					this.results.Add(item);
+					match = this.mailbox[sequenceNumber - 1];
+					this.results.Add(match);
 				}
 				return true;
 			}
@@ -853,89 +851,89 @@ namespace ImapCommands
 
 		protected override string InternalToString()
 		{
-			string text = "";
+			string commandText = "";
 			if (this.HasAllUids(this.messages))
 			{
-				text = "UID ";
+				commandText = "UID ";
 			}
-			text += "STORE ";
+			commandText += "STORE ";
 			if (this.isRange)
 			{
 				if (this.HasAllUids(this.messages))
 				{
-					text += this.messages[0].Uid;
-					text += ":";
-					text += this.messages[this.messages.Length - 1].Uid;
+					commandText += this.messages[0].Uid;
+					commandText += ":";
+					commandText += this.messages[this.messages.Length - 1].Uid;
 				}
 				else
 				{
-					text += this.messages[0].Id;
-					text += ":";
-					text += this.messages[this.messages.Length - 1].Id;
+					commandText += this.messages[0].Id;
+					commandText += ":";
+					commandText += this.messages[this.messages.Length - 1].Id;
 				}
 			}
 			else
 			{
-				text += this.BuildMessageSet(this.messages);
+				commandText += this.BuildMessageSet(this.messages);
 			}
 			// "+FLAGS" adds the listed flags and "-FLAGS" removes them; ".SILENT" stops the server
 			// from replying with the updated FLAGS.
-			text += (this.addFlags ? " +" : " -");
-			text += "FLAGS";
+			commandText += (this.addFlags ? " +" : " -");
+			commandText += "FLAGS";
 			if (this.silent)
 			{
-				text += ".SILENT";
+				commandText += ".SILENT";
 			}
-			text += " (";
-			string text2 = "";
+			commandText += " (";
+			string flagList = "";
 			if ((this.flags & Briderix.Mail.ImapFlags.Answered) == Briderix.Mail.ImapFlags.Answered)
 			{
-				if (text2.Length > 0)
+				if (flagList.Length > 0)
 				{
-					text2 += " ";
+					flagList += " ";
 				}
-				text2 += "\\Answered";
+				flagList += "\\Answered";
 			}
 			if ((this.flags & Briderix.Mail.ImapFlags.Deleted) == Briderix.Mail.ImapFlags.Deleted)
 			{
-				if (text2.Length > 0)
+				if (flagList.Length > 0)
 				{
-					text2 += " ";
+					flagList += " ";
 				}
-				text2 += "\\Deleted";
+				flagList += "\\Deleted";
 			}
 			if ((this.flags & Briderix.Mail.ImapFlags.Draft) == Briderix.Mail.ImapFlags.Draft)
 			{
-				if (text2.Length > 0)
+				if (flagList.Length > 0)
 				{
-					text2 += " ";
+					flagList += " ";
 				}
-				text2 += "\\Draft";
+				flagList += "\\Draft";
 			}
 			if ((this.flags & Briderix.Mail.ImapFlags.Flagged) == Briderix.Mail.ImapFlags.Flagged)
 			{
-				if (text2.Length > 0)
+				if (flagList.Length > 0)
 				{
-					text2 += " ";
+					flagList += " ";
 				}
-				text2 += "\\Flagged";
+				flagList += "\\Flagged";
 			}
 			if ((this.flags & Briderix.Mail.ImapFlags.Seen) == Briderix.Mail.ImapFlags.Seen)
 			{
-				if (text2.Length > 0)
+				if (flagList.Length > 0)
 				{
-					text2 += " ";
+					flagList += " ";
 				}
-				text2 += "\\Seen";
+				flagList += "\\Seen";
 			}
-			if (text2.Length > 0)
+			if (flagList.Length > 0)
 			{
-				text += text2;
+				commandText += flagList;
 			}
-			text += ")";
+			commandText += ")";
 			// The whole command text, not just a mailbox name, is passed through the client's
 			// mailbox-name encoding.
-			return this.Client.EncodeMailboxName(text);
+			return this.Client.EncodeMailboxName(commandText);
 		}
 
 		public bool Silent
