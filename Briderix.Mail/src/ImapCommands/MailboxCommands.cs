@@ -1015,19 +1015,19 @@ namespace ImapCommands
 				// The counters start at the first "("; for example, "INBOX (MESSAGES 12 UNSEEN 3)"
 				// gives MESSAGES = 12. A count different from the local one makes CreateMessages
 				// rebuild the local message list.
-				int num = data.Explanation.IndexOf("(");
-				if (num == -1)
+				int countersStart = data.Explanation.IndexOf("(");
+				if (countersStart == -1)
 				{
 					return false;
 				}
-				string s = data.Explanation.Substring(num);
-				string text = ImapCommand.ExtractValue(s, "MESSAGES");
-				if (text.Length > 0)
+				string counters = data.Explanation.Substring(countersStart);
+				string messageCountText = ImapCommand.ExtractValue(counters, "MESSAGES");
+				if (messageCountText.Length > 0)
 				{
-					int num2 = int.Parse(text, Briderix.Mail.Imap.GetNumberFormatProvider());
-					if (this.mailbox.Count != num2)
+					int messageCount = int.Parse(messageCountText, Briderix.Mail.Imap.GetNumberFormatProvider());
+					if (this.mailbox.Count != messageCount)
 					{
-						this.mailbox.CreateMessages(num2);
+						this.mailbox.CreateMessages(messageCount);
 					}
 					return true;
 				}
@@ -1082,27 +1082,27 @@ namespace ImapCommands
 					// Compares the part of each name before its last delimiter. When those differ,
 					// the mailbox has moved under another parent, so it is detached from the old
 					// parent's list. A name with no delimiter is compared whole.
-					int num = this.mailbox.fullName.LastIndexOf(this.Client.Delimiter);
-					string text = "";
-					if (num == -1)
+					int delimiterIndex = this.mailbox.fullName.LastIndexOf(this.Client.Delimiter);
+					string oldParentName = "";
+					if (delimiterIndex == -1)
 					{
-						text = this.mailbox.fullName;
+						oldParentName = this.mailbox.fullName;
 					}
 					else
 					{
-						text = this.mailbox.fullName.Substring(0, num);
+						oldParentName = this.mailbox.fullName.Substring(0, delimiterIndex);
 					}
-					num = this.newName.LastIndexOf(this.Client.Delimiter);
-					string text2 = "";
-					if (num == -1)
+					delimiterIndex = this.newName.LastIndexOf(this.Client.Delimiter);
+					string newParentName = "";
+					if (delimiterIndex == -1)
 					{
-						text2 = this.newName;
+						newParentName = this.newName;
 					}
 					else
 					{
-						text2 = this.newName.Substring(0, num);
+						newParentName = this.newName.Substring(0, delimiterIndex);
 					}
-					if (text != text2)
+					if (oldParentName != newParentName)
 					{
 						this.mailbox.m_parent.Mailboxes.RemoveFromList(this.mailbox);
 						this.mailbox.m_parent = null;
@@ -1223,71 +1223,71 @@ namespace ImapCommands
 
 		protected override string InternalToString()
 		{
-			string text = "APPEND " + this.EncodeMailboxName(this.mailbox.FullName);
-			string text2 = "";
+			string commandText = "APPEND " + this.EncodeMailboxName(this.mailbox.FullName);
+			string flagList = "";
 			if ((this.flags & Briderix.Mail.ImapFlags.Answered) == Briderix.Mail.ImapFlags.Answered)
 			{
-				if (text2.Length > 0)
+				if (flagList.Length > 0)
 				{
-					text2 += " ";
+					flagList += " ";
 				}
-				text2 += "\\Answered";
+				flagList += "\\Answered";
 			}
 			if ((this.flags & Briderix.Mail.ImapFlags.Deleted) == Briderix.Mail.ImapFlags.Deleted)
 			{
-				if (text2.Length > 0)
+				if (flagList.Length > 0)
 				{
-					text2 += " ";
+					flagList += " ";
 				}
-				text2 += "\\Deleted";
+				flagList += "\\Deleted";
 			}
 			if ((this.flags & Briderix.Mail.ImapFlags.Draft) == Briderix.Mail.ImapFlags.Draft)
 			{
-				if (text2.Length > 0)
+				if (flagList.Length > 0)
 				{
-					text2 += " ";
+					flagList += " ";
 				}
-				text2 += "\\Draft";
+				flagList += "\\Draft";
 			}
 			if ((this.flags & Briderix.Mail.ImapFlags.Flagged) == Briderix.Mail.ImapFlags.Flagged)
 			{
-				if (text2.Length > 0)
+				if (flagList.Length > 0)
 				{
-					text2 += " ";
+					flagList += " ";
 				}
-				text2 += "\\Flagged";
+				flagList += "\\Flagged";
 			}
 			if ((this.flags & Briderix.Mail.ImapFlags.Seen) == Briderix.Mail.ImapFlags.Seen)
 			{
-				if (text2.Length > 0)
+				if (flagList.Length > 0)
 				{
-					text2 += " ";
+					flagList += " ";
 				}
-				text2 += "\\Seen";
+				flagList += "\\Seen";
 			}
-			if (text2.Length > 0)
+			if (flagList.Length > 0)
 			{
-				text += " (";
-				text = text + text2 + ")";
+				commandText += " (";
+				commandText = commandText + flagList + ")";
 			}
 			// The date is quoted after the optional flag list, in the order APPEND mailbox (flags)
 			// "date" {size}.
-			text = text + " \"" + ImapParser.FormatDate(this.internalDate) + "\"";
+			commandText = commandText + " \"" + ImapParser.FormatDate(this.internalDate) + "\"";
 			// Reads the whole message into memory, because the literal needs the exact byte count,
 			// {N}, before the data is sent. The original stream is read to its end and replaced by
 			// the buffer.
 			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-			byte[] array = new byte[1024];
-			int num = this.messageStream.Read(array, 0, array.Length);
-			while (num > 0)
+			byte[] buffer = new byte[1024];
+			int bytesRead = this.messageStream.Read(buffer, 0, buffer.Length);
+			while (bytesRead > 0)
 			{
-				memoryStream.Write(array, 0, num);
-				num = this.messageStream.Read(array, 0, array.Length);
+				memoryStream.Write(buffer, 0, bytesRead);
+				bytesRead = this.messageStream.Read(buffer, 0, buffer.Length);
 			}
-			text = text + " {" + memoryStream.Length + "}";
+			commandText = commandText + " {" + memoryStream.Length + "}";
 			memoryStream.Position = 0L;
 			this.messageStream = memoryStream;
-			return text;
+			return commandText;
 		}
 
 		public override bool ProcessData(Briderix.Mail.ImapResponse data)
