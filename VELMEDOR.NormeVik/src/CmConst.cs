@@ -37,7 +37,7 @@ namespace VELMEDOR.NormeVik
         /// </summary>
         public const int StandardYHalf = 1850;
 
-        public const int WS_VSCROLL = 0x0115;
+        public const int WM_VSCROLL = 0x0115;
         /// <summary>
         /// IME composition flag for the finished result string, checked with WM_IME_COMPOSITION.
         /// </summary>

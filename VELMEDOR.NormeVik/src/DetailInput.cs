@@ -1221,7 +1221,7 @@ namespace VELMEDOR.NormeVik
                 // true on every other arrival of this message. Returning without calling
                 // base.WndProc swallows the message, so the view does not scroll while a visible
                 // row is half filled or fails validation.
-                if (m.Msg == CmConst.WS_VSCROLL)
+                if (m.Msg == CmConst.WM_VSCROLL)
                 {
                     bool flag = true;
                     _ncount = _ncount + 1;
