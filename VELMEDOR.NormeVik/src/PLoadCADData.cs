@@ -160,48 +160,48 @@ namespace VELMEDOR.NormeVik
                 this.lblCM00278.Text = "";
                 this.lblCM00279.Text = "";
                 this._htAM37KOPTMst = new Hashtable();
-                DataSet AM37KOPTList = BaseForm.ServiceApi.GetAM37KOPTList(new AM37KOPTDC());
-                if (AM37KOPTList != null && AM37KOPTList.Tables.Count > 0)
+                DataSet masterList = BaseForm.ServiceApi.GetAM37KOPTList(new AM37KOPTDC());
+                if (masterList != null && masterList.Tables.Count > 0)
                 {
-                    foreach (DataRow row in (InternalDataCollectionBase)AM37KOPTList.Tables["AM37KOPT"].Rows)
+                    foreach (DataRow row in masterList.Tables["AM37KOPT"].Rows)
                     {
-                        string key = string.Format("{0}-{1}", (object)BaseForm.PFunc.ObjectToString(row["AM37001"]), (object)BaseForm.PFunc.ObjectToString(row["AM37002"]));
-                        this._htAM37KOPTMst.Add((object)key, (object)row);
+                        string key = string.Format("{0}-{1}", BaseForm.PFunc.ObjectToString(row["AM37001"]), BaseForm.PFunc.ObjectToString(row["AM37002"]));
+                        this._htAM37KOPTMst.Add(key, row);
                     }
                 }
                 this._htYotyouMst = new Hashtable();
-                AM37KOPTList = BaseForm.ServiceApi.GetAM34KYOCList(new AM34KYOCDC());
-                if (AM37KOPTList != null && AM37KOPTList.Tables.Count > 0)
+                masterList = BaseForm.ServiceApi.GetAM34KYOCList(new AM34KYOCDC());
+                if (masterList != null && masterList.Tables.Count > 0)
                 {
-                    foreach (DataRow row in (InternalDataCollectionBase)AM37KOPTList.Tables["AM34KYOC"].Rows)
+                    foreach (DataRow row in masterList.Tables["AM34KYOC"].Rows)
                     {
-                        string key = string.Format("{0}-{1}-{2}", (object)BaseForm.PFunc.ObjectToString(row["AM34001"]), (object)BaseForm.PFunc.ObjectToString(row["AM34003"]), (object)BaseForm.PFunc.ObjectToString(row["AM34002"]));
-                        this._htYotyouMst.Add((object)key, (object)BaseForm.PFunc.ObjectToInt(row["AM34004"]));
+                        string key = string.Format("{0}-{1}-{2}", BaseForm.PFunc.ObjectToString(row["AM34001"]), BaseForm.PFunc.ObjectToString(row["AM34003"]), BaseForm.PFunc.ObjectToString(row["AM34002"]));
+                        this._htYotyouMst.Add(key, BaseForm.PFunc.ObjectToInt(row["AM34004"]));
                     }
                 }
-                AM37KOPTList = BaseForm.ServiceApi.GetAM30HINSList();
-                if (AM37KOPTList != null && AM37KOPTList.Tables.Count > 0)
+                masterList = BaseForm.ServiceApi.GetAM30HINSList();
+                if (masterList != null && masterList.Tables.Count > 0)
                 {
                     // The kind codes default to "001", "002" and "011" and are replaced by any
                     // AM30HINS row whose AM30005 is D, N or S.
-                    foreach (DataRow row in (InternalDataCollectionBase)AM37KOPTList.Tables["AM30HINS"].Rows)
+                    foreach (DataRow row in masterList.Tables["AM30HINS"].Rows)
                     {
-                        string str1 = BaseForm.PFunc.ObjectToString(row["AM30001"]).Trim();
-                        string str2 = BaseForm.PFunc.ObjectToString(row["AM30005"]).Trim();
-                        if (str2 == "D")
-                            this._strKIND_D = str1;
-                        else if (str2 == "N")
-                            this._strKIND_N = str1;
-                        else if (str2 == "S")
-                            this._strKIND_S = str1;
+                        string kindCode = BaseForm.PFunc.ObjectToString(row["AM30001"]).Trim();
+                        string kindLetter = BaseForm.PFunc.ObjectToString(row["AM30005"]).Trim();
+                        if (kindLetter == "D")
+                            this._strKIND_D = kindCode;
+                        else if (kindLetter == "N")
+                            this._strKIND_N = kindCode;
+                        else if (kindLetter == "S")
+                            this._strKIND_S = kindCode;
                     }
                 }
-                this._dsAM32KEIM = BaseForm.ServiceApi.GetAM32KEIMList((AM32KEIMDC)null);
+                this._dsAM32KEIM = BaseForm.ServiceApi.GetAM32KEIMList(null);
                 if (this._dsAM32KEIM != null && this._dsAM32KEIM.Tables.Count > 0)
                     this._dsAM32KEIM.Tables["AM32KEIM"].CaseSensitive = true;
-                AM43GKYODC DC = new AM43GKYODC();
-                DC.AM43001 = this._strGenbaCD;
-                this._dsAM43GKYO = BaseForm.ServiceApi.GetAM43GKYO(DC);
+                AM43GKYODC dc = new AM43GKYODC();
+                dc.AM43001 = this._strGenbaCD;
+                this._dsAM43GKYO = BaseForm.ServiceApi.GetAM43GKYO(dc);
                 if (this._dsAM43GKYO != null && this._dsAM43GKYO.Tables.Count > 0)
                     this._dsAM43GKYO.Tables["AM43GKYO"].CaseSensitive = true;
                 // An empty path skips reading but still builds the empty tables and counts.
@@ -211,7 +211,7 @@ namespace VELMEDOR.NormeVik
                     this.grpData7.Enabled = false;
                     this.btnRead.Enabled = false;
                     this.ErrMsg = new VELMEDOR.NCFrameWork.ErrorMessage("CM00106");
-                    int num = (int)MessageBox.Show(this.ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(this.ErrMsg.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 this.PrepareCADData();
                 this.InitForm();
@@ -250,8 +250,8 @@ namespace VELMEDOR.NormeVik
                         perrorData.FullPath = this._strFullPath;
                         perrorData.DtError = this._dtError;
                         perrorData.Comment = this._nComment;
-                        int num = (int)((Form)perrorData).ShowDialog((IWin32Window)this);
-                        ((Component)perrorData).Dispose();
+                        perrorData.ShowDialog(this);
+                        perrorData.Dispose();
                         return;
                     }
                 }
@@ -292,22 +292,22 @@ namespace VELMEDOR.NormeVik
                         this._dtRet = this._dtFRIP;
                         this._strProcessingMethod = "F";
                     }
-                    foreach (DataRow row in (InternalDataCollectionBase)this._dtRet.Rows)
+                    foreach (DataRow row in this._dtRet.Rows)
                     {
                         if ((this._nComment & 1) == 0)
                         {
-                            row["HATARAKI7"] = (object)"";
-                            row["HATARAKI8"] = (object)"";
-                            row["HATARAKI9"] = (object)"";
-                            row["HATARAKI10"] = (object)"";
-                            row["HATARAKI11"] = (object)"";
-                            row["HATARAKI12"] = (object)"";
-                            row["HATARAKI13"] = (object)"";
-                            row["HATARAKI14"] = (object)"";
-                            row["HATARAKI15"] = (object)"";
+                            row["HATARAKI7"] = "";
+                            row["HATARAKI8"] = "";
+                            row["HATARAKI9"] = "";
+                            row["HATARAKI10"] = "";
+                            row["HATARAKI11"] = "";
+                            row["HATARAKI12"] = "";
+                            row["HATARAKI13"] = "";
+                            row["HATARAKI14"] = "";
+                            row["HATARAKI15"] = "";
                         }
                         if ((this._nComment & 3) < 0 && (this._nComment & 4) < 0)
-                            row["BIKOU"] = (object)"";
+                            row["BIKOU"] = "";
                     }
                     this.DialogResult = DialogResult.OK;
                 }
