@@ -335,7 +335,7 @@ namespace VELMEDOR.NormeVik
                 return;
             this.grpProcessingMethod.Visible = true;
             this.grpProcessingMethod.Text = "在来";
-            int num = 0;
+            int filledGroupCount = 0;
             this.InitCount();
             this.GroupSetting(this._strKIND_D);
             this.rbZairaiPrecision.Text = "在来・精密(" + this._nZairaiPrecisionCount.ToString() + "件)";
@@ -343,14 +343,14 @@ namespace VELMEDOR.NormeVik
             {
                 this.rbZairaiPrecision.Checked = true;
                 this.rbZairaiPrecision.Enabled = true;
-                ++num;
+                ++filledGroupCount;
             }
             else
                 this.rbZairaiPrecision.Enabled = false;
             this.rbWeld.Text = "溶接(" + this._nWeldCount.ToString() + "件)";
             if (this._nWeldCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount > 0)
                     this.rbWeld.Checked = false;
                 else
@@ -362,7 +362,7 @@ namespace VELMEDOR.NormeVik
             this.rbTHead.Text = "Tヘッド(" + this._nTHeadCount.ToString() + "件)";
             if (this._nTHeadCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount == 0 && this._nWeldCount == 0)
                     this.rbTHead.Checked = true;
                 else
@@ -374,7 +374,7 @@ namespace VELMEDOR.NormeVik
             this.rbDB.Text = "DBヘッド(" + this._nDBCount.ToString() + "件)";
             if (this._nDBCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount == 0 && this._nWeldCount == 0 && this._nTHeadCount == 0)
                     this.rbDB.Checked = true;
                 else
@@ -386,7 +386,7 @@ namespace VELMEDOR.NormeVik
             this.rbEG.Text = "EG定着板(" + this._nEGCount.ToString() + "件)";
             if (this._nEGCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount == 0 && this._nWeldCount == 0 && (this._nTHeadCount == 0 && this._nDBCount == 0))
                     this.rbEG.Checked = true;
                 else
@@ -398,7 +398,7 @@ namespace VELMEDOR.NormeVik
             this.rbFRIP.Text = "FRIP(" + this._nFRIPCount.ToString() + "件)";
             if (this._nFRIPCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount == 0 && this._nWeldCount == 0 && (this._nTHeadCount == 0 && this._nDBCount == 0) && this._nEGCount == 0)
                     this.rbFRIP.Checked = true;
                 else
@@ -407,7 +407,7 @@ namespace VELMEDOR.NormeVik
             }
             else
                 this.rbFRIP.Enabled = false;
-            if (num <= 1)
+            if (filledGroupCount <= 1)
                 return;
             VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00278");
             this.lblCM00278.Text = errorMessage.ErrorMsg;
@@ -424,13 +424,13 @@ namespace VELMEDOR.NormeVik
                 return;
             this.grpProcessingMethod.Visible = true;
             this.grpProcessingMethod.Text = "高強度";
-            int num = 0;
+            int filledGroupCount = 0;
             this.InitCount();
             this.GroupSetting(this._strKIND_S);
             this.rbZairaiPrecision.Text = "在来・精密(" + this._nZairaiPrecisionCount.ToString() + "件)";
             if (this._nZairaiPrecisionCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 this.rbZairaiPrecision.Checked = true;
                 this.rbZairaiPrecision.Enabled = true;
             }
@@ -439,7 +439,7 @@ namespace VELMEDOR.NormeVik
             this.rbWeld.Text = "溶接(" + this._nWeldCount.ToString() + "件)";
             if (this._nWeldCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount > 0)
                     this.rbWeld.Checked = false;
                 else
@@ -451,7 +451,7 @@ namespace VELMEDOR.NormeVik
             this.rbTHead.Text = "Tヘッド(" + this._nTHeadCount.ToString() + "件)";
             if (this._nTHeadCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount == 0 && this._nWeldCount == 0)
                     this.rbTHead.Checked = true;
                 else
@@ -463,7 +463,7 @@ namespace VELMEDOR.NormeVik
             this.rbDB.Text = "DBヘッド(" + this._nDBCount.ToString() + "件)";
             if (this._nDBCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount == 0 && this._nWeldCount == 0 && this._nTHeadCount == 0)
                     this.rbDB.Checked = true;
                 else
@@ -475,7 +475,7 @@ namespace VELMEDOR.NormeVik
             this.rbEG.Text = "EG定着板(" + this._nEGCount.ToString() + "件)";
             if (this._nEGCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount == 0 && this._nWeldCount == 0 && (this._nTHeadCount == 0 && this._nDBCount == 0))
                     this.rbEG.Checked = true;
                 else
@@ -487,7 +487,7 @@ namespace VELMEDOR.NormeVik
             this.rbFRIP.Text = "FRIP(" + this._nFRIPCount.ToString() + "件)";
             if (this._nFRIPCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount == 0 && this._nWeldCount == 0 && (this._nTHeadCount == 0 && this._nDBCount == 0) && this._nEGCount == 0)
                     this.rbFRIP.Checked = true;
                 else
@@ -496,7 +496,7 @@ namespace VELMEDOR.NormeVik
             }
             else
                 this.rbFRIP.Enabled = false;
-            if (num <= 1)
+            if (filledGroupCount <= 1)
                 return;
             VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00278");
             this.lblCM00278.Text = errorMessage.ErrorMsg;
@@ -513,13 +513,13 @@ namespace VELMEDOR.NormeVik
                 return;
             this.grpProcessingMethod.Visible = true;
             this.grpProcessingMethod.Text = "ネジ";
-            int num = 0;
+            int filledGroupCount = 0;
             this.InitCount();
             this.GroupSetting(this._strKIND_N);
             this.rbZairaiPrecision.Text = "在来・精密(" + this._nZairaiPrecisionCount.ToString() + "件)";
             if (this._nZairaiPrecisionCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 this.rbZairaiPrecision.Checked = true;
                 this.rbZairaiPrecision.Enabled = true;
             }
@@ -528,7 +528,7 @@ namespace VELMEDOR.NormeVik
             this.rbWeld.Text = "溶接(" + this._nWeldCount.ToString() + "件)";
             if (this._nWeldCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount > 0)
                     this.rbWeld.Checked = false;
                 else
@@ -540,7 +540,7 @@ namespace VELMEDOR.NormeVik
             this.rbTHead.Text = "Tヘッド(" + this._nTHeadCount.ToString() + "件)";
             if (this._nTHeadCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount == 0 && this._nWeldCount == 0)
                     this.rbTHead.Checked = true;
                 else
@@ -552,7 +552,7 @@ namespace VELMEDOR.NormeVik
             this.rbDB.Text = "DBヘッド(" + this._nDBCount.ToString() + "件)";
             if (this._nDBCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount == 0 && this._nWeldCount == 0 && this._nTHeadCount == 0)
                     this.rbDB.Checked = true;
                 else
@@ -564,7 +564,7 @@ namespace VELMEDOR.NormeVik
             this.rbEG.Text = "EG定着板(" + this._nEGCount.ToString() + "件)";
             if (this._nEGCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount == 0 && this._nWeldCount == 0 && (this._nTHeadCount == 0 && this._nDBCount == 0))
                     this.rbEG.Checked = true;
                 else
@@ -576,7 +576,7 @@ namespace VELMEDOR.NormeVik
             this.rbFRIP.Text = "FRIP(" + this._nFRIPCount.ToString() + "件)";
             if (this._nFRIPCount > 0)
             {
-                ++num;
+                ++filledGroupCount;
                 if (this._nZairaiPrecisionCount == 0 && this._nWeldCount == 0 && (this._nTHeadCount == 0 && this._nDBCount == 0) && this._nEGCount == 0)
                     this.rbFRIP.Checked = true;
                 else
@@ -585,7 +585,7 @@ namespace VELMEDOR.NormeVik
             }
             else
                 this.rbFRIP.Enabled = false;
-            if (num <= 1)
+            if (filledGroupCount <= 1)
                 return;
             VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00278");
             this.lblCM00278.Text = errorMessage.ErrorMsg;
@@ -663,7 +663,7 @@ namespace VELMEDOR.NormeVik
         /// </summary>
         private void InitForm()
         {
-            int num = 0;
+            int filledKindCount = 0;
             this.grpProcessingMethod.Visible = false;
             this.rbZairai.Text = "在来(" + this._nDCount.ToString() + "件)";
             if (this._nDCount == 0)
@@ -671,13 +671,13 @@ namespace VELMEDOR.NormeVik
             else if (this._nDCount > this._nMaxRowCnt)
             {
                 VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00251");
-                int num1 = (int)MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.DialogResult = DialogResult.No;
                 return;
             }
             else
             {
-                ++num;
+                ++filledKindCount;
                 this.rbZairai.Checked = true;
                 this.rbZairai.Enabled = true;
             }
@@ -687,13 +687,13 @@ namespace VELMEDOR.NormeVik
             else if (this._nNCount > this._nMaxRowCnt)
             {
                 VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00251");
-                int num2 = (int)MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.DialogResult = DialogResult.No;
                 return;
             }
             else
             {
-                ++num;
+                ++filledKindCount;
                 if (this._nDCount == 0)
                     this.rbNezi.Checked = true;
                 this.rbNezi.Enabled = true;
@@ -704,13 +704,13 @@ namespace VELMEDOR.NormeVik
             else if (this._nSCount > this._nMaxRowCnt)
             {
                 VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00251");
-                int num3 = (int)MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.DialogResult = DialogResult.No;
                 return;
             }
             else
             {
-                ++num;
+                ++filledKindCount;
                 if (this._nDCount == 0 && this._nNCount == 0)
                     this.rbKokyodo.Checked = true;
                 this.rbKokyodo.Enabled = true;
@@ -732,18 +732,18 @@ namespace VELMEDOR.NormeVik
                 this.grpData7.Enabled = false;
                 this.btnRead.Enabled = false;
                 VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00051");
-                int num4 = (int)MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             if ((this._ncheck & 1) > 0)
                 this.chkHIK.Checked = true;
             if ((this._ncheck & 2) > 0)
                 this.chkCommentSyori.Checked = true;
-            if (num <= 1)
+            if (filledKindCount <= 1)
                 return;
-            VELMEDOR.NCFrameWork.ErrorMessage errorMessage1 = new VELMEDOR.NCFrameWork.ErrorMessage("CM00278");
-            this.lblCM00278.Text = errorMessage1.ErrorMsg;
-            errorMessage1 = new VELMEDOR.NCFrameWork.ErrorMessage("CM00279");
-            this.lblCM00279.Text = errorMessage1.ErrorMsg;
+            VELMEDOR.NCFrameWork.ErrorMessage reminderMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00278");
+            this.lblCM00278.Text = reminderMessage.ErrorMsg;
+            reminderMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00279");
+            this.lblCM00279.Text = reminderMessage.ErrorMsg;
         }
 
         /// <summary>
