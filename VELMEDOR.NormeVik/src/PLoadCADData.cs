@@ -753,8 +753,8 @@ namespace VELMEDOR.NormeVik
         /// </summary>
         private bool ReadFile(string strFullPath)
         {
-            bool flag = false;
-            TextFieldParser textFieldParser = (TextFieldParser)null;
+            bool isRead = false;
+            TextFieldParser textFieldParser = null;
             try
             {
                 textFieldParser = new TextFieldParser(strFullPath, System.Text.Encoding.GetEncoding("Shift_JIS"));
@@ -765,17 +765,17 @@ namespace VELMEDOR.NormeVik
                     textFieldParser.HasFieldsEnclosedInQuotes = true;
                     while (!textFieldParser.EndOfData)
                     {
-                        string[] strArray1 = textFieldParser.ReadFields();
-                        if (strArray1.Length > 12)
+                        string[] fields = textFieldParser.ReadFields();
+                        if (fields.Length > 12)
                         {
-                            string[] strArray2 = new string[12];
-                            for (int index = 0; index < strArray2.Length; ++index)
-                                strArray2[index] = strArray1[index];
-                            strArray1 = strArray2;
+                            string[] firstFields = new string[12];
+                            for (int index = 0; index < firstFields.Length; ++index)
+                                firstFields[index] = fields[index];
+                            fields = firstFields;
                         }
-                        this._lstCADData.Add((object)strArray1);
+                        this._lstCADData.Add(fields);
                     }
-                    flag = true;
+                    isRead = true;
                 }
             }
             catch (Exception ex)
@@ -786,7 +786,7 @@ namespace VELMEDOR.NormeVik
             {
                 textFieldParser?.Close();
             }
-            return flag;
+            return isRead;
         }
 
         /// <summary>
@@ -811,106 +811,106 @@ namespace VELMEDOR.NormeVik
                 this.InitTXTData(ref this._dtZairai);
                 for (int index = 0; index < this._lstCADData.Count; ++index)
                 {
-                    string[] strArray = (string[])this._lstCADData[index];
-                    DataRow row1 = this._dtFile.NewRow();
-                    row1["INDEX"] = (object)(index + 1);
-                    for (int columnIndex = 0; columnIndex < strArray.Length; ++columnIndex)
+                    string[] fields = (string[])this._lstCADData[index];
+                    DataRow fileRow = this._dtFile.NewRow();
+                    fileRow["INDEX"] = index + 1;
+                    for (int columnIndex = 0; columnIndex < fields.Length; ++columnIndex)
                     {
                         // Quotes are stripped. The diameter is padded to 3 digits and the shape
                         // code to 4, so both match the master keys. For example, "13" becomes
                         // "013" and "21" becomes "0021".
-                        row1[columnIndex] = columnIndex == 1 ? (object)BaseForm.PFunc.ObjectToString((object)strArray[columnIndex].Replace("'", "")).PadLeft(3, '0') : (columnIndex == 4 ? (object)BaseForm.PFunc.ObjectToString((object)strArray[columnIndex].Replace("'", "")).PadLeft(4, '0') : (object)BaseForm.PFunc.ObjectToString((object)strArray[columnIndex].Replace("'", "")));
+                        fileRow[columnIndex] = columnIndex == 1 ? BaseForm.PFunc.ObjectToString(fields[columnIndex].Replace("'", "")).PadLeft(3, '0') : (columnIndex == 4 ? BaseForm.PFunc.ObjectToString(fields[columnIndex].Replace("'", "")).PadLeft(4, '0') : BaseForm.PFunc.ObjectToString(fields[columnIndex].Replace("'", "")));
                         // Only the first 12 file fields (columns 0 to 11) are taken from the file.
                         if (columnIndex == 11)
                             break;
                     }
                     // Must run before the kind copy. It normalises count, cut length, dimensions
-                    // and the remark in row1, and the copy reads them afterwards.
-                    this.IsErrData(row1, strArray.Length);
-                    string filterExpression = string.Format("AM33001 = '{0}'", (object)BaseForm.PFunc.ObjectToString(row1["KEIJOUCODE"]));
-                    DataRow[] dataRowArray1 = this._dsAM33KEIJ.Tables["AM33KEIJ"].Select(filterExpression);
-                    DataRow[] material = this.GetMaterial(BaseForm.PFunc.ObjectToString(row1["HINSHU"]), BaseForm.PFunc.ObjectToString(row1["KEI"]));
-                    switch (BaseForm.PFunc.ObjectToString(BaseForm.PFunc.ObjectToString(row1[0]).TrimEnd()))
+                    // and the remark in fileRow, and the copy reads them afterwards.
+                    this.IsErrData(fileRow, fields.Length);
+                    string filterExpression = string.Format("AM33001 = '{0}'", BaseForm.PFunc.ObjectToString(fileRow["KEIJOUCODE"]));
+                    DataRow[] shapeRows = this._dsAM33KEIJ.Tables["AM33KEIJ"].Select(filterExpression);
+                    DataRow[] material = this.GetMaterial(BaseForm.PFunc.ObjectToString(fileRow["HINSHU"]), BaseForm.PFunc.ObjectToString(fileRow["KEI"]));
+                    switch (BaseForm.PFunc.ObjectToString(BaseForm.PFunc.ObjectToString(fileRow[0]).TrimEnd()))
                     {
                         case "N":
-                            DataRow row2 = this._dtNezi.NewRow();
-                            row2["INDEX"] = (object)(index + 1);
-                            row2[0] = (object)this._strKIND_N;
+                            DataRow neziRow = this._dtNezi.NewRow();
+                            neziRow["INDEX"] = index + 1;
+                            neziRow[0] = this._strKIND_N;
                             // The count in column 3 is evaluated as an expression and truncated to
                             // an integer.
                             for (int columnIndex = 1; columnIndex < 12; ++columnIndex)
-                                row2[columnIndex] = columnIndex == 3 ? (object)BaseForm.PFunc.ObjectToString((object)(int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(row1[columnIndex]))) : (object)BaseForm.PFunc.ObjectToString(row1[columnIndex]);
+                                neziRow[columnIndex] = columnIndex == 3 ? BaseForm.PFunc.ObjectToString((int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(fileRow[columnIndex]))) : BaseForm.PFunc.ObjectToString(fileRow[columnIndex]);
                             // Column 12 holds the material name and column 14 holds the processing
                             // method taken from the shape master AM33005.
-                            row2[12] = (object)BaseForm.PFunc.ObjectToString(material[0][1]);
-                            row2[14] = (object)BaseForm.PFunc.ObjectToString(dataRowArray1[0]["AM33005"]);
-                            this.SetData(row2, row1);
+                            neziRow[12] = BaseForm.PFunc.ObjectToString(material[0][1]);
+                            neziRow[14] = BaseForm.PFunc.ObjectToString(shapeRows[0]["AM33005"]);
+                            this.SetData(neziRow, fileRow);
                             ++this._nNCount;
-                            this._dtNezi.Rows.Add(row2);
+                            this._dtNezi.Rows.Add(neziRow);
                             break;
                         case "S":
-                            DataRow row3 = this._dtKokyodo.NewRow();
-                            row3["INDEX"] = (object)(index + 1);
-                            row3[0] = (object)this._strKIND_S;
+                            DataRow kokyodoRow = this._dtKokyodo.NewRow();
+                            kokyodoRow["INDEX"] = index + 1;
+                            kokyodoRow[0] = this._strKIND_S;
                             for (int columnIndex = 1; columnIndex < 12; ++columnIndex)
-                                row3[columnIndex] = columnIndex == 3 ? (object)BaseForm.PFunc.ObjectToString((object)(int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(row1[columnIndex]))) : (object)BaseForm.PFunc.ObjectToString(row1[columnIndex]);
-                            row3[12] = (object)BaseForm.PFunc.ObjectToString(material[0][1]);
-                            row3[14] = (object)BaseForm.PFunc.ObjectToString(dataRowArray1[0]["AM33005"]);
-                            this.SetData(row3, row1);
+                                kokyodoRow[columnIndex] = columnIndex == 3 ? BaseForm.PFunc.ObjectToString((int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(fileRow[columnIndex]))) : BaseForm.PFunc.ObjectToString(fileRow[columnIndex]);
+                            kokyodoRow[12] = BaseForm.PFunc.ObjectToString(material[0][1]);
+                            kokyodoRow[14] = BaseForm.PFunc.ObjectToString(shapeRows[0]["AM33005"]);
+                            this.SetData(kokyodoRow, fileRow);
                             ++this._nSCount;
-                            this._dtKokyodo.Rows.Add(row3);
+                            this._dtKokyodo.Rows.Add(kokyodoRow);
                             break;
                         case "D":
-                            DataRow row4 = this._dtZairai.NewRow();
-                            row4["INDEX"] = (object)(index + 1);
-                            row4[0] = (object)this._strKIND_D;
+                            DataRow zairaiRow = this._dtZairai.NewRow();
+                            zairaiRow["INDEX"] = index + 1;
+                            zairaiRow[0] = this._strKIND_D;
                             for (int columnIndex = 1; columnIndex < 12; ++columnIndex)
-                                row4[columnIndex] = columnIndex == 3 ? (object)BaseForm.PFunc.ObjectToString((object)(int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(row1[columnIndex]))) : (object)BaseForm.PFunc.ObjectToString(row1[columnIndex]);
-                            row4[12] = (object)BaseForm.PFunc.ObjectToString(material[0][1]);
-                            row4[14] = (object)BaseForm.PFunc.ObjectToString(dataRowArray1[0]["AM33005"]);
-                            this.SetData(row4, row1);
+                                zairaiRow[columnIndex] = columnIndex == 3 ? BaseForm.PFunc.ObjectToString((int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(fileRow[columnIndex]))) : BaseForm.PFunc.ObjectToString(fileRow[columnIndex]);
+                            zairaiRow[12] = BaseForm.PFunc.ObjectToString(material[0][1]);
+                            zairaiRow[14] = BaseForm.PFunc.ObjectToString(shapeRows[0]["AM33005"]);
+                            this.SetData(zairaiRow, fileRow);
                             ++this._nDCount;
-                            this._dtZairai.Rows.Add(row4);
+                            this._dtZairai.Rows.Add(zairaiRow);
                             break;
                         case "NN":
-                            DataRow row5 = this._dtNezi.NewRow();
-                            row5["INDEX"] = (object)(index + 1);
-                            row5[0] = (object)this._strKIND_N;
+                            DataRow doubleNeziRow = this._dtNezi.NewRow();
+                            doubleNeziRow["INDEX"] = index + 1;
+                            doubleNeziRow[0] = this._strKIND_N;
                             for (int columnIndex = 1; columnIndex < 12; ++columnIndex)
-                                row5[columnIndex] = columnIndex == 3 ? (object)BaseForm.PFunc.ObjectToString((object)(int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(row1[columnIndex]))) : (object)BaseForm.PFunc.ObjectToString(row1[columnIndex]);
+                                doubleNeziRow[columnIndex] = columnIndex == 3 ? BaseForm.PFunc.ObjectToString((int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(fileRow[columnIndex]))) : BaseForm.PFunc.ObjectToString(fileRow[columnIndex]);
                             // Double-letter kinds use the second material row for the diameter.
-                            row5[12] = (object)BaseForm.PFunc.ObjectToString(material[1][1]);
-                            row5[14] = (object)BaseForm.PFunc.ObjectToString(dataRowArray1[0]["AM33005"]);
-                            this.SetData(row5, row1);
+                            doubleNeziRow[12] = BaseForm.PFunc.ObjectToString(material[1][1]);
+                            doubleNeziRow[14] = BaseForm.PFunc.ObjectToString(shapeRows[0]["AM33005"]);
+                            this.SetData(doubleNeziRow, fileRow);
                             ++this._nNCount;
-                            this._dtNezi.Rows.Add(row5);
+                            this._dtNezi.Rows.Add(doubleNeziRow);
                             break;
                         case "SS":
-                            DataRow row6 = this._dtKokyodo.NewRow();
-                            row6["INDEX"] = (object)(index + 1);
-                            row6[0] = (object)this._strKIND_S;
+                            DataRow doubleKokyodoRow = this._dtKokyodo.NewRow();
+                            doubleKokyodoRow["INDEX"] = index + 1;
+                            doubleKokyodoRow[0] = this._strKIND_S;
                             for (int columnIndex = 1; columnIndex < 12; ++columnIndex)
-                                row6[columnIndex] = columnIndex == 3 ? (object)BaseForm.PFunc.ObjectToString((object)(int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(row1[columnIndex]))) : (object)BaseForm.PFunc.ObjectToString(row1[columnIndex]);
-                            row6[12] = (object)BaseForm.PFunc.ObjectToString(material[1][1]);
-                            row6[14] = (object)BaseForm.PFunc.ObjectToString(dataRowArray1[0]["AM33005"]);
-                            this.SetData(row6, row1);
+                                doubleKokyodoRow[columnIndex] = columnIndex == 3 ? BaseForm.PFunc.ObjectToString((int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(fileRow[columnIndex]))) : BaseForm.PFunc.ObjectToString(fileRow[columnIndex]);
+                            doubleKokyodoRow[12] = BaseForm.PFunc.ObjectToString(material[1][1]);
+                            doubleKokyodoRow[14] = BaseForm.PFunc.ObjectToString(shapeRows[0]["AM33005"]);
+                            this.SetData(doubleKokyodoRow, fileRow);
                             ++this._nSCount;
-                            this._dtKokyodo.Rows.Add(row6);
+                            this._dtKokyodo.Rows.Add(doubleKokyodoRow);
                             break;
                         case "DD":
-                            DataRow row7 = this._dtZairai.NewRow();
-                            row7["INDEX"] = (object)(index + 1);
-                            row7[0] = (object)this._strKIND_D;
+                            DataRow doubleZairaiRow = this._dtZairai.NewRow();
+                            doubleZairaiRow["INDEX"] = index + 1;
+                            doubleZairaiRow[0] = this._strKIND_D;
                             for (int columnIndex = 1; columnIndex < 12; ++columnIndex)
-                                row7[columnIndex] = columnIndex == 3 ? (object)BaseForm.PFunc.ObjectToString((object)(int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(row1[columnIndex]))) : (object)BaseForm.PFunc.ObjectToString(row1[columnIndex]);
-                            row7[12] = (object)BaseForm.PFunc.ObjectToString(material[1][1]);
-                            row7[14] = (object)BaseForm.PFunc.ObjectToString(dataRowArray1[0]["AM33005"]);
-                            this.SetData(row7, row1);
+                                doubleZairaiRow[columnIndex] = columnIndex == 3 ? BaseForm.PFunc.ObjectToString((int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(fileRow[columnIndex]))) : BaseForm.PFunc.ObjectToString(fileRow[columnIndex]);
+                            doubleZairaiRow[12] = BaseForm.PFunc.ObjectToString(material[1][1]);
+                            doubleZairaiRow[14] = BaseForm.PFunc.ObjectToString(shapeRows[0]["AM33005"]);
+                            this.SetData(doubleZairaiRow, fileRow);
                             ++this._nDCount;
-                            this._dtZairai.Rows.Add(row7);
+                            this._dtZairai.Rows.Add(doubleZairaiRow);
                             break;
                     }
-                    this._dtFile.Rows.Add(row1);
+                    this._dtFile.Rows.Add(fileRow);
                 }
             }
             catch (Exception ex)
