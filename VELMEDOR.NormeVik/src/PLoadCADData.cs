@@ -943,91 +943,91 @@ namespace VELMEDOR.NormeVik
         /// </summary>
         private bool IsErrData(DataRow dr, int drLenght)
         {
-            DataRow row = this._dtError.NewRow();
+            DataRow errorRow = this._dtError.NewRow();
             // At most 13 columns (0 to 12) are copied. Shorter rows leave the rest empty.
             for (int index = 0; index < drLenght; ++index)
             {
-                row[index] = (object)BaseForm.PFunc.ObjectToString(dr[index]);
+                errorRow[index] = BaseForm.PFunc.ObjectToString(dr[index]);
                 if (index == 12)
                     break;
             }
-            bool flag = false;
-            System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
+            bool hasError = false;
+            System.Collections.ArrayList errorCodes = new System.Collections.ArrayList();
             string filterExpression = "";
             try
             {
                 // A row with fewer than five fields cannot hold a shape code and is always an
                 // error.
                 if (drLenght < 5)
-                    flag = true;
-                if (!BaseForm.PFunc.IsInteger(BaseForm.PFunc.ObjectToString(row["KEIJOUCODE"])))
+                    hasError = true;
+                if (!BaseForm.PFunc.IsInteger(BaseForm.PFunc.ObjectToString(errorRow["KEIJOUCODE"])))
                 {
-                    flag = true;
-                    arrayList.Add((object)1);
+                    hasError = true;
+                    errorCodes.Add(1);
                 }
                 if (this._dsAM33KEIJ != null && this._dsAM33KEIJ.Tables.Count > 0)
                 {
                     // A shape code counts as known only if its AM33005 value is non-blank.
-                    filterExpression = string.Format("AM33001 = '{0}' AND TRIM(AM33005) <> ''", (object)BaseForm.PFunc.ObjectToString(row["KEIJOUCODE"]));
+                    filterExpression = string.Format("AM33001 = '{0}' AND TRIM(AM33005) <> ''", BaseForm.PFunc.ObjectToString(errorRow["KEIJOUCODE"]));
                     if (this._dsAM33KEIJ.Tables["AM33KEIJ"].Select(filterExpression).Length == 0)
                     {
-                        flag = true;
-                        arrayList.Add((object)1);
+                        hasError = true;
+                        errorCodes.Add(1);
                     }
                 }
             }
             catch (Exception ex)
             {
                 BaseForm.Log.WriteExceptionLog(ex);
-                flag = true;
-                arrayList.Add((object)1);
+                hasError = true;
+                errorCodes.Add(1);
             }
             try
             {
-                if (!BaseForm.PFunc.IsInteger(BaseForm.PFunc.ObjectToString(row["KEI"])))
+                if (!BaseForm.PFunc.IsInteger(BaseForm.PFunc.ObjectToString(errorRow["KEI"])))
                 {
-                    flag = true;
-                    arrayList.Add((object)4);
+                    hasError = true;
+                    errorCodes.Add(4);
                 }
                 if (this._dsAM32KEIM != null && this._dsAM32KEIM.Tables.Count > 0)
                 {
-                    filterExpression = string.Format("AM32001 = '{0}'", (object)BaseForm.PFunc.ObjectToString(row["KEI"]));
+                    filterExpression = string.Format("AM32001 = '{0}'", BaseForm.PFunc.ObjectToString(errorRow["KEI"]));
                     if (this._dsAM32KEIM.Tables["AM32KEIM"].Select(filterExpression).Length == 0)
                     {
-                        flag = true;
-                        arrayList.Add((object)4);
+                        hasError = true;
+                        errorCodes.Add(4);
                     }
                 }
             }
             catch (Exception ex)
             {
                 BaseForm.Log.WriteExceptionLog(ex);
-                flag = true;
-                arrayList.Add((object)4);
+                hasError = true;
+                errorCodes.Add(4);
             }
-            int num1 = 0;
+            int pieceCount = 0;
             try
             {
-                num1 = (int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(row["HONSU"]));
+                pieceCount = (int)this._kisnCalc.evaluate(BaseForm.PFunc.ObjectToString(errorRow["HONSU"]));
             }
             catch (Exception ex)
             {
                 BaseForm.Log.WriteExceptionLog(ex);
-                num1 = 0;
+                pieceCount = 0;
             }
             // The count must evaluate to a whole number from 1 to 999999. An expression or text
             // that fails to evaluate counts as 0.
-            if (num1 <= 0 || num1 > 999999)
+            if (pieceCount <= 0 || pieceCount > 999999)
             {
-                flag = true;
-                arrayList.Add((object)6);
+                hasError = true;
+                errorCodes.Add(6);
             }
             else
-                dr["HONSU"] = (object)num1;
+                dr["HONSU"] = pieceCount;
             try
             {
-                string str1 = BaseForm.PFunc.ObjectToString(row["HINSHU"]);
-                switch (str1)
+                string kind = BaseForm.PFunc.ObjectToString(errorRow["HINSHU"]);
+                switch (kind)
                 {
                     case "N":
                     case "NN":
@@ -1039,111 +1039,111 @@ namespace VELMEDOR.NormeVik
                     // An empty kind also fails the material and diameter checks, because both
                     // depend on the kind.
                     case "":
-                        arrayList.Add((object)2);
-                        arrayList.Add((object)3);
-                        arrayList.Add((object)4);
-                        flag = true;
+                        errorCodes.Add(2);
+                        errorCodes.Add(3);
+                        errorCodes.Add(4);
+                        hasError = true;
                         break;
                     default:
-                        arrayList.Add((object)2);
-                        flag = true;
+                        errorCodes.Add(2);
+                        hasError = true;
                         break;
                 }
-                string str2 = this.GetKindCode(BaseForm.PFunc.ObjectToString(row["HINSHU"]));
-                if (!BaseForm.PFunc.IsEmpty(str2))
+                string kindCode = this.GetKindCode(BaseForm.PFunc.ObjectToString(errorRow["HINSHU"]));
+                if (!BaseForm.PFunc.IsEmpty(kindCode))
                 {
                     string sort = "AM43003";
-                    filterExpression = string.Format("AM43002 = '{0}'", (object)str2);
+                    filterExpression = string.Format("AM43002 = '{0}'", kindCode);
                     // Rows are sorted by diameter (AM43003) so that equal diameters are adjacent
                     // for the duplicate scan below.
-                    DataRow[] dataRowArray = this._dsAM43GKYO.Tables["AM43GKYO"].Select(filterExpression, sort);
-                    if (dataRowArray == null || dataRowArray.Length < 1)
+                    DataRow[] siteMaterialRows = this._dsAM43GKYO.Tables["AM43GKYO"].Select(filterExpression, sort);
+                    if (siteMaterialRows == null || siteMaterialRows.Length < 1)
                     {
-                        arrayList.Add((object)2);
-                        arrayList.Add((object)3);
-                        arrayList.Add((object)4);
-                        flag = true;
+                        errorCodes.Add(2);
+                        errorCodes.Add(3);
+                        errorCodes.Add(4);
+                        hasError = true;
                     }
-                    else if (BaseForm.PFunc.ObjectToString(row["HINSHU"]).Length > 1)
+                    else if (BaseForm.PFunc.ObjectToString(errorRow["HINSHU"]).Length > 1)
                     {
-                        string str3 = BaseForm.PFunc.ObjectToString(dataRowArray[0]["AM43003"]);
-                        int num2 = 1;
-                        for (int index = 1; index < dataRowArray.Length; ++index)
+                        string diameter = BaseForm.PFunc.ObjectToString(siteMaterialRows[0]["AM43003"]);
+                        int sameDiameterCount = 1;
+                        for (int index = 1; index < siteMaterialRows.Length; ++index)
                         {
-                            if (str3 == BaseForm.PFunc.ObjectToString(dataRowArray[index]["AM43003"]))
+                            if (diameter == BaseForm.PFunc.ObjectToString(siteMaterialRows[index]["AM43003"]))
                             {
-                                ++num2;
-                                if (num2 > 1)
+                                ++sameDiameterCount;
+                                if (sameDiameterCount > 1)
                                     break;
                             }
                             else
                             {
-                                str3 = BaseForm.PFunc.ObjectToString(dataRowArray[index]["AM43003"]);
-                                num2 = 1;
+                                diameter = BaseForm.PFunc.ObjectToString(siteMaterialRows[index]["AM43003"]);
+                                sameDiameterCount = 1;
                             }
                         }
-                        if (num2 <= 1)
+                        if (sameDiameterCount <= 1)
                         {
-                            arrayList.Add((object)2);
-                            arrayList.Add((object)3);
-                            arrayList.Add((object)4);
+                            errorCodes.Add(2);
+                            errorCodes.Add(3);
+                            errorCodes.Add(4);
                         }
                     }
                 }
-                DataRow[] material = this.GetMaterial(BaseForm.PFunc.ObjectToString(row["HINSHU"]), BaseForm.PFunc.ObjectToString(row["KEI"]));
+                DataRow[] material = this.GetMaterial(BaseForm.PFunc.ObjectToString(errorRow["HINSHU"]), BaseForm.PFunc.ObjectToString(errorRow["KEI"]));
                 if (material.Length != 0 && BaseForm.PFunc.ObjectToInt(material[0][0]) > 0)
                 {
                     // Double-letter kinds take their material from the second AM43GKYO row for the
                     // diameter, and single-letter kinds take it from the first. PrepareCADData
                     // uses the same rule.
-                    if (str1 == "NN" || str1 == "DD" || str1 == "SS")
+                    if (kind == "NN" || kind == "DD" || kind == "SS")
                     {
                         if (material.Length > 1)
-                            row[12] = (object)BaseForm.PFunc.ObjectToString(material[1][1]);
+                            errorRow[12] = BaseForm.PFunc.ObjectToString(material[1][1]);
                         else
                         {
-                            row[12] = (object)"";
-                            arrayList.Add((object)3);
-                            arrayList.Add((object)4);
-                            flag = true;
+                            errorRow[12] = "";
+                            errorCodes.Add(3);
+                            errorCodes.Add(4);
+                            hasError = true;
                         }
                     }
                     else
-                        row[12] = (object)BaseForm.PFunc.ObjectToString(material[0][1]);
+                        errorRow[12] = BaseForm.PFunc.ObjectToString(material[0][1]);
                 }
                 else
                 {
-                    row[12] = (object)"";
-                    arrayList.Add((object)3);
-                    arrayList.Add((object)4);
-                    flag = true;
+                    errorRow[12] = "";
+                    errorCodes.Add(3);
+                    errorCodes.Add(4);
+                    hasError = true;
                 }
             }
             catch (Exception ex)
             {
                 BaseForm.Log.WriteExceptionLog(ex);
-                flag = true;
-                arrayList.Add((object)2);
-                arrayList.Add((object)3);
-                arrayList.Add((object)4);
+                hasError = true;
+                errorCodes.Add(2);
+                errorCodes.Add(3);
+                errorCodes.Add(4);
             }
             try
             {
-                string str4 = "";
+                string valueText = "";
                 for (int index = 5; index <= 10; ++index)
                 {
-                    str4 = BaseForm.PFunc.ObjectToString(dr[index]);
-                    if (!BaseForm.PFunc.IsEmpty(str4))
+                    valueText = BaseForm.PFunc.ObjectToString(dr[index]);
+                    if (!BaseForm.PFunc.IsEmpty(valueText))
                     {
-                        if (!BaseForm.PFunc.IsInteger(str4))
+                        if (!BaseForm.PFunc.IsInteger(valueText))
                         {
-                            flag = true;
-                            arrayList.Add((object)(index + 2));
+                            hasError = true;
+                            errorCodes.Add(index + 2);
                         }
-                        else if (BaseForm.PFunc.StringToInt(str4, 0) < 0 || BaseForm.PFunc.StringToInt(str4, 0) > 99999)
+                        else if (BaseForm.PFunc.StringToInt(valueText, 0) < 0 || BaseForm.PFunc.StringToInt(valueText, 0) > 99999)
                         {
-                            flag = true;
-                            arrayList.Add((object)(index + 2));
+                            hasError = true;
+                            errorCodes.Add(index + 2);
                         }
                     }
                 }
@@ -1151,98 +1151,98 @@ namespace VELMEDOR.NormeVik
                 // fill HATARAKI7 to HATARAKI15 in order. An empty part still uses up a slot. A
                 // leading "Vnn" part sets HANTI. For example, "V5-100--200" gives HANTI=5, H7=100,
                 // H8 empty and H9=200.
-                string comment = BaseForm.PFunc.ObjectToString(row["HATARAKI7"]);
-                int index1 = 0;
-                bool flag1 = false;
+                string comment = BaseForm.PFunc.ObjectToString(errorRow["HATARAKI7"]);
+                int slot = 0;
+                bool allowTrailingRemark = false;
                 if (!BaseForm.PFunc.IsEmpty(comment))
                 {
-                    string[] strArray = comment.Split('-');
+                    string[] parts = comment.Split('-');
                     // A single integer stays as dimension 7. A single non-numeric text, or more
                     // than 11 parts, is treated entirely as a remark (BIKOU).
-                    if (strArray.Length > 11 || strArray.Length == 1)
+                    if (parts.Length > 11 || parts.Length == 1)
                     {
-                        if (strArray.Length == 1 && BaseForm.PFunc.IsInteger(strArray[0]))
+                        if (parts.Length == 1 && BaseForm.PFunc.IsInteger(parts[0]))
                         {
-                            row["BIKOU"] = (object)"";
-                            row["HATARAKI7"] = (object)strArray[0];
+                            errorRow["BIKOU"] = "";
+                            errorRow["HATARAKI7"] = parts[0];
                         }
                         else
                         {
-                            row["BIKOU"] = (object)comment;
-                            row["HATARAKI7"] = (object)"";
+                            errorRow["BIKOU"] = comment;
+                            errorRow["HATARAKI7"] = "";
                         }
                     }
                     else
                     {
                         // Error codes for the split dimensions are 13 to 21, one per slot from
                         // HATARAKI7 to HATARAKI15.
-                        int num4 = 12;
-                        bool flag3 = flag;
-                        row["HATARAKI7"] = (object)"";
-                        for (int index2 = 0; index2 < strArray.Length; ++index2)
+                        int splitErrorCodeBase = 12;
+                        bool hadErrorBeforeSplit = hasError;
+                        errorRow["HATARAKI7"] = "";
+                        for (int partIndex = 0; partIndex < parts.Length; ++partIndex)
                         {
-                            str4 = strArray[index2];
-                            if (!BaseForm.PFunc.IsEmpty(str4))
+                            valueText = parts[partIndex];
+                            if (!BaseForm.PFunc.IsEmpty(valueText))
                             {
-                                if (!BaseForm.PFunc.IsInteger(str4))
+                                if (!BaseForm.PFunc.IsInteger(valueText))
                                 {
                                     // The "V" prefix is accepted only in the first part, and only
                                     // with a value from 1 to 99.
-                                    if (strArray[index2].IndexOf("V") == 0 && index2 == 0)
+                                    if (parts[partIndex].IndexOf("V") == 0 && partIndex == 0)
                                     {
-                                        str4 = BaseForm.PFunc.SubString(strArray[index2], 1, strArray[index2].Length);
-                                        if (BaseForm.PFunc.IsInteger(str4) && BaseForm.PFunc.StringToInt(str4, 0) > 0 && BaseForm.PFunc.StringToInt(str4, 0) <= 99)
+                                        valueText = BaseForm.PFunc.SubString(parts[partIndex], 1, parts[partIndex].Length);
+                                        if (BaseForm.PFunc.IsInteger(valueText) && BaseForm.PFunc.StringToInt(valueText, 0) > 0 && BaseForm.PFunc.StringToInt(valueText, 0) <= 99)
                                         {
-                                            row["HANTI"] = (object)str4;
+                                            errorRow["HANTI"] = valueText;
                                             continue;
                                         }
-                                        flag = flag3;
+                                        hasError = hadErrorBeforeSplit;
                                         // Falls back to keeping the whole text as a remark, which
                                         // also discards the per-slot errors 13 to 21.
-                                        this.SetData(row, comment, arrayList);
+                                        this.SetData(errorRow, comment, errorCodes);
                                         break;
                                     }
-                                    if (index2 == strArray.Length - 1 & flag1)
+                                    if (partIndex == parts.Length - 1 & allowTrailingRemark)
                                     {
-                                        row["BIKOU"] = (object)strArray[index2];
+                                        errorRow["BIKOU"] = parts[partIndex];
                                         continue;
                                     }
-                                    flag = flag3;
-                                    this.SetData(row, comment, arrayList);
+                                    hasError = hadErrorBeforeSplit;
+                                    this.SetData(errorRow, comment, errorCodes);
                                     break;
                                 }
                                 // More than nine numeric slots do not fit HATARAKI7 to HATARAKI15.
                                 // In that case the whole text falls back to being a remark.
-                                if (index1 > 8)
+                                if (slot > 8)
                                 {
-                                    flag = flag3;
-                                    this.SetData(row, comment, arrayList);
+                                    hasError = hadErrorBeforeSplit;
+                                    this.SetData(errorRow, comment, errorCodes);
                                     break;
                                 }
-                                row["HATARAKI" + (object)(index1 + 7)] = (object)strArray[index2];
-                                if (BaseForm.PFunc.StringToInt(str4, 0) < 0 || BaseForm.PFunc.StringToInt(str4, 0) > 99999)
+                                errorRow["HATARAKI" + (slot + 7)] = parts[partIndex];
+                                if (BaseForm.PFunc.StringToInt(valueText, 0) < 0 || BaseForm.PFunc.StringToInt(valueText, 0) > 99999)
                                 {
-                                    flag = true;
-                                    arrayList.Add((object)(num4 + index1 + 1));
+                                    hasError = true;
+                                    errorCodes.Add(splitErrorCodeBase + slot + 1);
                                 }
-                                ++index1;
+                                ++slot;
                             }
                             else
-                                ++index1;
+                                ++slot;
                         }
                     }
                 }
-                dr["BIKOU"] = row["BIKOU"];
-                dr["HATARAKI7"] = row["HATARAKI7"];
-                dr["HATARAKI8"] = row["HATARAKI8"];
-                dr["HATARAKI9"] = row["HATARAKI9"];
-                dr["HATARAKI10"] = row["HATARAKI10"];
-                dr["HATARAKI11"] = row["HATARAKI11"];
-                dr["HATARAKI12"] = row["HATARAKI12"];
-                dr["HATARAKI13"] = row["HATARAKI13"];
-                dr["HATARAKI14"] = row["HATARAKI14"];
-                dr["HATARAKI15"] = row["HATARAKI15"];
-                dr["HANTI"] = row["HANTI"];
+                dr["BIKOU"] = errorRow["BIKOU"];
+                dr["HATARAKI7"] = errorRow["HATARAKI7"];
+                dr["HATARAKI8"] = errorRow["HATARAKI8"];
+                dr["HATARAKI9"] = errorRow["HATARAKI9"];
+                dr["HATARAKI10"] = errorRow["HATARAKI10"];
+                dr["HATARAKI11"] = errorRow["HATARAKI11"];
+                dr["HATARAKI12"] = errorRow["HATARAKI12"];
+                dr["HATARAKI13"] = errorRow["HATARAKI13"];
+                dr["HATARAKI14"] = errorRow["HATARAKI14"];
+                dr["HATARAKI15"] = errorRow["HATARAKI15"];
+                dr["HANTI"] = errorRow["HANTI"];
                 // Bit 1 of _ncheck records that some row uses dimensions 7 to 15. InitForm uses it
                 // to pre-tick the 働き box.
                 if (BaseForm.PFunc.ObjectToInt(dr["HATARAKI7"]) > 0 || BaseForm.PFunc.ObjectToInt(dr["HATARAKI8"]) > 0 || BaseForm.PFunc.ObjectToInt(dr["HATARAKI9"]) > 0 || BaseForm.PFunc.ObjectToInt(dr["HATARAKI10"]) > 0 || BaseForm.PFunc.ObjectToInt(dr["HATARAKI11"]) > 0 || BaseForm.PFunc.ObjectToInt(dr["HATARAKI12"]) > 0 || BaseForm.PFunc.ObjectToInt(dr["HATARAKI13"]) > 0 || BaseForm.PFunc.ObjectToInt(dr["HATARAKI14"]) > 0 || BaseForm.PFunc.ObjectToInt(dr["HATARAKI15"]) > 0)
@@ -1251,43 +1251,43 @@ namespace VELMEDOR.NormeVik
                 // pre-tick the 備考 box.
                 if (!BaseForm.PFunc.IsEmpty(BaseForm.PFunc.ObjectToString(dr["BIKOU"])))
                     this._ncheck |= 2;
-                int num5 = BaseForm.PFunc.ObjectToInt(row["KIRISUN"]);
-                filterExpression = string.Format("AM33001 = '{0}'", (object)BaseForm.PFunc.ObjectToString(row["KEIJOUCODE"]));
-                DataRow[] dataRowArray2 = this._dsAM33KEIJ.Tables["AM33KEIJ"].Select(filterExpression);
-                if (dataRowArray2.Length != 0)
+                int cutLength = BaseForm.PFunc.ObjectToInt(errorRow["KIRISUN"]);
+                filterExpression = string.Format("AM33001 = '{0}'", BaseForm.PFunc.ObjectToString(errorRow["KEIJOUCODE"]));
+                DataRow[] shapeRows = this._dsAM33KEIJ.Tables["AM33KEIJ"].Select(filterExpression);
+                if (shapeRows.Length != 0)
                 {
-                    bool flag2 = false;
-                    string kindCode = this.GetKindCode(BaseForm.PFunc.ObjectToString(row["HINSHU"]));
+                    bool kindMatchesShape = false;
+                    string kindCode = this.GetKindCode(BaseForm.PFunc.ObjectToString(errorRow["HINSHU"]));
                     if (!BaseForm.PFunc.IsEmpty(kindCode))
                     {
-                        if (kindCode == BaseForm.PFunc.ObjectToString(dataRowArray2[0]["AM33006"]))
-                            flag2 = true;
-                        else if (kindCode == BaseForm.PFunc.ObjectToString(dataRowArray2[0]["AM33089"]))
-                            flag2 = true;
-                        else if (kindCode == BaseForm.PFunc.ObjectToString(dataRowArray2[0]["AM33090"]))
-                            flag2 = true;
+                        if (kindCode == BaseForm.PFunc.ObjectToString(shapeRows[0]["AM33006"]))
+                            kindMatchesShape = true;
+                        else if (kindCode == BaseForm.PFunc.ObjectToString(shapeRows[0]["AM33089"]))
+                            kindMatchesShape = true;
+                        else if (kindCode == BaseForm.PFunc.ObjectToString(shapeRows[0]["AM33090"]))
+                            kindMatchesShape = true;
                         else
-                            flag2 = false;
+                            kindMatchesShape = false;
                     }
-                    if (!flag2 && (!BaseForm.PFunc.IsEmpty(BaseForm.PFunc.ObjectToString(dataRowArray2[0]["AM33006"])) || !BaseForm.PFunc.IsEmpty(BaseForm.PFunc.ObjectToString(dataRowArray2[0]["AM33089"])) || !BaseForm.PFunc.IsEmpty(BaseForm.PFunc.ObjectToString(dataRowArray2[0]["AM33090"]))) && !BaseForm.PFunc.IsEmpty(kindCode))
+                    if (!kindMatchesShape && (!BaseForm.PFunc.IsEmpty(BaseForm.PFunc.ObjectToString(shapeRows[0]["AM33006"])) || !BaseForm.PFunc.IsEmpty(BaseForm.PFunc.ObjectToString(shapeRows[0]["AM33089"])) || !BaseForm.PFunc.IsEmpty(BaseForm.PFunc.ObjectToString(shapeRows[0]["AM33090"]))) && !BaseForm.PFunc.IsEmpty(kindCode))
                     {
-                        arrayList.Add((object)1);
-                        flag = true;
+                        errorCodes.Add(1);
+                        hasError = true;
                     }
                     for (int index = 5; index <= 11; ++index)
                     {
-                        str4 = BaseForm.PFunc.ObjectToString(dr[index]);
-                        if (!BaseForm.PFunc.IsEmpty(str4))
+                        valueText = BaseForm.PFunc.ObjectToString(dr[index]);
+                        if (!BaseForm.PFunc.IsEmpty(valueText))
                         {
-                            if (!BaseForm.PFunc.IsInteger(str4))
+                            if (!BaseForm.PFunc.IsInteger(valueText))
                             {
-                                flag = true;
-                                arrayList.Add((object)(index + 2));
+                                hasError = true;
+                                errorCodes.Add(index + 2);
                             }
-                            else if (BaseForm.PFunc.StringToInt(str4, 0) < 0 || BaseForm.PFunc.StringToInt(str4, 0) > 99999)
+                            else if (BaseForm.PFunc.StringToInt(valueText, 0) < 0 || BaseForm.PFunc.StringToInt(valueText, 0) > 99999)
                             {
-                                flag = true;
-                                arrayList.Add((object)(index + 2));
+                                hasError = true;
+                                errorCodes.Add(index + 2);
                             }
                         }
                     }
@@ -1297,86 +1297,86 @@ namespace VELMEDOR.NormeVik
                     // dimensions that are still zero are filled.
                     for (int index = 0; index < 15; ++index)
                     {
-                        string str5 = string.Format("AM33{0:000}", (object)(index * 4 + 13));
-                        if (BaseForm.PFunc.ObjectToString(dataRowArray2[0][str5]) == "1" && this._htAM37KOPTMst != null)
+                        string optionFlagColumn = string.Format("AM33{0:000}", index * 4 + 13);
+                        if (BaseForm.PFunc.ObjectToString(shapeRows[0][optionFlagColumn]) == "1" && this._htAM37KOPTMst != null)
                         {
-                            object obj = this._htAM37KOPTMst[(object)(BaseForm.PFunc.ObjectToString(row["KEIJOUCODE"]) + "-" + (object)(index + 1))];
-                            if (obj != null)
+                            object optionEntry = this._htAM37KOPTMst[BaseForm.PFunc.ObjectToString(errorRow["KEIJOUCODE"]) + "-" + (index + 1)];
+                            if (optionEntry != null)
                             {
-                                DataRow dataRow = (DataRow)obj;
+                                DataRow optionRow = (DataRow)optionEntry;
                                 // Dimensions 1 to 7 live in columns index+5. Dimensions 8 to 15
                                 // live in columns index+10, because columns 12 to 16 sit between
                                 // them.
                                 if (index <= 6)
                                 {
                                     // When AM37003 is 1, AM37004 is taken as a literal value.
-                                    if (BaseForm.PFunc.ObjectToInt(dataRow["AM37003"]) == 1)
+                                    if (BaseForm.PFunc.ObjectToInt(optionRow["AM37003"]) == 1)
                                     {
                                         if (BaseForm.PFunc.ObjectToInt(dr[index + 5]) == 0)
-                                            dr[index + 5] = (object)BaseForm.PFunc.ObjectToString(dataRow["AM37004"]);
+                                            dr[index + 5] = BaseForm.PFunc.ObjectToString(optionRow["AM37004"]);
                                     }
-                                    else if (BaseForm.PFunc.ObjectToInt(dataRow["AM37004"]) > 0 && BaseForm.PFunc.ObjectToInt(dr[index + 5]) == 0)
+                                    else if (BaseForm.PFunc.ObjectToInt(optionRow["AM37004"]) > 0 && BaseForm.PFunc.ObjectToInt(dr[index + 5]) == 0)
                                     {
-                                        if (BaseForm.PFunc.ObjectToInt(dataRow["AM37004"]) <= 7)
-                                            dr[index + 5] = dr[BaseForm.PFunc.ObjectToInt(dataRow["AM37004"]) + 4];
+                                        if (BaseForm.PFunc.ObjectToInt(optionRow["AM37004"]) <= 7)
+                                            dr[index + 5] = dr[BaseForm.PFunc.ObjectToInt(optionRow["AM37004"]) + 4];
                                         else
-                                            dr[index + 5] = dr[BaseForm.PFunc.ObjectToInt(dataRow["AM37004"]) + 9];
+                                            dr[index + 5] = dr[BaseForm.PFunc.ObjectToInt(optionRow["AM37004"]) + 9];
                                     }
                                 }
-                                else if (BaseForm.PFunc.ObjectToInt(dataRow["AM37003"]) == 1)
+                                else if (BaseForm.PFunc.ObjectToInt(optionRow["AM37003"]) == 1)
                                 {
                                     if (BaseForm.PFunc.ObjectToInt(dr[index + 10]) == 0)
-                                        dr[index + 10] = (object)BaseForm.PFunc.ObjectToString(dataRow["AM37004"]);
+                                        dr[index + 10] = BaseForm.PFunc.ObjectToString(optionRow["AM37004"]);
                                 }
-                                else if (BaseForm.PFunc.ObjectToInt(dataRow["AM37004"]) > 0 && BaseForm.PFunc.ObjectToInt(dr[index + 10]) == 0)
+                                else if (BaseForm.PFunc.ObjectToInt(optionRow["AM37004"]) > 0 && BaseForm.PFunc.ObjectToInt(dr[index + 10]) == 0)
                                 {
-                                    if (BaseForm.PFunc.ObjectToInt(dataRow["AM37004"]) > 7)
-                                        dr[index + 10] = dr[BaseForm.PFunc.ObjectToInt(dataRow["AM37004"]) + 9];
+                                    if (BaseForm.PFunc.ObjectToInt(optionRow["AM37004"]) > 7)
+                                        dr[index + 10] = dr[BaseForm.PFunc.ObjectToInt(optionRow["AM37004"]) + 9];
                                     else
-                                        dr[index + 10] = dr[BaseForm.PFunc.ObjectToInt(dataRow["AM37004"]) + 4];
+                                        dr[index + 10] = dr[BaseForm.PFunc.ObjectToInt(optionRow["AM37004"]) + 4];
                                 }
                             }
                         }
                     }
-                    str4 = BaseForm.PFunc.ObjectToString(row["KIRISUN"]);
+                    valueText = BaseForm.PFunc.ObjectToString(errorRow["KIRISUN"]);
                     // An empty or "0" cut length is calculated from the shape formula. Otherwise
                     // it must be an integer.
-                    if (!BaseForm.PFunc.IsEmpty(str4) && str4 != "0")
+                    if (!BaseForm.PFunc.IsEmpty(valueText) && valueText != "0")
                     {
-                        if (!BaseForm.PFunc.IsInteger(str4))
+                        if (!BaseForm.PFunc.IsInteger(valueText))
                         {
-                            flag = true;
-                            arrayList.Add((object)5);
+                            hasError = true;
+                            errorCodes.Add(5);
                         }
                         else
-                            num5 = BaseForm.PFunc.StringToInt(str4, 0);
+                            cutLength = BaseForm.PFunc.StringToInt(valueText, 0);
                     }
                     else
-                        num5 = this.AutoCalcSize(dr);
+                        cutLength = this.AutoCalcSize(dr);
                 }
                 // Cut lengths must fall between 1 and 13000. When no shape is found, the value
                 // comes from ObjectToInt of the raw text.
-                if (num5 < 1 || num5 > 13000)
+                if (cutLength < 1 || cutLength > 13000)
                 {
-                    flag = true;
-                    arrayList.Add((object)5);
+                    hasError = true;
+                    errorCodes.Add(5);
                 }
                 else
-                    dr["KIRISUN"] = (object)num5;
+                    dr["KIRISUN"] = cutLength;
             }
             catch (Exception ex)
             {
                 BaseForm.Log.WriteExceptionLog(ex);
-                flag = true;
-                arrayList.Add((object)1);
+                hasError = true;
+                errorCodes.Add(1);
             }
-            row[13] = (object)arrayList;
-            if (flag)
+            errorRow[13] = errorCodes;
+            if (hasError)
             {
-                row["INDEX"] = dr["INDEX"];
-                this._dtError.Rows.Add(row);
+                errorRow["INDEX"] = dr["INDEX"];
+                this._dtError.Rows.Add(errorRow);
             }
-            return flag;
+            return hasError;
         }
 
         /// <summary>
@@ -1387,26 +1387,26 @@ namespace VELMEDOR.NormeVik
         private void SetData(DataRow rowErr, string strComment, System.Collections.ArrayList listErr)
         {
             if (rowErr["HANTI"].ToString() != "")
-                rowErr["BIKOU"] = (object)strComment.Substring(strComment.IndexOf("-") + 1, strComment.Length - strComment.IndexOf("-") - 1);
+                rowErr["BIKOU"] = strComment.Substring(strComment.IndexOf("-") + 1, strComment.Length - strComment.IndexOf("-") - 1);
             else
             {
-                rowErr["BIKOU"] = (object)strComment;
-                rowErr["HANTI"] = (object)"";
+                rowErr["BIKOU"] = strComment;
+                rowErr["HANTI"] = "";
             }
-            rowErr["HATARAKI7"] = (object)"";
-            rowErr["HATARAKI8"] = (object)"";
-            rowErr["HATARAKI9"] = (object)"";
-            rowErr["HATARAKI10"] = (object)"";
-            rowErr["HATARAKI11"] = (object)"";
-            rowErr["HATARAKI12"] = (object)"";
-            rowErr["HATARAKI13"] = (object)"";
-            rowErr["HATARAKI14"] = (object)"";
-            rowErr["HATARAKI15"] = (object)"";
-            int num = 12;
+            rowErr["HATARAKI7"] = "";
+            rowErr["HATARAKI8"] = "";
+            rowErr["HATARAKI9"] = "";
+            rowErr["HATARAKI10"] = "";
+            rowErr["HATARAKI11"] = "";
+            rowErr["HATARAKI12"] = "";
+            rowErr["HATARAKI13"] = "";
+            rowErr["HATARAKI14"] = "";
+            rowErr["HATARAKI15"] = "";
+            int splitErrorCodeBase = 12;
             // Removes error codes 13 to 21, because the slots they referred to have just been
             // cleared.
             for (int index = 1; index <= 9; ++index)
-                listErr.Remove((object)(num + index));
+                listErr.Remove(splitErrorCodeBase + index);
         }
 
         private bool SupportChk(string strKind, string strShapeCode) => true;
