@@ -1413,49 +1413,49 @@ namespace VELMEDOR.NormeVik
 
         private int AutoCalcSize(DataRow dr)
         {
-            int num1 = 0;
-            string Title;
+            int cutLength = 0;
+            string formula;
             if (this._dsAM33KEIJ.Tables["AM33KEIJ"].Rows.Count == 0)
-                return num1;
-            DataRow[] dataRowArray = this._dsAM33KEIJ.Tables["AM33KEIJ"].Select(string.Format("AM33001 = '{0}'", (object)BaseForm.PFunc.ObjectToString(dr[4]).PadLeft(4, '0')));
-            if (dataRowArray.Length != 0)
-                Title = BaseForm.PFunc.ObjectToString(dataRowArray[0]["AM33011"]).TrimEnd();
+                return cutLength;
+            DataRow[] shapeRows = this._dsAM33KEIJ.Tables["AM33KEIJ"].Select(string.Format("AM33001 = '{0}'", BaseForm.PFunc.ObjectToString(dr[4]).PadLeft(4, '0')));
+            if (shapeRows.Length != 0)
+                formula = BaseForm.PFunc.ObjectToString(shapeRows[0]["AM33011"]).TrimEnd();
             else
-                return num1;
-            Hashtable hashtable = new Hashtable();
+                return cutLength;
+            Hashtable dimensionBySymbol = new Hashtable();
             // The first seven symbols map to columns index+5, which are HATARAKI1 to HATARAKI7.
             for (int index = 0; index < 7; ++index)
-                hashtable.Add((object)this._strCalCount[index], dr[index + 5]);
+                dimensionBySymbol.Add(this._strCalCount[index], dr[index + 5]);
             // The remaining eight symbols skip the MATERIAL to KakouMethod columns (12 to 16), so
             // index+10 lands on HATARAKI8 to HATARAKI15.
             for (int index = 7; index < 15; ++index)
-                hashtable.Add((object)this._strCalCount[index], dr[index + 5 + 5]);
-            bool flag = true;
-            string key1 = "";
-            string expression = Title;
+                dimensionBySymbol.Add(this._strCalCount[index], dr[index + 5 + 5]);
+            bool allDimensionsSet = true;
+            string symbol = "";
+            string expression = formula;
             // Only the first 64 characters of the formula are scanned. Symbols past that point
             // stay in the expression unreplaced.
             for (int index = 0; index < 64; ++index)
             {
-                key1 = BaseForm.PFunc.SubString(Title, index, 1);
-                object key2 = hashtable[(object)key1];
-                if (key2 != null)
+                symbol = BaseForm.PFunc.SubString(formula, index, 1);
+                object dimension = dimensionBySymbol[symbol];
+                if (dimension != null)
                 {
-                    int num2 = BaseForm.PFunc.ObjectToInt(key2);
+                    int dimensionValue = BaseForm.PFunc.ObjectToInt(dimension);
                     // A referenced dimension that is zero or empty stops the calculation. The
                     // method then returns 0, and the caller reports that as a cut length error
                     // (code 5).
-                    if (num2 == 0)
+                    if (dimensionValue == 0)
                     {
-                        flag = false;
+                        allDimensionsSet = false;
                         break;
                     }
-                    expression = expression.Replace(key1, num2.ToString());
+                    expression = expression.Replace(symbol, dimensionValue.ToString());
                 }
             }
-            if (flag)
-                num1 = this.StrCalc(expression, BaseForm.PFunc.ObjectToString(dr["KEIJOUCODE"]), BaseForm.PFunc.ObjectToString(dr["KEI"]), BaseForm.PFunc.ObjectToString(dr["HINSHU"]));
-            return num1;
+            if (allDimensionsSet)
+                cutLength = this.StrCalc(expression, BaseForm.PFunc.ObjectToString(dr["KEIJOUCODE"]), BaseForm.PFunc.ObjectToString(dr["KEI"]), BaseForm.PFunc.ObjectToString(dr["HINSHU"]));
+            return cutLength;
         }
 
         /// <summary>
@@ -1465,33 +1465,33 @@ namespace VELMEDOR.NormeVik
         /// </summary>
         private int StrCalc(string strExpress, string KeijyouCD, string KeiCD, string strHinsyuCD)
         {
-            int num1 = 0;
+            int cutLength = 0;
             try
             {
                 if (!BaseForm.PFunc.IsEmpty(strExpress.Trim()))
                 {
-                    string str = "";
+                    string kindCode = "";
                     if (strHinsyuCD == "N" || strHinsyuCD == "NN")
-                        str = this._strKIND_N;
+                        kindCode = this._strKIND_N;
                     else if (strHinsyuCD == "D" || strHinsyuCD == "DD")
-                        str = this._strKIND_D;
+                        kindCode = this._strKIND_D;
                     else if (strHinsyuCD == "S" || strHinsyuCD == "SS")
-                        str = this._strKIND_S;
-                    num1 = (int)new VELMEDOR.NCFrameWork.CalculateExpression().evaluate(strExpress);
+                        kindCode = this._strKIND_S;
+                    cutLength = (int)new VELMEDOR.NCFrameWork.CalculateExpression().evaluate(strExpress);
                     if (this._htYotyouMst != null)
                     {
-                        string key1 = string.Format("{0}-{1}-{2}", (object)KeijyouCD, (object)KeiCD, (object)str);
-                        object key2 = this._htYotyouMst[(object)key1];
-                        if (key2 != null)
+                        string key = string.Format("{0}-{1}-{2}", KeijyouCD, KeiCD, kindCode);
+                        object allowance = this._htYotyouMst[key];
+                        if (allowance != null)
                         {
-                            num1 += BaseForm.PFunc.ObjectToInt(key2);
+                            cutLength += BaseForm.PFunc.ObjectToInt(allowance);
                         }
                         else
                         {
-                            string key3 = string.Format("{0}-{1}-{2}", (object)KeijyouCD, (object)KeiCD, (object)"000");
-                            object obj = this._htYotyouMst[(object)key3];
-                            if (obj != null)
-                                num1 += BaseForm.PFunc.ObjectToInt(obj);
+                            string genericKey = string.Format("{0}-{1}-{2}", KeijyouCD, KeiCD, "000");
+                            object genericAllowance = this._htYotyouMst[genericKey];
+                            if (genericAllowance != null)
+                                cutLength += BaseForm.PFunc.ObjectToInt(genericAllowance);
                         }
                     }
                 }
@@ -1501,10 +1501,10 @@ namespace VELMEDOR.NormeVik
                 // An expression that cannot be evaluated shows a message and yields 0, which the
                 // caller then treats as an out-of-range cut length.
                 VELMEDOR.NCFrameWork.ErrorMessage errorMessage = new VELMEDOR.NCFrameWork.ErrorMessage("CM00176");
-                int num3 = (int)MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(errorMessage.ErrorMsg, MSG_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 BaseForm.Log.WriteExceptionLog(ex);
             }
-            return num1;
+            return cutLength;
         }
 
         /// <summary>
