@@ -1561,136 +1561,136 @@ namespace VELMEDOR.NormeVik
             // empty.
             if (strKind == this._strKIND_D)
             {
-                DataRow[] dataRowArray1 = this._dtZairai.Select("PROCESSINGMETHOD = 'Z' OR PROCESSINGMETHOD = 'S' OR PROCESSINGMETHOD = 'ZS'", sort);
-                for (int index = 0; index < dataRowArray1.Length; ++index)
+                DataRow[] zairaiPrecisionRows = this._dtZairai.Select("PROCESSINGMETHOD = 'Z' OR PROCESSINGMETHOD = 'S' OR PROCESSINGMETHOD = 'ZS'", sort);
+                for (int index = 0; index < zairaiPrecisionRows.Length; ++index)
                 {
                     DataRow row = this._dtZairaiPrecision.NewRow();
                     // Copies by column position, which relies on every table being built by
                     // InitTXTData with the same layout.
                     for (int columnIndex = 0; columnIndex < this._dtZairai.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray1[index][columnIndex];
+                        row[columnIndex] = zairaiPrecisionRows[index][columnIndex];
                     this._dtZairaiPrecision.Rows.Add(row);
                 }
                 this._nZairaiPrecisionCount = this._dtZairaiPrecision.Rows.Count;
                 if (this._nDCount <= this._nZairaiPrecisionCount)
                     return;
-                DataRow[] dataRowArray2 = this._dtZairai.Select("PROCESSINGMETHOD = 'Y'", sort);
-                for (int index = 0; index < dataRowArray2.Length; ++index)
+                DataRow[] weldRows = this._dtZairai.Select("PROCESSINGMETHOD = 'Y'", sort);
+                for (int index = 0; index < weldRows.Length; ++index)
                 {
                     DataRow row = this._dtWeld.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtZairai.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray2[index][columnIndex];
+                        row[columnIndex] = weldRows[index][columnIndex];
                     this._dtWeld.Rows.Add(row);
                 }
                 this._nWeldCount = this._dtWeld.Rows.Count;
                 if (this._nDCount <= this._nZairaiPrecisionCount + this._nWeldCount)
                     return;
-                DataRow[] dataRowArray3 = this._dtZairai.Select("PROCESSINGMETHOD = 'T'", sort);
-                for (int index = 0; index < dataRowArray3.Length; ++index)
+                DataRow[] tHeadRows = this._dtZairai.Select("PROCESSINGMETHOD = 'T'", sort);
+                for (int index = 0; index < tHeadRows.Length; ++index)
                 {
                     DataRow row = this._dtTHead.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtZairai.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray3[index][columnIndex];
+                        row[columnIndex] = tHeadRows[index][columnIndex];
                     this._dtTHead.Rows.Add(row);
                 }
                 this._nTHeadCount = this._dtTHead.Rows.Count;
                 if (this._nDCount <= this._nZairaiPrecisionCount + this._nWeldCount + this._nTHeadCount)
                     return;
-                DataRow[] dataRowArray4 = this._dtZairai.Select("PROCESSINGMETHOD = 'D'", sort);
-                for (int index = 0; index < dataRowArray4.Length; ++index)
+                DataRow[] dbRows = this._dtZairai.Select("PROCESSINGMETHOD = 'D'", sort);
+                for (int index = 0; index < dbRows.Length; ++index)
                 {
                     DataRow row = this._dtDB.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtZairai.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray4[index][columnIndex];
+                        row[columnIndex] = dbRows[index][columnIndex];
                     this._dtDB.Rows.Add(row);
                 }
                 this._nDBCount = this._dtDB.Rows.Count;
                 if (this._nDCount <= this._nZairaiPrecisionCount + this._nWeldCount + this._nTHeadCount + this._nDBCount)
                     return;
-                DataRow[] dataRowArray5 = this._dtZairai.Select("PROCESSINGMETHOD = 'E'", sort);
-                for (int index = 0; index < dataRowArray5.Length; ++index)
+                DataRow[] egRows = this._dtZairai.Select("PROCESSINGMETHOD = 'E'", sort);
+                for (int index = 0; index < egRows.Length; ++index)
                 {
                     DataRow row = this._dtEG.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtZairai.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray5[index][columnIndex];
+                        row[columnIndex] = egRows[index][columnIndex];
                     this._dtEG.Rows.Add(row);
                 }
                 this._nEGCount = this._dtEG.Rows.Count;
                 if (this._nDCount <= this._nZairaiPrecisionCount + this._nWeldCount + this._nTHeadCount + this._nDBCount + this._nEGCount)
                     return;
-                DataRow[] dataRowArray6 = this._dtZairai.Select("PROCESSINGMETHOD = 'F'", sort);
-                for (int index = 0; index < dataRowArray6.Length; ++index)
+                DataRow[] fripRows = this._dtZairai.Select("PROCESSINGMETHOD = 'F'", sort);
+                for (int index = 0; index < fripRows.Length; ++index)
                 {
                     DataRow row = this._dtFRIP.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtZairai.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray6[index][columnIndex];
+                        row[columnIndex] = fripRows[index][columnIndex];
                     this._dtFRIP.Rows.Add(row);
                 }
                 this._nFRIPCount = this._dtFRIP.Rows.Count;
             }
             else if (strKind == this._strKIND_N)
             {
-                DataRow[] dataRowArray7 = this._dtNezi.Select("PROCESSINGMETHOD = 'Z' OR PROCESSINGMETHOD = 'S' OR PROCESSINGMETHOD = 'ZS'", sort);
-                for (int index = 0; index < dataRowArray7.Length; ++index)
+                DataRow[] zairaiPrecisionRows = this._dtNezi.Select("PROCESSINGMETHOD = 'Z' OR PROCESSINGMETHOD = 'S' OR PROCESSINGMETHOD = 'ZS'", sort);
+                for (int index = 0; index < zairaiPrecisionRows.Length; ++index)
                 {
                     DataRow row = this._dtZairaiPrecision.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtNezi.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray7[index][columnIndex];
+                        row[columnIndex] = zairaiPrecisionRows[index][columnIndex];
                     this._dtZairaiPrecision.Rows.Add(row);
                 }
                 this._nZairaiPrecisionCount = this._dtZairaiPrecision.Rows.Count;
                 if (this._nNCount <= this._nZairaiPrecisionCount)
                     return;
-                DataRow[] dataRowArray8 = this._dtNezi.Select("PROCESSINGMETHOD = 'Y'", sort);
-                for (int index = 0; index < dataRowArray8.Length; ++index)
+                DataRow[] weldRows = this._dtNezi.Select("PROCESSINGMETHOD = 'Y'", sort);
+                for (int index = 0; index < weldRows.Length; ++index)
                 {
                     DataRow row = this._dtWeld.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtNezi.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray8[index][columnIndex];
+                        row[columnIndex] = weldRows[index][columnIndex];
                     this._dtWeld.Rows.Add(row);
                 }
                 this._nWeldCount = this._dtWeld.Rows.Count;
                 if (this._nNCount <= this._nZairaiPrecisionCount + this._nWeldCount)
                     return;
-                DataRow[] dataRowArray9 = this._dtNezi.Select("PROCESSINGMETHOD = 'T'", sort);
-                for (int index = 0; index < dataRowArray9.Length; ++index)
+                DataRow[] tHeadRows = this._dtNezi.Select("PROCESSINGMETHOD = 'T'", sort);
+                for (int index = 0; index < tHeadRows.Length; ++index)
                 {
                     DataRow row = this._dtTHead.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtNezi.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray9[index][columnIndex];
+                        row[columnIndex] = tHeadRows[index][columnIndex];
                     this._dtTHead.Rows.Add(row);
                 }
                 this._nTHeadCount = this._dtTHead.Rows.Count;
                 if (this._nNCount <= this._nZairaiPrecisionCount + this._nWeldCount + this._nTHeadCount)
                     return;
-                DataRow[] dataRowArray10 = this._dtNezi.Select("PROCESSINGMETHOD = 'D'", sort);
-                for (int index = 0; index < dataRowArray10.Length; ++index)
+                DataRow[] dbRows = this._dtNezi.Select("PROCESSINGMETHOD = 'D'", sort);
+                for (int index = 0; index < dbRows.Length; ++index)
                 {
                     DataRow row = this._dtDB.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtNezi.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray10[index][columnIndex];
+                        row[columnIndex] = dbRows[index][columnIndex];
                     this._dtDB.Rows.Add(row);
                 }
                 this._nDBCount = this._dtDB.Rows.Count;
                 if (this._nNCount <= this._nZairaiPrecisionCount + this._nWeldCount + this._nTHeadCount + this._nDBCount)
                     return;
-                DataRow[] dataRowArray11 = this._dtNezi.Select("PROCESSINGMETHOD = 'E'", sort);
-                for (int index = 0; index < dataRowArray11.Length; ++index)
+                DataRow[] egRows = this._dtNezi.Select("PROCESSINGMETHOD = 'E'", sort);
+                for (int index = 0; index < egRows.Length; ++index)
                 {
                     DataRow row = this._dtEG.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtNezi.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray11[index][columnIndex];
+                        row[columnIndex] = egRows[index][columnIndex];
                     this._dtEG.Rows.Add(row);
                 }
                 this._nEGCount = this._dtEG.Rows.Count;
                 if (this._nNCount <= this._nZairaiPrecisionCount + this._nWeldCount + this._nTHeadCount + this._nDBCount + this._nEGCount)
                     return;
-                DataRow[] dataRowArray12 = this._dtNezi.Select("PROCESSINGMETHOD = 'F'", sort);
-                for (int index = 0; index < dataRowArray12.Length; ++index)
+                DataRow[] fripRows = this._dtNezi.Select("PROCESSINGMETHOD = 'F'", sort);
+                for (int index = 0; index < fripRows.Length; ++index)
                 {
                     DataRow row = this._dtFRIP.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtNezi.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray12[index][columnIndex];
+                        row[columnIndex] = fripRows[index][columnIndex];
                     this._dtFRIP.Rows.Add(row);
                 }
                 this._nFRIPCount = this._dtFRIP.Rows.Count;
@@ -1699,67 +1699,67 @@ namespace VELMEDOR.NormeVik
             {
                 if (!(strKind == this._strKIND_S))
                     return;
-                DataRow[] dataRowArray13 = this._dtKokyodo.Select("PROCESSINGMETHOD = 'Z' OR PROCESSINGMETHOD = 'S' OR PROCESSINGMETHOD = 'ZS'", sort);
-                for (int index = 0; index < dataRowArray13.Length; ++index)
+                DataRow[] zairaiPrecisionRows = this._dtKokyodo.Select("PROCESSINGMETHOD = 'Z' OR PROCESSINGMETHOD = 'S' OR PROCESSINGMETHOD = 'ZS'", sort);
+                for (int index = 0; index < zairaiPrecisionRows.Length; ++index)
                 {
                     DataRow row = this._dtZairaiPrecision.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtKokyodo.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray13[index][columnIndex];
+                        row[columnIndex] = zairaiPrecisionRows[index][columnIndex];
                     this._dtZairaiPrecision.Rows.Add(row);
                 }
                 this._nZairaiPrecisionCount = this._dtZairaiPrecision.Rows.Count;
                 if (this._nSCount <= this._nZairaiPrecisionCount)
                     return;
-                DataRow[] dataRowArray14 = this._dtKokyodo.Select("PROCESSINGMETHOD = 'Y'", sort);
-                for (int index = 0; index < dataRowArray14.Length; ++index)
+                DataRow[] weldRows = this._dtKokyodo.Select("PROCESSINGMETHOD = 'Y'", sort);
+                for (int index = 0; index < weldRows.Length; ++index)
                 {
                     DataRow row = this._dtWeld.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtKokyodo.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray14[index][columnIndex];
+                        row[columnIndex] = weldRows[index][columnIndex];
                     this._dtWeld.Rows.Add(row);
                 }
                 this._nWeldCount = this._dtWeld.Rows.Count;
                 if (this._nSCount <= this._nZairaiPrecisionCount + this._nWeldCount)
                     return;
-                DataRow[] dataRowArray15 = this._dtKokyodo.Select("PROCESSINGMETHOD = 'T'", sort);
-                for (int index = 0; index < dataRowArray15.Length; ++index)
+                DataRow[] tHeadRows = this._dtKokyodo.Select("PROCESSINGMETHOD = 'T'", sort);
+                for (int index = 0; index < tHeadRows.Length; ++index)
                 {
                     DataRow row = this._dtTHead.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtKokyodo.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray15[index][columnIndex];
+                        row[columnIndex] = tHeadRows[index][columnIndex];
                     this._dtTHead.Rows.Add(row);
                 }
                 this._nTHeadCount = this._dtTHead.Rows.Count;
                 if (this._nSCount <= this._nZairaiPrecisionCount + this._nWeldCount + this._nTHeadCount)
                     return;
-                DataRow[] dataRowArray16 = this._dtKokyodo.Select("PROCESSINGMETHOD = 'D'", sort);
-                for (int index = 0; index < dataRowArray16.Length; ++index)
+                DataRow[] dbRows = this._dtKokyodo.Select("PROCESSINGMETHOD = 'D'", sort);
+                for (int index = 0; index < dbRows.Length; ++index)
                 {
                     DataRow row = this._dtDB.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtKokyodo.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray16[index][columnIndex];
+                        row[columnIndex] = dbRows[index][columnIndex];
                     this._dtDB.Rows.Add(row);
                 }
                 this._nDBCount = this._dtDB.Rows.Count;
                 if (this._nSCount <= this._nZairaiPrecisionCount + this._nWeldCount + this._nTHeadCount + this._nDBCount)
                     return;
-                DataRow[] dataRowArray17 = this._dtKokyodo.Select("PROCESSINGMETHOD = 'E'", sort);
-                for (int index = 0; index < dataRowArray17.Length; ++index)
+                DataRow[] egRows = this._dtKokyodo.Select("PROCESSINGMETHOD = 'E'", sort);
+                for (int index = 0; index < egRows.Length; ++index)
                 {
                     DataRow row = this._dtEG.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtKokyodo.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray17[index][columnIndex];
+                        row[columnIndex] = egRows[index][columnIndex];
                     this._dtEG.Rows.Add(row);
                 }
                 this._nEGCount = this._dtEG.Rows.Count;
                 if (this._nSCount <= this._nZairaiPrecisionCount + this._nWeldCount + this._nTHeadCount + this._nDBCount + this._nEGCount)
                     return;
-                DataRow[] dataRowArray18 = this._dtKokyodo.Select("PROCESSINGMETHOD = 'F'", sort);
-                for (int index = 0; index < dataRowArray18.Length; ++index)
+                DataRow[] fripRows = this._dtKokyodo.Select("PROCESSINGMETHOD = 'F'", sort);
+                for (int index = 0; index < fripRows.Length; ++index)
                 {
                     DataRow row = this._dtFRIP.NewRow();
                     for (int columnIndex = 0; columnIndex < this._dtKokyodo.Columns.Count; ++columnIndex)
-                        row[columnIndex] = dataRowArray18[index][columnIndex];
+                        row[columnIndex] = fripRows[index][columnIndex];
                     this._dtFRIP.Rows.Add(row);
                 }
                 this._nFRIPCount = this._dtFRIP.Rows.Count;
