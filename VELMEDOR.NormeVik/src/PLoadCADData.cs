@@ -1532,7 +1532,7 @@ namespace VELMEDOR.NormeVik
                     keyCode = "999";
                     break;
             }
-            string filterExpression = string.Format("AM43002 = '{0}' AND AM43003 = '{1}'", (object)keyCode, (object)strKei);
+            string filterExpression = string.Format("AM43002 = '{0}' AND AM43003 = '{1}'", keyCode, strKei);
             return this._dsAM43GKYO.Tables["AM43GKYO"].Select(filterExpression);
         }
 
@@ -1844,9 +1844,9 @@ namespace VELMEDOR.NormeVik
             this.lblCM00278.Size = new System.Drawing.Size(329, 12);
             this.lblCM00278.TabIndex = 106;
             this.lblCM00278.Text = "集計したデータには、複数の品種・加工方法が存在します。";
-            this.grpData7.Controls.Add((Control)this.chkCommentSyori);
-            this.grpData7.Controls.Add((Control)this.chkHIK);
-            this.grpData7.Controls.Add((Control)this.pnlComment);
+            this.grpData7.Controls.Add(this.chkCommentSyori);
+            this.grpData7.Controls.Add(this.chkHIK);
+            this.grpData7.Controls.Add(this.pnlComment);
             this.grpData7.Location = new System.Drawing.Point(34, 193);
             this.grpData7.Name = "grpData7";
             this.grpData7.Size = new System.Drawing.Size(290, 103);
@@ -1870,8 +1870,8 @@ namespace VELMEDOR.NormeVik
             this.chkHIK.TabIndex = 10;
             this.chkHIK.Text = "働き";
             this.chkHIK.UseVisualStyleBackColor = true;
-            this.pnlComment.Controls.Add((Control)this.rbMarking);
-            this.pnlComment.Controls.Add((Control)this.rbComment);
+            this.pnlComment.Controls.Add(this.rbMarking);
+            this.pnlComment.Controls.Add(this.rbComment);
             this.pnlComment.Enabled = false;
             this.pnlComment.Location = new System.Drawing.Point(50, 65);
             this.pnlComment.Name = "pnlComment";
@@ -1899,12 +1899,12 @@ namespace VELMEDOR.NormeVik
             this.lblWarnning.Name = "lblWarnning";
             this.lblWarnning.Size = new System.Drawing.Size(0, 12);
             this.lblWarnning.TabIndex = 105;
-            this.grpProcessingMethod.Controls.Add((Control)this.rbFRIP);
-            this.grpProcessingMethod.Controls.Add((Control)this.rbEG);
-            this.grpProcessingMethod.Controls.Add((Control)this.rbDB);
-            this.grpProcessingMethod.Controls.Add((Control)this.rbTHead);
-            this.grpProcessingMethod.Controls.Add((Control)this.rbWeld);
-            this.grpProcessingMethod.Controls.Add((Control)this.rbZairaiPrecision);
+            this.grpProcessingMethod.Controls.Add(this.rbFRIP);
+            this.grpProcessingMethod.Controls.Add(this.rbEG);
+            this.grpProcessingMethod.Controls.Add(this.rbDB);
+            this.grpProcessingMethod.Controls.Add(this.rbTHead);
+            this.grpProcessingMethod.Controls.Add(this.rbWeld);
+            this.grpProcessingMethod.Controls.Add(this.rbZairaiPrecision);
             this.grpProcessingMethod.Location = new System.Drawing.Point(153, 12);
             this.grpProcessingMethod.Name = "grpProcessingMethod";
             this.grpProcessingMethod.Size = new System.Drawing.Size(166, 175);
@@ -2011,17 +2011,17 @@ namespace VELMEDOR.NormeVik
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(364, 373);
-            this.Controls.Add((Control)this.lblCM00279);
-            this.Controls.Add((Control)this.lblCM00278);
-            this.Controls.Add((Control)this.grpData7);
-            this.Controls.Add((Control)this.lblWarnning);
-            this.Controls.Add((Control)this.grpProcessingMethod);
-            this.Controls.Add((Control)this.btnClose);
-            this.Controls.Add((Control)this.btnRead);
-            this.Controls.Add((Control)this.rbKokyodo);
-            this.Controls.Add((Control)this.rbError);
-            this.Controls.Add((Control)this.rbNezi);
-            this.Controls.Add((Control)this.rbZairai);
+            this.Controls.Add(this.lblCM00279);
+            this.Controls.Add(this.lblCM00278);
+            this.Controls.Add(this.grpData7);
+            this.Controls.Add(this.lblWarnning);
+            this.Controls.Add(this.grpProcessingMethod);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnRead);
+            this.Controls.Add(this.rbKokyodo);
+            this.Controls.Add(this.rbError);
+            this.Controls.Add(this.rbNezi);
+            this.Controls.Add(this.rbZairai);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
