@@ -312,6 +312,33 @@ namespace NormeVik.Tests.Mail
         }
 
         [Fact]
+        public void ImapFastFetchAsksForEnvelope()
+        {
+            using (Peer peer = new Peer("* OK IMAP4rev1 ready\r\n", (p, line) =>
+            {
+                string tag = line.Substring(0, line.IndexOf(' '));
+                string command = line.Substring(tag.Length + 1);
+                if (command == "LIST \"\" \"%\"") return "* LIST (\\HasNoChildren) \"/\" \"INBOX\"\r\n" + tag + " OK done\r\n";
+                if (command == "EXAMINE \"INBOX\"") return "* 1 EXISTS\r\n" + tag + " OK [READ-ONLY] done\r\n";
+                if (command == "FETCH 1 (INTERNALDATE ENVELOPE FLAGS RFC822.SIZE)")
+                    return "* 1 FETCH (INTERNALDATE \"01-Jun-2026 09:30:00 +0900\" ENVELOPE (\"Mon, 1 Jun 2026 09:30:00 +0900\" \"kakou\" NIL NIL NIL NIL NIL NIL NIL NIL) FLAGS (\\Seen) RFC822.SIZE 120)\r\n" + tag + " OK done\r\n";
+                if (command.StartsWith("FETCH ")) return tag + " BAD unexpected\r\n";
+                if (command == "LOGOUT") p.Closing = true;
+                return tag + " OK done\r\n";
+            }))
+            {
+                Imap imap = Behind.Imap(peer.Port);
+                imap.Connect();
+                imap.Authenticate();
+                Mailbox inbox = imap.Mailboxes["INBOX"];
+                inbox.AppendMessage(Behind.ImapMessage(inbox, 1));
+                ImapMessage message = Assert.Single(inbox.Get(inbox.ToArray(), ImapMessageInfo.Fast));
+                Assert.Equal(ImapMessageInfo.Envelope, message.Info & ImapMessageInfo.Envelope);
+                imap.Close();
+            }
+        }
+
+        [Fact]
         public void MimeRoundTripKeepsHeadersPartsAndAttachment()
         {
             MailMessage m = Build();

@@ -535,7 +535,7 @@ namespace Briderix.Mail
         /// <summary>
         /// Flags, date, size and envelope is available.
         /// </summary>
-        Fast  = 88,
+        Fast  = 92,
 
         /// <summary>
         /// Flags, date, size, envelope and message is available.
