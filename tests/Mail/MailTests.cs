@@ -312,6 +312,41 @@ namespace NormeVik.Tests.Mail
         }
 
         [Fact]
+        public void ImapLoginSendsJapaneseCredentialsAsLiterals()
+        {
+            string login = null;
+            using (Peer peer = new Peer("* OK IMAP4rev1 ready\r\n", (p, line) =>
+            {
+                string tag = line.Substring(0, line.IndexOf(' '));
+                if (line.StartsWith(tag + " LOGIN "))
+                {
+                    // each literal is read only after the server's go-ahead
+                    login = line.Substring(tag.Length + 1);
+                    while (line.EndsWith("}"))
+                    {
+                        p.Write("+ go ahead\r\n");
+                        login += "\r\n" + Encoding.UTF8.GetString(Peer.Latin1.GetBytes(p.Read(int.Parse(line.Substring(line.LastIndexOf('{') + 1).TrimEnd('}')))));
+                        line = p.ReadLine();
+                        login += line;
+                    }
+                    return tag + (login == "LOGIN {6}\r\n加工 {6}\r\n秘密" ? " OK logged in\r\n" : " NO bad\r\n");
+                }
+                if (line == tag + " LOGOUT") p.Closing = true;
+                return tag + " OK done\r\n";
+            }))
+            {
+                Imap imap = Behind.Imap(peer.Port);
+                imap.Encoding = Encoding.UTF8;
+                imap.Session.Username = "加工";
+                imap.Session.Password = "秘密";
+                imap.Connect();
+                imap.Authenticate();
+                imap.Close();
+            }
+            Assert.Equal("LOGIN {6}\r\n加工 {6}\r\n秘密", login);
+        }
+
+        [Fact]
         public void ImapFastFetchAsksForEnvelope()
         {
             using (Peer peer = new Peer("* OK IMAP4rev1 ready\r\n", (p, line) =>

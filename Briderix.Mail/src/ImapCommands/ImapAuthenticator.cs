@@ -96,6 +96,7 @@ namespace ImapCommands {
 
         private static void ClearTextAuthentication( LoginCommand command ) {
             string arguments = null;
+            int sent = 0;
 
             /* Detect whether username is unicode
              */
@@ -110,7 +111,12 @@ namespace ImapCommands {
             if( pos == command.Client.Session.Username.Length ) {
                 arguments = "LOGIN \"" + QuoteString( command.Client.Session.Username ) + "\" ";
             } else {
-                arguments = "LOGIN {" + command.Client.Session.Username.Length.ToString( CultureInfo.InvariantCulture ) + "}\r\n" + command.Client.Session.Username + " "; // Sent as a Literal -- space at the end is intentional!!
+                arguments = "LOGIN {" + command.Client.Connection.Encoding.GetByteCount( command.Client.Session.Username ).ToString( CultureInfo.InvariantCulture ) + "}\r\n";
+
+                if( !WriteToLiteral( command, arguments, ref sent ) )
+                    return;
+
+                arguments += command.Client.Session.Username + " "; // Sent as a Literal -- space at the end is intentional!!
             }
 
             /* Detect whether password is unicode
@@ -126,12 +132,29 @@ namespace ImapCommands {
             if( pos == command.Client.Session.Password.Length ) {
                 arguments += "\"" + QuoteString( command.Client.Session.Password ) + "\"";
             } else {
-                arguments += "{" + command.Client.Session.Password.Length.ToString( CultureInfo.InvariantCulture ) + "}\r\n" + command.Client.Session.Password; // Sent as a Literal
+                arguments += "{" + command.Client.Connection.Encoding.GetByteCount( command.Client.Session.Password ).ToString( CultureInfo.InvariantCulture ) + "}\r\n";
+
+                if( !WriteToLiteral( command, arguments, ref sent ) )
+                    return;
+
+                arguments += command.Client.Session.Password; // Sent as a Literal
             }
 
             command.Arguments = arguments;
 
-            command.Client.Connection.Write( string.Format( CultureInfo.InvariantCulture, "{0} {1}\r\n", command.Tag, arguments ) );
+            command.Client.Connection.Write( string.Format( CultureInfo.InvariantCulture, "{0} {1}\r\n", command.Tag, arguments ).Substring( sent ) );
+        }
+
+        /// Send the command up to a literal's byte count and wait for the server's go-ahead to send the literal
+
+        private static bool WriteToLiteral( LoginCommand command, string arguments, ref int sent ) {
+            string text = command.Tag + " " + arguments;
+
+            command.Client.Connection.Write( text.Substring( sent ) );
+            sent = text.Length;
+            command.Response = new ImapResponse( command.Client.Connection.ReadToDelimiter( ImapConstants.CrLfBytes ).ToString(), command.Client );
+
+            return command.Response.ResponseType == ImapResponseType.Continuation;
         }
 
         /// Escape the quoted-specials of an IMAP quoted string
