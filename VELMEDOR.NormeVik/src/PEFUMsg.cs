@@ -123,12 +123,12 @@ namespace VELMEDOR.NormeVik
 			// 備考の有無
 			if ( this.chkComment1.Checked == true )
 			{
-				_nComment = _nComment & 1;
+				_nComment = _nComment & 2;
 			}
 
 			if  ( this.chkComment2.Checked == true )
 			{
-				_nComment = _nComment & 2;
+				_nComment = _nComment & 1;
 			}
 			// PageCount is set only on OK, so it stays 0 if the dialog is closed another way.
 			var selectedValue = rdoFive.Checked ? 5 : 10;

@@ -97,6 +97,22 @@ namespace NormeVik.Tests.Dialogs
             }
         }
 
+        [Fact]
+        public void LabelOutputIgnoringOneRemarkKeepsOnlyTheOtherRemarksBit()
+        {
+            // 絵符の Comment は GetEFUList の集計の鍵: bit 1 は備考1、bit 2 は備考2。無視する備考の bit を落とす
+            foreach (string box in new[] { "chkComment1", "chkComment2" })
+            {
+                using (PEFUMsg dlg = new PEFUMsg())
+                {
+                    Field<RadioButton>(dlg, "rdoSUM").Checked = true;
+                    Field<CheckBox>(dlg, box).Checked = true;
+                    Handle(dlg, "btnOK_Click");
+                    Assert.Equal(box == "chkComment1" ? 2 : 1, dlg.Comment);
+                }
+            }
+        }
+
         /// <summary>加工帳のデータファイルの暗号化(プログラムの Encryption)</summary>
         private static object Crypt(string method, params object[] args)
         {
