@@ -306,7 +306,7 @@ namespace VELMEDOR.NormeVik
                             row["HATARAKI14"] = "";
                             row["HATARAKI15"] = "";
                         }
-                        if ((this._nComment & 3) < 0 && (this._nComment & 4) < 0)
+                        if ((this._nComment & 2) == 0 && (this._nComment & 4) == 0)
                             row["BIKOU"] = "";
                     }
                     this.DialogResult = DialogResult.OK;

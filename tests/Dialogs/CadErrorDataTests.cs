@@ -10,7 +10,7 @@ using static NormeVik.Tests.Program.ProgramTestSupport;
 namespace NormeVik.Tests.Dialogs
 {
     /// <summary>
-    /// CAD情報取込のエラーデータ画面(PErrorData)。ログインの後の状態から、テストの現場(略称 'CADエラーテスト現場')と
+    /// CAD情報取込のエラーデータ画面(PErrorData)と読込の画面(PLoadCADData)。ログインの後の状態から、テストの現場(略称 'CADエラーテスト現場')と
     /// マスタ(品種 'C91'(区分 D)、径 '913'、形状 '9071')を作る。
     /// </summary>
     public class CadErrorDataTests : IDisposable
@@ -99,6 +99,25 @@ namespace NormeVik.Tests.Dialogs
             }
             Assert.Equal(new[] { good, "'D','913','2000','4','9071','2000','','','','','','ABC'" },
                 File.ReadAllLines(path, Encoding.GetEncoding("Shift_JIS")));
+        }
+
+        [Fact]
+        public void LoadWithoutRemarkProcessingReturnsTheRowsWithoutRemark()
+        {
+            // 備考つきの1行の CAD ファイルを、「備考を処理する」を外して読み込む
+            string path = Path.Combine(Path.GetTempPath(), "normevik-cad-load.txt");
+            File.WriteAllText(path, "'D','913','3000','10','9071','3000','','','','','','ABC'\r\n", Encoding.GetEncoding("Shift_JIS"));
+            using (PLoadCADData dlg = new PLoadCADData { AM33KEIJ = BaseForm.ServiceApi.GetAM33KEIJList(null), FullPath = path,
+                GenbaCD = Convert.ToString(Scalar("SELECT AM05001 FROM AM05GENB WHERE AM05003 = ?", "CADエラーテスト現場")) })
+            {
+                dlg.Show();
+                Application.DoEvents();
+                Field<CheckBox>(dlg, "chkCommentSyori").Checked = false;
+                Assert.Equal(0, Handle(dlg, "btnRead_Click"));
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                Assert.Equal(0, dlg.Comment);
+                Assert.Equal("", dlg.RetDt.Rows[0]["BIKOU"]);
+            }
         }
     }
 }
