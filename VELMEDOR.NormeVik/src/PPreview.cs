@@ -670,8 +670,11 @@ namespace VELMEDOR.NormeVik
             if (result1 != null && result1 is bool && ((bool)result1) == false)
             {
                 //プレビュー作成に失敗したことを返す
-                this.DialogResult = System.Windows.Forms.DialogResult.No;
-                this.Close();
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    this.DialogResult = System.Windows.Forms.DialogResult.No;
+                    this.Close();
+                }));
             }
         }
 
