@@ -1392,6 +1392,7 @@ namespace VELMEDOR.NormeVik
                                     sb.AppendLine(" spRight.LineColor = (Color)rpt.Fields[\"EFUCOLOR\"].Value;");
 
                                     sb.AppendLine("Label lblKei = (Label)rpt.Sections[\"detail\"].Controls[\"lblKei\"];");
+                                    sb.AppendLine("Label lblMake = (Label)rpt.Sections[\"detail\"].Controls[\"lblMake\"];");
                                     sb.AppendLine("TextBox txtKyoudo = (TextBox)rpt.Sections[\"detail\"].Controls[\"txtKyoudo\"];");
                                     sb.AppendLine(" Picture picSharp = (Picture)rpt.Sections[\"detail\"].Controls[\"picSharp\"];");
                                     sb.AppendLine(" ");
@@ -1400,9 +1401,6 @@ namespace VELMEDOR.NormeVik
                                     sb.AppendLine("lblKei.BackColor = (Color)rpt.Fields[\"AM32010\"].Value;");
                                     sb.AppendLine(" if (rpt.Fields[\"MAKER\"].Value.ToString() != \"\")");
                                     sb.AppendLine(" {");
-                                    // The script for this layout uses lblMake without declaring
-                                    // it, so it relies on the loaded layout's script context to
-                                    // provide that name.
                                     sb.AppendLine("lblMake.ForeColor = Color.Gray;");
                                     sb.AppendLine(" }");
                                     sb.AppendLine("txtKyoudo.ForeColor = (Color)rpt.Fields[\"AM31003\"].Value;");
