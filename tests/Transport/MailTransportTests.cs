@@ -53,6 +53,38 @@ namespace NormeVik.Tests.Transport
         }
 
         [Fact]
+        public void MailSend2_LaterSendWithoutFiles_ReportsNoFileNames()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "nv-transport-first.din");
+            File.WriteAllText(file, "x");
+            Func<Peer, string, string> answer = (p, line) =>
+            {
+                if (line == "DATA")
+                {
+                    p.Write("354 go\r\n");
+                    p.ReadUntil("\r\n.\r\n");
+                    return "250 queued\r\n";
+                }
+                if (line == "QUIT") p.Closing = true;
+                return "250 ok\r\n";
+            };
+            MailSend2 sender;
+            using (Peer peer = new Peer("220 peer.test ESMTP\r\n", answer))
+            {
+                sender = Sender(peer);
+                Assert.True(sender.Send("from@example.com", "", "to@example.com", "", "s", "b", new[] { file }), sender.MailError);
+                Assert.Equal("nv-transport-first.din", sender.AD01034);
+            }
+            // 同じインスタンスでの次の送信。添付は見つからないファイルだけ
+            using (Peer peer = new Peer("220 peer.test ESMTP\r\n", answer))
+            {
+                sender.ServerPort = peer.Port;
+                Assert.True(sender.Send("from@example.com", "", "to@example.com", "", "s", "b", new[] { file + ".missing" }), sender.MailError);
+                Assert.Equal("", sender.AD01034);
+            }
+        }
+
+        [Fact]
         public void MailSend2_RefusedLogin_ReportsErrorAndClearsFileNames()
         {
             string file = Path.Combine(Path.GetTempPath(), "nv-transport-refused.din");

@@ -596,6 +596,7 @@ namespace VELMEDOR.NetTransport
                 message.Text = strBody;
 
                 ((System.Collections.Generic.List<Attachment>)message.Attachments).Clear();
+                _AD01034 = "";
                 if (strAttachs != null)
                 {
                     int i = 0;
@@ -660,6 +661,7 @@ namespace VELMEDOR.NetTransport
                 };
 
                 //添付ファイル
+                _AD01034 = "";
                 if (strAttachs != null)
                 {
                     int i = 0;
@@ -750,6 +752,7 @@ namespace VELMEDOR.NetTransport
                 message.Subject = EncodeSubject(strSubject, System.Text.Encoding.GetEncoding(_strEncoding));
                 message.Body = strBody;
                 message.Attachments.Clear();
+                _AD01034 = "";
                 if (strAttachs != null)
                 {
                     int i = 0;

@@ -155,6 +155,7 @@ namespace VELMEDOR.NetTransport
                 message.Body = strBody;
                 message.BodyEncoding = System.Text.Encoding.GetEncoding("iso-2022-jp");
 
+                _AD01034 = "";
                 if (strAttachs != null)
                 {
                     int cnt = 0;
