@@ -9,7 +9,7 @@ namespace JalvoRia.VBBarCode4
     {
         #region Private constant declarations
 
-        private static String charValue = "0123456789";
+        private static String charValue = "0123456789\0";
         private const int LEFTMARGIN = 10;
 
 

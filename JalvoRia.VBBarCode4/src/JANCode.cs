@@ -15,7 +15,7 @@ namespace JalvoRia.VBBarCode4
         /// The allowed characters. A character's index in this string is also the row index into
         /// leftO, leftE and right.
         /// </summary>
-        static string charValue = "0123456789";
+        static string charValue = "0123456789\0";
 
         public JANCode(BarCodeProperties barCodeProp)
             : base(barCodeProp)
@@ -53,8 +53,8 @@ namespace JalvoRia.VBBarCode4
         }
 
         /// <summary>
-        /// Rows 0 to 9 match the digits in charValue. Row 10 is all spaces and is not reached by
-        /// the encoding loops shown, because a non-digit throws before it is looked up.
+        /// Rows 0 to 9 match the digits in charValue. Row 10 is all spaces and is reached by a
+        /// non-digit, which the scan stops at the closing '\0' of charValue.
         /// </summary>
         static BitData[] leftO =
         {
@@ -194,9 +194,8 @@ namespace JalvoRia.VBBarCode4
                     foreach (var item in barCodeString)
                     {
                         ch = item;
-                        // charValue contains no '\0', so for a non-digit this scan runs past the
-                        // end. The resulting exception is caught below, which sets ErrNo.Value and
-                        // stops the pattern build.
+                        // For a non-digit this scan stops at the closing '\0' of charValue, which
+                        // sets ErrNo.Value; the pattern is still built.
                         for (i = 0; charValue[i] != 0 && charValue[i] != ch; i++)
                             ;
                         if (charValue[i] == 0)

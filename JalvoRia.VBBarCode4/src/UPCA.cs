@@ -20,7 +20,7 @@ namespace JalvoRia.VBBarCode4
 
 		// Fields.
 
-		private static string charValue = "0123456789";
+		private static string charValue = "0123456789\0";
 
 		/// <summary>
 		/// Each entry lists the 7 modules of a digit from left to right; the last all-zero entry is
@@ -117,8 +117,8 @@ namespace JalvoRia.VBBarCode4
 					{
 						c = ch;
 						i = 0;
-						// A non-digit runs i past the ten digits, so charValue[i] throws and the
-						// catch sets the error; the == 0 test never stops it.
+						// A non-digit stops i at the closing '\0' of charValue, which sets the
+						// error; the pattern is still built.
 						while (charValue[i] != 0 && (charValue[i] != c))
 						{
 							i++;

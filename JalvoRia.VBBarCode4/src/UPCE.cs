@@ -11,7 +11,7 @@ namespace JalvoRia.VBBarCode4
 
     }
     // UPC-E symbol
-    private static string charValue = "0123456789";
+    private static string charValue = "0123456789\0";
     private struct BitData
     {
       public byte b1;

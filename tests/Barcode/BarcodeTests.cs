@@ -253,6 +253,24 @@ namespace NormeVik.Tests.Barcode
             Assert.Equal(ErrorNo.Value, errors[errors.Count - 1]);
         }
 
+        [Theory]
+        [InlineData(BarCodeType.JAN13)]
+        [InlineData(BarCodeType.UPCA)]
+        [InlineData(BarCodeType.UPCE)]
+        [InlineData(BarCodeType.ITF14)]
+        public void NonDigitIsAValueErrorButTheSymbolKeepsItsSize(BarCodeType type)
+        {
+            BarCode digits = Make(type), letter = Make(type);
+            digits.Value = "0123456";
+            letter.Value = "01234A6";
+            double width = digits.GetScaleSize(Unit.Millimeter).Width;
+            // The letter takes the blank pattern row; in ITF that row has no wide element, so the
+            // symbol comes out a little narrower.
+            Assert.InRange(letter.GetScaleSize(Unit.Millimeter).Width, width * 0.95, width);
+            Assert.Equal(ErrorNo.Value, letter.ErrorNo);
+            Assert.Null(letter.GetBarCodeImage(ImageFormat.Png));
+        }
+
         [Fact]
         public void CodaBarWeightedCheckDigitSkipsNonDigits()
         {
