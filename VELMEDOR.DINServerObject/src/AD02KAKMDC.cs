@@ -25,8 +25,8 @@ namespace VELMEDOR.DINServerObject
             set { _Kisn = value; }
         }
         /// <summary>
-        /// Primary key of the version row. The existence check, the update's WHERE clause and the
-        /// delete all match on this value alone.
+        /// Primary key of the version row. The existence check and the update's WHERE clause match
+        /// on it together with the line number AD02002; the delete matches on this value alone.
         /// </summary>
         private int _AD02001 = 0;
         /// <summary>
@@ -533,7 +533,7 @@ namespace VELMEDOR.DINServerObject
                 sbSql.Append("AD02030 = ?, ");
                 sbSql.Append("AD02031 = ?, ");
                 sbSql.Append("AD02032 = ? ");
-                sbSql.Append("WHERE AD02001 = ? ");
+                sbSql.Append("WHERE AD02001 = ? AND AD02002 = ? ");
             }
             // These parameters are shared by both paths, and their order must follow the
             // placeholder order in both statements. Inserting or moving one here means editing
@@ -605,11 +605,13 @@ namespace VELMEDOR.DINServerObject
             para = new NCPara("AD02032", System.Data.OleDb.OleDbType.Numeric, 0, _AD02032);
             aryParam.Add(para);
 
-            // For an update the key goes last, because the WHERE placeholder comes after all the
+            // For an update the key goes last, because the WHERE placeholders come after all the
             // SET placeholders. For an insert it was already added first.
             if (!this.IsNew)
             {
                 para = new NCPara("AD02001", System.Data.OleDb.OleDbType.Numeric, 0, _AD02001);
+                aryParam.Add(para);
+                para = new NCPara("AD02002", System.Data.OleDb.OleDbType.Numeric, 0, _AD02002);
                 aryParam.Add(para);
             }
             #endregion
@@ -635,9 +637,11 @@ namespace VELMEDOR.DINServerObject
             // COUNT always returns one row, so a missing key yields 0 rather than an empty result.
             sbSql.Append("SELECT COUNT(0) AS CNT ");
             sbSql.Append("FROM AD02KAKM ");
-            sbSql.Append("WHERE AD02001 = ?");
+            sbSql.Append("WHERE AD02001 = ? AND AD02002 = ?");
 
             para = new NCPara("AD02001", System.Data.OleDb.OleDbType.Numeric, 0, _AD02001);
+            aryParam.Add(para);
+            para = new NCPara("AD02002", System.Data.OleDb.OleDbType.Numeric, 0, _AD02002);
             aryParam.Add(para);
             #endregion
 

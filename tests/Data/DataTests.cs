@@ -241,9 +241,12 @@ namespace NormeVik.Tests.Data
             int no;
             Assert.True(new RegisterData(_con).Register(new AD01KAKHDC { AD01005 = "TD" }, new ArrayList(), out no));
             Assert.True(Save(new AD02KAKMDC { IsNew = true, AD02001 = no, AD02002 = 1, AD02004 = "TD01", AD02021 = "T13", AD02022 = 2000, AD02023 = 3 }));
-            Assert.Equal(2000, Count("SELECT AD02022 FROM AD02KAKM WHERE AD02001 = ?", no));
+            Assert.True(Save(new AD02KAKMDC { IsNew = true, AD02001 = no, AD02002 = 2, AD02004 = "TD01", AD02021 = "T13", AD02022 = 1000, AD02023 = 1 }));
+            Assert.Equal(3000, Count("SELECT SUM(AD02022) FROM AD02KAKM WHERE AD02001 = ?", no));
+            // 1 行目だけを書き換え、2 行目はそのまま
             Assert.True(Save(new AD02KAKMDC { AD02001 = no, AD02002 = 1, AD02022 = 2500 }));
-            Assert.Equal(2500, Count("SELECT AD02022 FROM AD02KAKM WHERE AD02001 = ?", no));
+            Assert.Equal(2500, Count("SELECT AD02022 FROM AD02KAKM WHERE AD02001 = ? AND AD02002 = 1", no));
+            Assert.Equal(1000, Count("SELECT AD02022 FROM AD02KAKM WHERE AD02001 = ? AND AD02002 = 2", no));
             Assert.True(Save(new AD02KAKMDC { AD02001 = no }, true));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM AD02KAKM WHERE AD02001 = ?", no));
         }
