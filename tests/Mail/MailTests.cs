@@ -215,6 +215,32 @@ namespace NormeVik.Tests.Mail
             AssertKept(message.Message);
             Assert.Equal(new DateTime(2026, 6, 1, 0, 30, 0, DateTimeKind.Utc), message.Message.Date.ToUniversalTime());
         }
+
+        [Fact]
+        public void PopRetrieveReportsRefusalAndFailedWriteAndStaysInStep()
+        {
+            const string raw = "From: from@example.jp\r\nSubject: kakou\r\n\r\nkind,dia,count\r\nD13,13,40\r\nD16,16,25\r\n";
+            using (Peer peer = new Peer("+OK POP3 ready\r\n", (p, line) =>
+            {
+                if (line == "CAPA") return "-ERR\r\n";
+                if (line == "RETR 1") return "+OK\r\n" + raw + ".\r\n";
+                if (line == "RETR 2") return "-ERR no such message\r\n";
+                if (line == "QUIT") p.Closing = true;
+                return "+OK\r\n";
+            }))
+            {
+                Pop pop = Behind.Pop(peer.Port);
+                pop.Connect();
+                Assert.Throws<ProtocolException>(() => Behind.PopMessage(pop, 2).Get(new MemoryStream()));
+                PopMessage message = Behind.PopMessage(pop, 1);
+                // a destination that fills up before the message ends
+                Assert.Throws<NotSupportedException>(() => message.Get(new MemoryStream(new byte[16])));
+                MemoryStream whole = new MemoryStream();
+                message.Get(whole);
+                Assert.Equal(raw, Encoding.ASCII.GetString(whole.ToArray()));
+                pop.Close();
+            }
+        }
         [Fact]
         public void ImapListsSelectsFetchesAndAppends()
         {

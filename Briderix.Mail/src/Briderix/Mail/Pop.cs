@@ -187,6 +187,7 @@ namespace Briderix.Mail
                     LimitedLineWriter q = new LimitedLineWriter(destination2, new byte[] { 0x0D, 0x0A, 0x2E, 0x0D, 0x0A });
 
                     var buf = new byte[this.session.BlockSize];
+                    Exception failure = null;
                     Data deli = Connection.Read(buf);
                     while (deli != null && q.CanWrite)
                     {
@@ -195,11 +196,12 @@ namespace Briderix.Mail
                             q.WriteToLimit(deli.Buffer, 0, deli.Count);
                             OnProgress(new PopProgressEventArgs(message, destination.Length, Math.Max(destination.Length, message.Size), false));
                         }
-                        catch
+                        catch (Exception e)
                         {
                             // If the destination fails, the rest of the response is sent to a
                             // throwaway buffer, which keeps the connection in sync for the next
-                            // command.
+                            // command; the failure is thrown once the response has been read.
+                            failure = e;
                             q.InnerStream = new MemoryStream();
                         }
 
@@ -210,6 +212,7 @@ namespace Briderix.Mail
                     // properly.
                     q.InnerStream.Write(new byte[] { 0x0D, 0x0A }, 0, 2);
                     q.Flush();
+                    if (failure != null) throw failure;
                     OnProgress(new PopProgressEventArgs(message, destination.Length, Math.Max(destination.Length, message.Size), true));
                 }
                 catch (DataException e)
