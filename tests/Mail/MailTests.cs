@@ -241,6 +241,29 @@ namespace NormeVik.Tests.Mail
                 pop.Close();
             }
         }
+
+        [Fact]
+        public void SmtpChunkingEndsMessageOfWholeChunksWithLastChunk()
+        {
+            string data = string.Empty;
+            using (Peer peer = new Peer("220 peer.test ESMTP\r\n", (p, line) =>
+            {
+                if (line.StartsWith("EHLO ")) return "250-peer.test\r\n250 CHUNKING\r\n";
+                if (line.StartsWith("BDAT ")) data += p.Read(int.Parse(line.Split(' ')[1]));
+                if (line == "QUIT") p.Closing = true;
+                return "250 ok\r\n";
+            }))
+            {
+                Smtp smtp = Behind.Smtp(peer.Port);
+                smtp.Session.Username = string.Empty;
+                smtp.Session.ChunkSize = 32;
+                smtp.Send(new MemoryStream(Encoding.ASCII.GetBytes(new string('x', 64))), "from@example.jp", "to@example.jp");
+                smtp.Close();
+                smtp.Connection.Close();
+                Assert.Equal(new[] { "BDAT 32", "BDAT 32", "BDAT 0 LAST" }, peer.Lines.FindAll(l => l.StartsWith("BDAT ")));
+            }
+            Assert.Equal(new string('x', 64), data);
+        }
         [Fact]
         public void ImapListsSelectsFetchesAndAppends()
         {

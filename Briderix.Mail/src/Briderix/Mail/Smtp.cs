@@ -387,6 +387,15 @@ namespace Briderix.Mail
                     this.VerifyResponse(250, cmd);
                 }
 
+                // A message that fills its last chunk exactly has not been marked LAST yet, so an
+                // empty LAST chunk ends it.
+                if (totalSent % buffer.Length == 0)
+                {
+                    cmd = "BDAT 0 LAST\r\n";
+                    this.Connection.Write(cmd);
+                    this.VerifyResponse(250, cmd);
+                }
+
                 this.OnProgress(new SmtpProgressEventArgs(mailMessage, totalSent, totalSent, true));
 
                 return totalSent;
