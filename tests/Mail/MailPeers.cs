@@ -110,15 +110,16 @@ namespace NormeVik.Tests.Mail
     internal sealed class Peer : IDisposable
     {
         internal static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
-        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        private readonly TcpListener listener;
         private readonly Thread thread;
         internal Stream stream;
         internal readonly List<string> Lines = new List<string>();
         internal bool Closing;
         internal Exception Error;
 
-        internal Peer(string greeting, Func<Peer, string, string> answer)
+        internal Peer(string greeting, Func<Peer, string, string> answer, System.Net.IPEndPoint at = null)
         {
+            listener = new TcpListener(at ?? new System.Net.IPEndPoint(IPAddress.Loopback, 0));
             listener.Start();
             thread = new Thread(() =>
             {
@@ -212,6 +213,54 @@ namespace NormeVik.Tests.Mail
             listener.Stop();
             thread.Join(5000);
             if (Error != null) throw new InvalidOperationException("peer failed", Error);
+        }
+    }
+
+    /// <summary>
+    /// A test's own DNS server on 127.0.0.1, put in place of the machine's for the library's MX
+    /// lookups: each MX query for a domain is answered with the one mail host the test names.
+    /// </summary>
+    internal sealed class DnsPeer : IDisposable
+    {
+        private static readonly FieldInfo Servers = typeof(ImapCommands.SocketOptions).GetField("servers", BindingFlags.Static | BindingFlags.NonPublic);
+        private readonly UdpClient udp = new UdpClient(new System.Net.IPEndPoint(IPAddress.Loopback, 0));
+        private readonly Thread thread;
+
+        internal DnsPeer(Func<string, string> mailHost)
+        {
+            thread = new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        System.Net.IPEndPoint from = null;
+                        byte[] query = udp.Receive(ref from);
+                        List<string> labels = new List<string>();
+                        for (int i = 12; query[i] != 0; i += query[i] + 1) labels.Add(Encoding.ASCII.GetString(query, i + 1, query[i]));
+                        List<byte> host = new List<byte>();
+                        foreach (string label in mailHost(string.Join(".", labels)).Split('.')) { host.Add((byte)label.Length); host.AddRange(Encoding.ASCII.GetBytes(label)); }
+                        host.Add(0);
+                        List<byte> reply = new List<byte>(query);
+                        reply[2] = 0x81; reply[3] = 0x80; reply[7] = 1;
+                        reply.AddRange(new byte[] { 0xC0, 12, 0, 15, 0, 1, 0, 0, 0, 60, 0, (byte)(host.Count + 2), 0, 10 });
+                        reply.AddRange(host);
+                        udp.Send(reply.ToArray(), reply.Count, from);
+                    }
+                }
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+            });
+            thread.IsBackground = true;
+            thread.Start();
+            Servers.SetValue(null, new List<Briderix.Mail.IPEndPoint> { new Briderix.Mail.IPEndPoint("127.0.0.1", ((System.Net.IPEndPoint)udp.Client.LocalEndPoint).Port) });
+        }
+
+        public void Dispose()
+        {
+            Servers.SetValue(null, null);
+            udp.Close();
+            thread.Join(5000);
         }
     }
 }

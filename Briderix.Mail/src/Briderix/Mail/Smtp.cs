@@ -451,6 +451,9 @@ namespace Briderix.Mail
 
             this.Session.RemoteEndPoint.HostNameOrAddress = mxHosts[0].HostName;
 
+            // Each domain has its own mail exchange, so a connection left open to the previous
+            // one is closed and a new one made.
+            this.Connection.Close();
             this.ConnectAndAuthenticate();
         }
 
