@@ -264,6 +264,38 @@ namespace NormeVik.Tests.Mail
             }
             Assert.Equal(new string('x', 64), data);
         }
+
+        [Fact]
+        public void SmtpDirectToMxDeliversWholeMessageToEachDomainsServer()
+        {
+            string[] data = new string[2];
+            Func<int, Func<Peer, string, string>> server = n => (p, line) =>
+            {
+                if (line == "DATA")
+                {
+                    p.Write("354 go\r\n");
+                    data[n] = p.ReadUntil("\r\n.\r\n");
+                    return "250 queued\r\n";
+                }
+                if (line == "QUIT") p.Closing = true;
+                return "250 ok\r\n";
+            };
+            using (DnsPeer dns = new DnsPeer(domain => domain == "a.example.jp" ? "127.0.0.1" : "127.0.0.2"))
+            using (Peer first = new Peer("220 a ESMTP\r\n", server(0)))
+            using (Peer second = new Peer("220 b ESMTP\r\n", server(1), new System.Net.IPEndPoint(System.Net.IPAddress.Parse("127.0.0.2"), first.Port)))
+            {
+                Smtp smtp = Behind.Smtp(first.Port);
+                smtp.Session.Username = string.Empty;
+                smtp.SendDirectToMx = true;
+                Assert.Equal(2, smtp.Send(Build(), "from@example.jp", "to@a.example.jp, to@b.example.jp").Recipients.Count);
+                smtp.Close();
+                smtp.Connection.Close();
+                Assert.Equal("RCPT TO:<to@a.example.jp>", Assert.Single(first.Lines.FindAll(l => l.StartsWith("RCPT "))));
+                Assert.Equal("RCPT TO:<to@b.example.jp>", Assert.Single(second.Lines.FindAll(l => l.StartsWith("RCPT "))));
+            }
+            foreach (string wire in data)
+                AssertKept(Parse(wire.Substring(0, wire.Length - 5).Replace("\r\n..", "\r\n.")));
+        }
         [Fact]
         public void ImapListsSelectsFetchesAndAppends()
         {

@@ -961,10 +961,15 @@ namespace Briderix.Mail
                         leftOver.Add(leftOverAddress);
                     }
 
+                    long start = sendBuffer.Position;
                     do
                     {
                         System.Net.Mail.MailAddressCollection accepted = new System.Net.Mail.MailAddressCollection();
                         this.GetRecipientsWithinAcceptableLimits(sender, leftOver, accepted);
+
+                        // Each domain is sent the whole message: a message is encoded afresh, a
+                        // given stream is read again from where it began.
+                        if (message != null) sendBuffer = message.GetEncodingStream(); else sendBuffer.Position = start;
 
                         SmtpResult subResult;
                         if(this.Capabilities.Contains("PIPELINING") && AutoPipeline)
