@@ -225,8 +225,8 @@ namespace NormeVik.Tests.Mail
                 if (line == "CAPA") return "-ERR\r\n";
                 if (line == "RETR 1") return "+OK\r\n" + raw + ".\r\n";
                 if (line == "RETR 2") return "-ERR no such message\r\n";
-                if (line == "QUIT") p.Closing = true;
-                return "+OK\r\n";
+                if (line == "RETR 3" || line == "QUIT") p.Closing = true;
+                return line == "RETR 3" ? "+OK\r\n" + raw.Substring(0, 40) : "+OK\r\n";
             }))
             {
                 Pop pop = Behind.Pop(peer.Port);
@@ -238,6 +238,8 @@ namespace NormeVik.Tests.Mail
                 MemoryStream whole = new MemoryStream();
                 message.Get(whole);
                 Assert.Equal(raw, Encoding.ASCII.GetString(whole.ToArray()));
+                // the server drops the connection part-way through a message
+                Assert.Throws<ProtocolException>(() => Behind.PopMessage(pop, 3).Get(new MemoryStream()));
                 pop.Close();
             }
         }

@@ -208,6 +208,8 @@ namespace Briderix.Mail
                         if (q.CanWrite)
                             deli = Connection.Read(buf);
                     }
+                    // A connection that ends before the terminating line leaves the message cut short.
+                    if (q.CanWrite) throw new ProtocolException(strings.ServerClosed);
                     // The CRLF consumed with the terminator is written back so the last line ends
                     // properly.
                     q.InnerStream.Write(new byte[] { 0x0D, 0x0A }, 0, 2);
