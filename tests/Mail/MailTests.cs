@@ -250,7 +250,7 @@ namespace NormeVik.Tests.Mail
             string data = string.Empty;
             using (Peer peer = new Peer("220 peer.test ESMTP\r\n", (p, line) =>
             {
-                if (line.StartsWith("EHLO ")) return "250-peer.test\r\n250 CHUNKING\r\n";
+                if (line.StartsWith("EHLO ")) return "250-peer.test\r\n250-PIPELINING\r\n250 CHUNKING\r\n";
                 if (line.StartsWith("BDAT ")) data += p.Read(int.Parse(line.Split(' ')[1]));
                 if (line == "QUIT") p.Closing = true;
                 return "250 ok\r\n";
@@ -259,7 +259,7 @@ namespace NormeVik.Tests.Mail
                 Smtp smtp = Behind.Smtp(peer.Port);
                 smtp.Session.Username = string.Empty;
                 smtp.Session.ChunkSize = 32;
-                smtp.Send(new MemoryStream(Encoding.ASCII.GetBytes(new string('x', 64))), "from@example.jp", "to@example.jp");
+                Assert.Equal(64, smtp.Send(new MemoryStream(Encoding.ASCII.GetBytes(new string('x', 64))), "from@example.jp", "to@example.jp").SentLength);
                 smtp.Close();
                 smtp.Connection.Close();
                 Assert.Equal(new[] { "BDAT 32", "BDAT 32", "BDAT 0 LAST" }, peer.Lines.FindAll(l => l.StartsWith("BDAT ")));

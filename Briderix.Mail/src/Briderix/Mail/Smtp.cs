@@ -905,7 +905,9 @@ namespace Briderix.Mail
                         throw new ProtocolException(strings.NoValidRecipients);
                 }
 
-                sentLength += this.SendMessage(message, sendBuffer);
+                // SendMessage counts from the stream's position, so its total already includes the
+                // first chunk sent above.
+                sentLength = this.SendMessage(message, sendBuffer);
             }
             catch(ProtocolException exc)
             {
