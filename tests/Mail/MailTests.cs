@@ -215,6 +215,89 @@ namespace NormeVik.Tests.Mail
             AssertKept(message.Message);
             Assert.Equal(new DateTime(2026, 6, 1, 0, 30, 0, DateTimeKind.Utc), message.Message.Date.ToUniversalTime());
         }
+
+        [Fact]
+        public void PopRetrieveReportsRefusalAndFailedWriteAndStaysInStep()
+        {
+            const string raw = "From: from@example.jp\r\nSubject: kakou\r\n\r\nkind,dia,count\r\nD13,13,40\r\nD16,16,25\r\n";
+            using (Peer peer = new Peer("+OK POP3 ready\r\n", (p, line) =>
+            {
+                if (line == "CAPA") return "-ERR\r\n";
+                if (line == "RETR 1") return "+OK\r\n" + raw + ".\r\n";
+                if (line == "RETR 2") return "-ERR no such message\r\n";
+                if (line == "RETR 3" || line == "QUIT") p.Closing = true;
+                return line == "RETR 3" ? "+OK\r\n" + raw.Substring(0, 40) : "+OK\r\n";
+            }))
+            {
+                Pop pop = Behind.Pop(peer.Port);
+                pop.Connect();
+                Assert.Throws<ProtocolException>(() => Behind.PopMessage(pop, 2).Get(new MemoryStream()));
+                PopMessage message = Behind.PopMessage(pop, 1);
+                // a destination that fills up before the message ends
+                Assert.Throws<NotSupportedException>(() => message.Get(new MemoryStream(new byte[16])));
+                MemoryStream whole = new MemoryStream();
+                message.Get(whole);
+                Assert.Equal(raw, Encoding.ASCII.GetString(whole.ToArray()));
+                // the server drops the connection part-way through a message
+                Assert.Throws<ProtocolException>(() => Behind.PopMessage(pop, 3).Get(new MemoryStream()));
+                pop.Close();
+            }
+        }
+
+        [Fact]
+        public void SmtpChunkingEndsMessageOfWholeChunksWithLastChunk()
+        {
+            string data = string.Empty;
+            using (Peer peer = new Peer("220 peer.test ESMTP\r\n", (p, line) =>
+            {
+                if (line.StartsWith("EHLO ")) return "250-peer.test\r\n250-PIPELINING\r\n250 CHUNKING\r\n";
+                if (line.StartsWith("BDAT ")) data += p.Read(int.Parse(line.Split(' ')[1]));
+                if (line == "QUIT") p.Closing = true;
+                return "250 ok\r\n";
+            }))
+            {
+                Smtp smtp = Behind.Smtp(peer.Port);
+                smtp.Session.Username = string.Empty;
+                smtp.Session.ChunkSize = 32;
+                Assert.Equal(64, smtp.Send(new MemoryStream(Encoding.ASCII.GetBytes(new string('x', 64))), "from@example.jp", "to@example.jp").SentLength);
+                smtp.Close();
+                smtp.Connection.Close();
+                Assert.Equal(new[] { "BDAT 32", "BDAT 32", "BDAT 0 LAST" }, peer.Lines.FindAll(l => l.StartsWith("BDAT ")));
+            }
+            Assert.Equal(new string('x', 64), data);
+        }
+
+        [Fact]
+        public void SmtpDirectToMxDeliversWholeMessageToEachDomainsServer()
+        {
+            string[] data = new string[2];
+            Func<int, Func<Peer, string, string>> server = n => (p, line) =>
+            {
+                if (line == "DATA")
+                {
+                    p.Write("354 go\r\n");
+                    data[n] = p.ReadUntil("\r\n.\r\n");
+                    return "250 queued\r\n";
+                }
+                if (line == "QUIT") p.Closing = true;
+                return "250 ok\r\n";
+            };
+            using (DnsPeer dns = new DnsPeer(domain => domain == "a.example.jp" ? "127.0.0.1" : "127.0.0.2"))
+            using (Peer first = new Peer("220 a ESMTP\r\n", server(0)))
+            using (Peer second = new Peer("220 b ESMTP\r\n", server(1), new System.Net.IPEndPoint(System.Net.IPAddress.Parse("127.0.0.2"), first.Port)))
+            {
+                Smtp smtp = Behind.Smtp(first.Port);
+                smtp.Session.Username = string.Empty;
+                smtp.SendDirectToMx = true;
+                Assert.Equal(2, smtp.Send(Build(), "from@example.jp", "to@a.example.jp, to@b.example.jp").Recipients.Count);
+                smtp.Close();
+                smtp.Connection.Close();
+                Assert.Equal("RCPT TO:<to@a.example.jp>", Assert.Single(first.Lines.FindAll(l => l.StartsWith("RCPT "))));
+                Assert.Equal("RCPT TO:<to@b.example.jp>", Assert.Single(second.Lines.FindAll(l => l.StartsWith("RCPT "))));
+            }
+            foreach (string wire in data)
+                AssertKept(Parse(wire.Substring(0, wire.Length - 5).Replace("\r\n..", "\r\n.")));
+        }
         [Fact]
         public void ImapListsSelectsFetchesAndAppends()
         {

@@ -173,9 +173,10 @@ namespace Briderix.Mail
                         message.Info = PopMessageInfo.BodyLines;
                     string req = bodyLines == -1 ? string.Format("RETR {0}\r\n", message.Id) : string.Format("TOP {0} {1}\r\n", message.Id, bodyLines);
                     Connection.Write(req);
-                    // The server's single status line is read and skipped; its text is not
-                    // checked.
-                    Connection.ReadToDelimiter(ImapConstants.CrLfBytes).ToString();
+                    // The server's single status line is read; anything but +OK (such as -ERR for
+                    // an unknown message number) is reported, as no message follows it.
+                    string s = Connection.ReadToDelimiter(ImapConstants.CrLfBytes).ToString().Trim();
+                    if (!s.StartsWith("+OK")) throw new ProtocolException(string.Format(strings.RequestResponseException, req.Trim(), s));
 
                     OnProgress(new PopProgressEventArgs(message, 0, message.Size, false));
 
@@ -186,6 +187,7 @@ namespace Briderix.Mail
                     LimitedLineWriter q = new LimitedLineWriter(destination2, new byte[] { 0x0D, 0x0A, 0x2E, 0x0D, 0x0A });
 
                     var buf = new byte[this.session.BlockSize];
+                    Exception failure = null;
                     Data deli = Connection.Read(buf);
                     while (deli != null && q.CanWrite)
                     {
@@ -194,21 +196,25 @@ namespace Briderix.Mail
                             q.WriteToLimit(deli.Buffer, 0, deli.Count);
                             OnProgress(new PopProgressEventArgs(message, destination.Length, Math.Max(destination.Length, message.Size), false));
                         }
-                        catch
+                        catch (Exception e)
                         {
                             // If the destination fails, the rest of the response is sent to a
                             // throwaway buffer, which keeps the connection in sync for the next
-                            // command.
+                            // command; the failure is thrown once the response has been read.
+                            failure = e;
                             q.InnerStream = new MemoryStream();
                         }
 
                         if (q.CanWrite)
                             deli = Connection.Read(buf);
                     }
+                    // A connection that ends before the terminating line leaves the message cut short.
+                    if (q.CanWrite) throw new ProtocolException(strings.ServerClosed);
                     // The CRLF consumed with the terminator is written back so the last line ends
                     // properly.
                     q.InnerStream.Write(new byte[] { 0x0D, 0x0A }, 0, 2);
                     q.Flush();
+                    if (failure != null) throw failure;
                     OnProgress(new PopProgressEventArgs(message, destination.Length, Math.Max(destination.Length, message.Size), true));
                 }
                 catch (DataException e)

@@ -387,6 +387,15 @@ namespace Briderix.Mail
                     this.VerifyResponse(250, cmd);
                 }
 
+                // A message that fills its last chunk exactly has not been marked LAST yet, so an
+                // empty LAST chunk ends it.
+                if (totalSent % buffer.Length == 0)
+                {
+                    cmd = "BDAT 0 LAST\r\n";
+                    this.Connection.Write(cmd);
+                    this.VerifyResponse(250, cmd);
+                }
+
                 this.OnProgress(new SmtpProgressEventArgs(mailMessage, totalSent, totalSent, true));
 
                 return totalSent;
@@ -442,6 +451,9 @@ namespace Briderix.Mail
 
             this.Session.RemoteEndPoint.HostNameOrAddress = mxHosts[0].HostName;
 
+            // Each domain has its own mail exchange, so a connection left open to the previous
+            // one is closed and a new one made.
+            this.Connection.Close();
             this.ConnectAndAuthenticate();
         }
 
@@ -893,7 +905,9 @@ namespace Briderix.Mail
                         throw new ProtocolException(strings.NoValidRecipients);
                 }
 
-                sentLength += this.SendMessage(message, sendBuffer);
+                // SendMessage counts from the stream's position, so its total already includes the
+                // first chunk sent above.
+                sentLength = this.SendMessage(message, sendBuffer);
             }
             catch(ProtocolException exc)
             {
@@ -949,10 +963,15 @@ namespace Briderix.Mail
                         leftOver.Add(leftOverAddress);
                     }
 
+                    long start = sendBuffer.Position;
                     do
                     {
                         System.Net.Mail.MailAddressCollection accepted = new System.Net.Mail.MailAddressCollection();
                         this.GetRecipientsWithinAcceptableLimits(sender, leftOver, accepted);
+
+                        // Each domain is sent the whole message: a message is encoded afresh, a
+                        // given stream is read again from where it began.
+                        if (message != null) sendBuffer = message.GetEncodingStream(); else sendBuffer.Position = start;
 
                         SmtpResult subResult;
                         if(this.Capabilities.Contains("PIPELINING") && AutoPipeline)
