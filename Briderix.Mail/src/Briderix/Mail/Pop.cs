@@ -171,12 +171,10 @@ namespace Briderix.Mail
                         message.Info = PopMessageInfo.Message;
                     else
                         message.Info = PopMessageInfo.BodyLines;
-                    string req = bodyLines == -1 ? string.Format("RETR {0}\r\n", message.Id) : string.Format("TOP {0} {1}\r\n", message.Id, bodyLines);
-                    Connection.Write(req);
+                    string req = bodyLines == -1 ? string.Format("RETR {0}", message.Id) : string.Format("TOP {0} {1}", message.Id, bodyLines);
                     // The server's single status line is read; anything but +OK (such as -ERR for
                     // an unknown message number) is reported, as no message follows it.
-                    string s = Connection.ReadToDelimiter(ImapConstants.CrLfBytes).ToString().Trim();
-                    if (!s.StartsWith("+OK")) throw new ProtocolException(string.Format(strings.RequestResponseException, req.Trim(), s));
+                    SendCommand(req);
 
                     OnProgress(new PopProgressEventArgs(message, 0, message.Size, false));
 
