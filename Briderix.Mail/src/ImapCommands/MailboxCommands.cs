@@ -978,7 +978,7 @@ namespace ImapCommands
 		{
 			if (this.Response.Status == Briderix.Mail.ImapStatus.Ok)
 			{
-				this.mailbox.hasUidSupport = false;
+				this.mailbox.subscribed = false;
 			}
 			return this.Response;
 		}
@@ -995,7 +995,7 @@ namespace ImapCommands
 		{
 			if (this.Response.Status == Briderix.Mail.ImapStatus.Ok)
 			{
-				this.mailbox.hasUidSupport = true;
+				this.mailbox.subscribed = true;
 			}
 			return this.Response;
 		}

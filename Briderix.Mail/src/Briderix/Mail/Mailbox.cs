@@ -24,7 +24,7 @@ namespace Briderix.Mail
 		internal bool notSelectable;
 		internal bool noSublevels;
 		internal bool marked;
-		internal bool hasUidSupport;
+		internal bool subscribed;
 		internal bool autoRefresh = true;
 		internal uint uidValidity;
 		internal uint uidNext;
