@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Net.Security;
 using System.Security.Authentication;
@@ -452,6 +453,40 @@ namespace NormeVik.Tests.Mail
                 inbox.AppendMessage(Behind.ImapMessage(inbox, 1));
                 ImapMessage message = Assert.Single(inbox.Get(inbox.ToArray(), ImapMessageInfo.Fast));
                 Assert.Equal(ImapMessageInfo.Envelope, message.Info & ImapMessageInfo.Envelope);
+                imap.Close();
+            }
+        }
+
+        [Fact]
+        public void ImapFetchReadsInternalDateUnderJapaneseEraCalendar()
+        {
+            // ja-JP with the Japanese era calendar (和暦) chosen in the regional settings
+            CultureInfo before = System.Threading.Thread.CurrentThread.CurrentCulture;
+            CultureInfo japanese = new CultureInfo("ja-JP");
+            japanese.DateTimeFormat.Calendar = new JapaneseCalendar();
+            using (Peer peer = new Peer("* OK IMAP4rev1 ready\r\n", (p, line) =>
+            {
+                string tag = line.Substring(0, line.IndexOf(' '));
+                string command = line.Substring(tag.Length + 1);
+                if (command == "LIST \"\" \"%\"") return "* LIST (\\HasNoChildren) \"/\" \"INBOX\"\r\n" + tag + " OK done\r\n";
+                if (command == "EXAMINE \"INBOX\"") return "* 1 EXISTS\r\n" + tag + " OK [READ-ONLY] done\r\n";
+                if (command == "FETCH 1 (INTERNALDATE)") return "* 1 FETCH (INTERNALDATE \"17-Jul-1996 02:44:25 -0700\")\r\n" + tag + " OK done\r\n";
+                if (command == "LOGOUT") p.Closing = true;
+                return tag + " OK done\r\n";
+            }))
+            {
+                Imap imap = Behind.Imap(peer.Port);
+                imap.Connect();
+                imap.Authenticate();
+                Mailbox inbox = imap.Mailboxes["INBOX"];
+                inbox.AppendMessage(Behind.ImapMessage(inbox, 1));
+                System.Threading.Thread.CurrentThread.CurrentCulture = japanese;
+                try
+                {
+                    ImapMessage message = Assert.Single(inbox.Get(inbox.ToArray(), ImapMessageInfo.Date));
+                    Assert.Equal(new DateTime(1996, 7, 17, 9, 44, 25, DateTimeKind.Utc), message.Date.ToUniversalTime());
+                }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = before; }
                 imap.Close();
             }
         }

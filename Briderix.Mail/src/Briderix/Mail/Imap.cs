@@ -930,7 +930,7 @@ namespace Briderix.Mail
 			var ssize = ImapParser.ExtractValue(blockData, cRFC822_SIZE, " ");
 			if (ssize.Length > 0) { currentMessage.Size = long.Parse(ssize, GetNumberFormatProvider()); }
 			var internalDateExtraction = ImapParser.ExtractValue(blockData, cInternalDate, "\"");
-			if (internalDateExtraction.Length > 0) { currentMessage.Date = DateTime.Parse(internalDateExtraction); }
+			if (internalDateExtraction.Length > 0) { currentMessage.Date = DateTime.Parse(internalDateExtraction, CultureInfo.InvariantCulture); }
 			int bodyIndex = blockData.IndexOf(cBODYSTRUCTURE);
 			if (bodyIndex != -1)
 			{
