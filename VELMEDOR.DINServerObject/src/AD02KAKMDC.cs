@@ -480,11 +480,11 @@ namespace VELMEDOR.DINServerObject
                     sbSql.Append("AD02001, AD02002, AD02003, AD02004, AD02005, ");
                     sbSql.Append("AD02006, AD02007, AD02008, AD02009, AD02010, AD02011, ");
                     sbSql.Append("AD02012, AD02013, AD02014, AD02015, AD02016, AD02017, AD02018, AD02019, AD02020, ");
-                    sbSql.Append("AD02021, AD02022, AD02023, AD02024, AD02025, AD02026, AD02027, AD02028, AD02029, AD02030, AD02031, AD02032) Values (");
+                    sbSql.Append("AD02021, AD02022, AD02023, AD02024, AD02025, AD02026, AD02027, AD02028, AD02029, AD02030, AD02031, AD02032, AD02033, AD02035, AD02036, AD02037, AD02038) Values (");
                     sbSql.Append("?, ?, ?, ?, ?, ");
                     sbSql.Append("?, ?, ?, ?, ?, ?, ");
                     sbSql.Append("?, ?, ?, ?, ?, ?, ?, ?, ?, ");
-                    sbSql.Append("?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)");
+                    sbSql.Append("?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)");
 
                     // OLE DB binds "?" placeholders by position, not by name, so the key must be
                     // added here, ahead of the shared parameters, to match the first column of the
@@ -532,7 +532,12 @@ namespace VELMEDOR.DINServerObject
                 sbSql.Append("AD02029 = ?, ");
                 sbSql.Append("AD02030 = ?, ");
                 sbSql.Append("AD02031 = ?, ");
-                sbSql.Append("AD02032 = ? ");
+                sbSql.Append("AD02032 = ?, ");
+                sbSql.Append("AD02033 = ?, ");
+                sbSql.Append("AD02035 = ?, ");
+                sbSql.Append("AD02036 = ?, ");
+                sbSql.Append("AD02037 = ?, ");
+                sbSql.Append("AD02038 = ? ");
                 sbSql.Append("WHERE AD02001 = ? AND AD02002 = ? ");
             }
             // These parameters are shared by both paths, and their order must follow the
@@ -603,6 +608,16 @@ namespace VELMEDOR.DINServerObject
             para = new NCPara("AD02031", System.Data.OleDb.OleDbType.Numeric, 0, _AD02031);
             aryParam.Add(para);
             para = new NCPara("AD02032", System.Data.OleDb.OleDbType.Numeric, 0, _AD02032);
+            aryParam.Add(para);
+            para = new NCPara("AD02033", System.Data.OleDb.OleDbType.Numeric, 0, _AD02033);
+            aryParam.Add(para);
+            para = new NCPara("AD02035", System.Data.OleDb.OleDbType.Numeric, 0, _AD02035);
+            aryParam.Add(para);
+            para = new NCPara("AD02036", System.Data.OleDb.OleDbType.Numeric, 0, _AD02036);
+            aryParam.Add(para);
+            para = new NCPara("AD02037", System.Data.OleDb.OleDbType.Numeric, 0, _AD02037);
+            aryParam.Add(para);
+            para = new NCPara("AD02038", System.Data.OleDb.OleDbType.Numeric, 0, _AD02038);
             aryParam.Add(para);
 
             // For an update the key goes last, because the WHERE placeholders come after all the

@@ -252,6 +252,21 @@ namespace NormeVik.Tests.Data
         }
 
         [Fact]
+        public void DetailLine_UpdateTable_WritesInversionAndWeights()
+        {
+            int no;
+            Assert.True(new RegisterData(_con).Register(new AD01KAKHDC { AD01005 = "TD" }, new ArrayList(), out no));
+            Assert.True(Save(new AD02KAKMDC { IsNew = true, AD02001 = no, AD02002 = 1, AD02004 = "TD01", AD02033 = 1, AD02035 = 1.5m }));
+            Assert.Equal(1, Count("SELECT AD02033 FROM AD02KAKM WHERE AD02001 = ? AND AD02002 = 1", no));
+            Assert.Equal(1.5m, Convert.ToDecimal(Scalar("SELECT AD02035 FROM AD02KAKM WHERE AD02001 = ? AND AD02002 = 1", no)));
+            // 更新で反転区分と重みを書き換える
+            Assert.True(Save(new AD02KAKMDC { AD02001 = no, AD02002 = 1, AD02004 = "TD01", AD02033 = 2, AD02038 = 0.25m }));
+            Assert.Equal(2, Count("SELECT AD02033 FROM AD02KAKM WHERE AD02001 = ? AND AD02002 = 1", no));
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("SELECT AD02035 FROM AD02KAKM WHERE AD02001 = ? AND AD02002 = 1", no)));
+            Assert.Equal(0.25m, Convert.ToDecimal(Scalar("SELECT AD02038 FROM AD02KAKM WHERE AD02001 = ? AND AD02002 = 1", no)));
+        }
+
+        [Fact]
         public void MasterLists_FilterByCodeAndName()
         {
             Assert.True(Save(new AM04MAKRDC { Code = "T01", Name = "TDメーカー" }));
