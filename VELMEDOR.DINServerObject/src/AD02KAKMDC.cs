@@ -499,8 +499,9 @@ namespace VELMEDOR.DINServerObject
             }
             else
             {
-                // Every settings column after the key is rewritten on each update. The key itself
-                // only appears in the WHERE clause, so an update never changes it.
+                // Every settings column after the job number is rewritten on each update. The job
+                // number only appears in the WHERE clause, and the line number is set to the value
+                // it is matched on, so an update never changes the key.
                 sbSql.Append("UPDATE AD02KAKM SET ");
                 sbSql.Append("AD02002 = ?, ");
                 sbSql.Append("AD02003 = ?, ");
