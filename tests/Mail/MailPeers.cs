@@ -101,6 +101,34 @@ namespace NormeVik.Tests.Mail
             m.Message = Message();
             return m;
         }
+
+        /// <summary>
+        /// An IMAP peer whose only mailbox, INBOX, holds one message. A command that
+        /// <paramref name="answer"/> answers (it gets the tag and the command) takes that reply;
+        /// every other command is answered OK.
+        /// </summary>
+        internal static Peer InboxPeer(Func<string, string, string> answer)
+        {
+            return new Peer("* OK IMAP4rev1 ready\r\n", (p, line) =>
+            {
+                string tag = line.Substring(0, line.IndexOf(' '));
+                string command = line.Substring(tag.Length + 1);
+                if (command == "LIST \"\" \"%\"") return "* LIST (\\HasNoChildren) \"/\" \"INBOX\"\r\n" + tag + " OK done\r\n";
+                if (command == "EXAMINE \"INBOX\"") return "* 1 EXISTS\r\n" + tag + " OK [READ-ONLY] done\r\n";
+                if (command == "LOGOUT") p.Closing = true;
+                return answer(tag, command) ?? tag + " OK done\r\n";
+            });
+        }
+
+        /// <summary>Logs in to an <see cref="InboxPeer"/> and returns its INBOX with the one message.</summary>
+        internal static Mailbox Inbox(Imap imap)
+        {
+            imap.Connect();
+            imap.Authenticate();
+            Mailbox inbox = imap.Mailboxes["INBOX"];
+            inbox.AppendMessage(ImapMessage(inbox, 1));
+            return inbox;
+        }
     }
 
     /// <summary>

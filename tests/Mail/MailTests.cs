@@ -374,22 +374,10 @@ namespace NormeVik.Tests.Mail
         [Fact]
         public void ImapSearchWithoutMatchReturnsNoMessages()
         {
-            using (Peer peer = new Peer("* OK IMAP4rev1 ready\r\n", (p, line) =>
-            {
-                string tag = line.Substring(0, line.IndexOf(' '));
-                string command = line.Substring(tag.Length + 1);
-                if (command == "LIST \"\" \"%\"") return "* LIST (\\HasNoChildren) \"/\" \"INBOX\"\r\n" + tag + " OK done\r\n";
-                if (command == "EXAMINE \"INBOX\"") return "* 1 EXISTS\r\n" + tag + " OK [READ-ONLY] done\r\n";
-                if (command.StartsWith("SEARCH ")) return "* SEARCH\r\n" + tag + " OK done\r\n";
-                if (command == "LOGOUT") p.Closing = true;
-                return tag + " OK done\r\n";
-            }))
+            using (Peer peer = Behind.InboxPeer((tag, command) => command.StartsWith("SEARCH ") ? "* SEARCH\r\n" + tag + " OK done\r\n" : null))
             {
                 Imap imap = Behind.Imap(peer.Port);
-                imap.Connect();
-                imap.Authenticate();
-                Mailbox inbox = imap.Mailboxes["INBOX"];
-                inbox.AppendMessage(Behind.ImapMessage(inbox, 1));
+                Mailbox inbox = Behind.Inbox(imap);
                 Assert.Empty(inbox.Search(new[] { new ImapSearchParameter(ImapCriterion.Subject, "kakou") }));
                 imap.Close();
             }
@@ -433,24 +421,16 @@ namespace NormeVik.Tests.Mail
         [Fact]
         public void ImapFastFetchAsksForEnvelope()
         {
-            using (Peer peer = new Peer("* OK IMAP4rev1 ready\r\n", (p, line) =>
+            using (Peer peer = Behind.InboxPeer((tag, command) =>
             {
-                string tag = line.Substring(0, line.IndexOf(' '));
-                string command = line.Substring(tag.Length + 1);
-                if (command == "LIST \"\" \"%\"") return "* LIST (\\HasNoChildren) \"/\" \"INBOX\"\r\n" + tag + " OK done\r\n";
-                if (command == "EXAMINE \"INBOX\"") return "* 1 EXISTS\r\n" + tag + " OK [READ-ONLY] done\r\n";
                 if (command == "FETCH 1 (INTERNALDATE ENVELOPE FLAGS RFC822.SIZE)")
                     return "* 1 FETCH (INTERNALDATE \"01-Jun-2026 09:30:00 +0900\" ENVELOPE (\"Mon, 1 Jun 2026 09:30:00 +0900\" \"kakou\" NIL NIL NIL NIL NIL NIL NIL NIL) FLAGS (\\Seen) RFC822.SIZE 120)\r\n" + tag + " OK done\r\n";
                 if (command.StartsWith("FETCH ")) return tag + " BAD unexpected\r\n";
-                if (command == "LOGOUT") p.Closing = true;
-                return tag + " OK done\r\n";
+                return null;
             }))
             {
                 Imap imap = Behind.Imap(peer.Port);
-                imap.Connect();
-                imap.Authenticate();
-                Mailbox inbox = imap.Mailboxes["INBOX"];
-                inbox.AppendMessage(Behind.ImapMessage(inbox, 1));
+                Mailbox inbox = Behind.Inbox(imap);
                 ImapMessage message = Assert.Single(inbox.Get(inbox.ToArray(), ImapMessageInfo.Fast));
                 Assert.Equal(ImapMessageInfo.Envelope, message.Info & ImapMessageInfo.Envelope);
                 imap.Close();
@@ -464,22 +444,11 @@ namespace NormeVik.Tests.Mail
             CultureInfo before = System.Threading.Thread.CurrentThread.CurrentCulture;
             CultureInfo japanese = new CultureInfo("ja-JP");
             japanese.DateTimeFormat.Calendar = new JapaneseCalendar();
-            using (Peer peer = new Peer("* OK IMAP4rev1 ready\r\n", (p, line) =>
-            {
-                string tag = line.Substring(0, line.IndexOf(' '));
-                string command = line.Substring(tag.Length + 1);
-                if (command == "LIST \"\" \"%\"") return "* LIST (\\HasNoChildren) \"/\" \"INBOX\"\r\n" + tag + " OK done\r\n";
-                if (command == "EXAMINE \"INBOX\"") return "* 1 EXISTS\r\n" + tag + " OK [READ-ONLY] done\r\n";
-                if (command == "FETCH 1 (INTERNALDATE)") return "* 1 FETCH (INTERNALDATE \"17-Jul-1996 02:44:25 -0700\")\r\n" + tag + " OK done\r\n";
-                if (command == "LOGOUT") p.Closing = true;
-                return tag + " OK done\r\n";
-            }))
+            using (Peer peer = Behind.InboxPeer((tag, command) =>
+                command == "FETCH 1 (INTERNALDATE)" ? "* 1 FETCH (INTERNALDATE \"17-Jul-1996 02:44:25 -0700\")\r\n" + tag + " OK done\r\n" : null))
             {
                 Imap imap = Behind.Imap(peer.Port);
-                imap.Connect();
-                imap.Authenticate();
-                Mailbox inbox = imap.Mailboxes["INBOX"];
-                inbox.AppendMessage(Behind.ImapMessage(inbox, 1));
+                Mailbox inbox = Behind.Inbox(imap);
                 System.Threading.Thread.CurrentThread.CurrentCulture = japanese;
                 try
                 {
